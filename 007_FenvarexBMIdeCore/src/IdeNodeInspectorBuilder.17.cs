@@ -1,0 +1,585 @@
+namespace Fenvarex.BM.IdeCore
+{
+	using System;
+	using System.Windows.Forms;
+
+	using Fenvarex.Control;
+	using Fenvarex.Math;
+	using Fenvarex.BM.Enums;
+
+
+
+	public partial class IdeNodeInspectorBuilder
+	{
+
+		/// <summary>
+		/// Holds the three-part field for Texture1_Rotate_Speed_Range and the handlers it is wired
+		/// to. Each part has a value-changed handler and a mouse-up handler.
+		/// </summary>
+		private sealed class kg
+		{
+			public Fenvarex.Control.VectorEdit c;
+			public kg() { }
+			public void bab(object param0, System.EventArgs param1)
+			{
+				// Skip while the inspector itself is filling its controls. Otherwise loading
+				// values into the fields would write them straight back to the project.
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// The first argument is false while a drag is in progress and true otherwise.
+					// Intermediate drag values reach the project, but only a settled value carries
+					// the final flag. The three booleans after the vector mark X as the changed
+					// part.
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					// Clear any invalid mark on X once the value has been written.
+					c.ValueValidateX = ValueValidateType.Valid;
+					// Every edit asks for a scene-view redraw so the effect preview follows the
+					// field.
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bac(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				// Runs when the mouse is released on the X field. It does nothing if X ended where
+				// the drag began. ValueX is cast to float so the comparison matches
+				// DragBeginValueX.
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				{
+					// On release, first write the drag-start X without the final flag and then the
+					// current value with it, so one recorded step runs from the start value to the
+					// end value. Swapping these two calls would record the start value as the
+					// result.
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Speed_Range", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bad(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Y value-changed handler. It follows the same rules as the X one, with the
+					// axis flags marking Y.
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bae(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != (float)c.ValueY)
+				{
+					// Only the Y part takes its drag-start value here, and X and Z keep their
+					// current values. This way the step touches just the axis that was dragged.
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.DragBeginValueY, c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void baf(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Z value-changed handler. It follows the same rules as the X one, with the
+					// axis flags marking Z.
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bag(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					// Same two-step write as the X release, restoring Z from DragBeginValueZ
+					// before the final write.
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Same pattern as kg, for Texture1_Rotate_Acceleration_Initial.
+		/// </summary>
+		private sealed class kh
+		{
+			public Fenvarex.Control.VectorEdit c;
+			public kh() { }
+			public void bah(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bai(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void baj(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bak(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.DragBeginValueY, c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bal(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bam(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Same pattern as kg, for Texture1_Rotate_Acceleration_Range.
+		/// </summary>
+		private sealed class ki
+		{
+			public Fenvarex.Control.VectorEdit c;
+			public ki() { }
+			public void ban(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bao(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Range", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bap(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void baq(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.DragBeginValueY, c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bar(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bas(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Holds the scale motion-type selector and a filter that enables or disables the dependent
+		/// scale fields for the chosen type. type_filter must be assigned before any handler here
+		/// runs, otherwise calling it throws.
+		/// </summary>
+		private sealed class kj
+		{
+			public Fenvarex.Control.ComboBox c;
+			public System.Action<Fenvarex.Control.RollupControlGridPanel> type_filter;
+			public kj() { }
+			/// <summary>
+			/// Maps the selected motion type to the set of editable scale fields. For example,
+			/// Fixed leaves only Value_Initial and Value_Range editable. Curve leaves only
+			/// Value_Curve editable.
+			/// </summary>
+			public void bat(Fenvarex.Control.RollupControlGridPanel panel)
+			{
+				MotionType majorType = (MotionType)this.c.TypeConstIndexFromSelectedIndex();
+				switch (majorType)
+				{
+				case MotionType.Fixed:
+					panel.SetControlEnabled("Texture1_Scale_Value_Initial", true);
+					panel.SetControlEnabled("Texture1_Scale_Value_Range", true);
+					panel.SetControlEnabled("Texture1_Scale_Value_Curve", false);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Initial", false);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Range", false);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Curve", false);
+					panel.SetControlEnabled("Texture1_Scale_Acceleration_Initial", false);
+					panel.SetControlEnabled("Texture1_Scale_Acceleration_Range", false);
+					break;
+				case MotionType.Basic:
+					panel.SetControlEnabled("Texture1_Scale_Value_Initial", true);
+					panel.SetControlEnabled("Texture1_Scale_Value_Range", true);
+					panel.SetControlEnabled("Texture1_Scale_Value_Curve", false);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Initial", true);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Range", true);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Curve", false);
+					panel.SetControlEnabled("Texture1_Scale_Acceleration_Initial", true);
+					panel.SetControlEnabled("Texture1_Scale_Acceleration_Range", true);
+					break;
+				case MotionType.Curve:
+					panel.SetControlEnabled("Texture1_Scale_Value_Initial", false);
+					panel.SetControlEnabled("Texture1_Scale_Value_Range", false);
+					panel.SetControlEnabled("Texture1_Scale_Value_Curve", true);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Initial", false);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Range", false);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Curve", false);
+					panel.SetControlEnabled("Texture1_Scale_Acceleration_Initial", false);
+					panel.SetControlEnabled("Texture1_Scale_Acceleration_Range", false);
+					break;
+				// PointCurve enables Speed_Range and Speed_Curve but not Speed_Initial.
+				case MotionType.PointCurve:
+					panel.SetControlEnabled("Texture1_Scale_Value_Initial", true);
+					panel.SetControlEnabled("Texture1_Scale_Value_Range", true);
+					panel.SetControlEnabled("Texture1_Scale_Value_Curve", false);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Initial", false);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Range", true);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Curve", true);
+					panel.SetControlEnabled("Texture1_Scale_Acceleration_Initial", false);
+					panel.SetControlEnabled("Texture1_Scale_Acceleration_Range", false);
+					break;
+				// Any type not listed enables every scale field, so a new MotionType value never
+				// leaves fields locked.
+				default:
+					panel.SetControlEnabled("Texture1_Scale_Value_Initial", true);
+					panel.SetControlEnabled("Texture1_Scale_Value_Range", true);
+					panel.SetControlEnabled("Texture1_Scale_Value_Curve", true);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Initial", true);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Range", true);
+					panel.SetControlEnabled("Texture1_Scale_Speed_Curve", true);
+					panel.SetControlEnabled("Texture1_Scale_Acceleration_Initial", true);
+					panel.SetControlEnabled("Texture1_Scale_Acceleration_Range", true);
+					break;
+				}
+				// Invalidate so the panel redraws with the new enabled states.
+				panel.Invalidate();
+			}
+			public void bau(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Stores the enum converted from the selector's type index rather than the raw
+					// list position, so the list order can differ from the enum order.
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_MotionType", (MotionType)this.c.TypeConstIndexFromSelectedIndex());
+					this.c.ValueValidate = ValueValidateType.Valid;
+					// Re-apply the field filter right after the type changes. c.Parent must be a
+					// RollupControlGridPanel, or the cast throws.
+					this.type_filter(((RollupControlGridPanel)this.c.Parent));
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					// A motion-type change also changes what the timeline shows, so the timeline
+					// is forced to rebuild as well as the scene being redrawn.
+					repaintDetail.TimelineView = true;
+					repaintDetail.TimelineViewForceRebuild = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// bav and baw both just re-run the filter on a given panel, so the enabled fields
+			/// follow the stored type whenever the panel is refreshed.
+			/// </summary>
+			public void bav(RollupControlGridPanel p)
+			{
+				this.type_filter(p);
+			}
+			public void baw(RollupControlGridPanel p)
+			{
+				this.type_filter(p);
+			}
+		}
+
+		/// <summary>
+		/// Same pattern as kg, for Texture1_Scale_Value_Initial.
+		/// </summary>
+		private sealed class kk
+		{
+			public Fenvarex.Control.VectorEdit c;
+			public kk() { }
+			public void bax(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bay(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Initial", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void baz(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bba(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.DragBeginValueY, c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bbb(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bbc(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Same pattern as kg, for Texture1_Scale_Value_Range.
+		/// </summary>
+		private sealed class kl
+		{
+			public Fenvarex.Control.VectorEdit c;
+			public kl() { }
+			public void bbd(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bbe(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Range", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bbf(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bbg(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.DragBeginValueY, c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bbh(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bbi(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+
+		private sealed partial class km
+		{
+			/// <summary>
+			/// Same pattern as kg, for Texture1_Scale_Speed_Initial. Only the X and Y handlers
+			/// appear in this class.
+			/// </summary>
+			public Fenvarex.Control.VectorEdit c;
+			public km() { }
+			public void bbj(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Speed_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bbk(object param0, System.Windows.Forms.MouseEventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Speed_Initial", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Speed_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bbl(object param0, System.EventArgs param1)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Speed_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Valid;
+					RepaintDetail repaintDetail = new RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+	}
+}

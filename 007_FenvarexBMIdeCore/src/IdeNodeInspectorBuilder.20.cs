@@ -1,0 +1,656 @@
+namespace Fenvarex.BM.IdeCore
+{
+	using Fenvarex.Math;
+	using Fenvarex.BM;
+	using Fenvarex.BM.Enums;
+	using Fenvarex.Control;
+	using System;
+	using System.Windows.Forms;
+	public partial class IdeNodeInspectorBuilder
+	{
+		private sealed partial class lm
+		{
+			/// <summary>
+			/// Runs when a drag on the X field of this Texture2_Translate_Value_Range editor ends.
+			/// It records the drag as a single change: the start value, then the end value.
+			/// </summary>
+			public void beg(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				// The drag is recorded only if X actually moved. The float comparison is exact, so
+				// releasing at the starting value records nothing. Also skipped while the
+				// inspector is refilling its controls, so loading values never writes them back.
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				{
+					// First write: the drag-begin X with flag false. Y and Z keep their current
+					// values. For a drag from 1.5 to 3.0 this writes (1.5, y, z) and the next line
+					// writes (3.0, y, z). The order matters: the start value has to go in before
+					// the end value.
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					// Second write: the end value with flag true. The trailing true/false/false
+					// marks X as the changed component.
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					// Resets validation for X only, since only that component was edited.
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					// Only the scene view is repainted; the timeline is unaffected by this value.
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Y value-changed handler. It fires on every change, including each step of a drag.
+			/// </summary>
+			public void beh(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// The first argument is false while dragging and true otherwise. Intermediate
+					// drag steps are therefore written with the same flag as the drag-begin write.
+					// The drag-end handler then writes the final value with true.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Y counterpart of the X drag-end handler above: the begin value, then the end value,
+			/// only if Y changed.
+			/// </summary>
+			public void bei(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				{
+					// Only the Y component uses the drag-begin value; X and Z are the current
+					// ones.
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Z value-changed handler, with the same dragging rule as the Y handler.
+			/// </summary>
+			public void bej(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// The component flags false/false/true mark Z as the changed axis.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Z drag-end handler. Nothing is written when the drag returns Z to its starting
+			/// value.
+			/// </summary>
+			public void bek(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
+				{
+					// The start state is written before the end state, as in the X and Y handlers.
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+		/// <summary>
+		/// Handlers for the Texture2_Translate_Speed_Initial vector editor. They follow the same
+		/// pattern as above: change events write with !InDragging, and drag ends write begin then
+		/// end.
+		/// </summary>
+		private sealed class ln
+		{
+			/// <summary>
+			/// Editor whose values these handlers read. It must be assigned before any handler
+			/// fires.
+			/// </summary>
+			public Fenvarex.Control.VectorEdit c;
+			public void bel(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// X change. It is written with flag false mid-drag and true otherwise.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// X drag end. It is recorded only when X differs exactly from its drag-begin value.
+			/// </summary>
+			public void bem(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				{
+					// The begin value is written first with flag false, so the true write that
+					// follows holds the final value.
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void ben(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Y change, with the same InDragging rule.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Y drag end: the begin value, then the current value.
+			/// </summary>
+			public void beo(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bep(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Z change, with the same InDragging rule.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Z drag end: the begin value, then the current value.
+			/// </summary>
+			public void beq(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+		/// <summary>
+		/// Handlers for the Texture2_Translate_Speed_Range vector editor. Each axis has a change
+		/// handler and a drag-end handler.
+		/// </summary>
+		private sealed class lo
+		{
+			public Fenvarex.Control.VectorEdit c;
+			public void ber(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// X change, written with flag !InDragging.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// X drag end. Skipped when X is unchanged or the inspector is refreshing.
+			/// </summary>
+			public void bes(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				{
+					// The start value precedes the end value, so the pair brackets the whole drag.
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bet(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Y change, written with flag !InDragging.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Y drag end: the begin value, then the end value.
+			/// </summary>
+			public void beu(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bev(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Z change, written with flag !InDragging.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Z drag end: the begin value, then the end value.
+			/// </summary>
+			public void bew(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+		/// <summary>
+		/// Handlers for the Texture2_Translate_Acceleration_Initial vector editor, using the same
+		/// begin/end recording scheme.
+		/// </summary>
+		private sealed class lp
+		{
+			public Fenvarex.Control.VectorEdit c;
+			public void bex(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// X change, written with flag false during a drag.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// X drag end. Recorded only if X moved.
+			/// </summary>
+			public void bey(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				{
+					// The begin value is written first, then the end value with flag true.
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bez(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Y change, written with flag !InDragging.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Y drag end: the begin value, then the end value.
+			/// </summary>
+			public void bfa(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bfb(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Z change, written with flag !InDragging.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Z drag end: the begin value, then the end value.
+			/// </summary>
+			public void bfc(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+		/// <summary>
+		/// Handlers for the Texture2_Translate_Acceleration_Range vector editor, using the same
+		/// scheme.
+		/// </summary>
+		private sealed class lq
+		{
+			public Fenvarex.Control.VectorEdit c;
+			public void bfd(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// X change, written with flag !InDragging.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// X drag end. Recorded only if X moved.
+			/// </summary>
+			public void bfe(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				{
+					// The begin value is written first, then the end value with flag true.
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bff(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Y change, written with flag !InDragging.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Y drag end: the begin value, then the end value.
+			/// </summary>
+			public void bfg(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bfh(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Z change, written with flag !InDragging.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Z drag end: the begin value, then the end value.
+			/// </summary>
+			public void bfi(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+		/// <summary>
+		/// Holds the rotation motion-type combo box and the filter that enables the fields that
+		/// type uses.
+		/// </summary>
+		private sealed class lr
+		{
+			public Fenvarex.Control.ComboBox c;
+			/// <summary>
+			/// Must be set before bfk, bfl or bfm run; each of them calls it directly.
+			/// </summary>
+			public System.Action<Fenvarex.Control.RollupControlGridPanel> type_filter;
+			/// <summary>
+			/// Enables or disables each rotation field by motion-type index. Every case sets all
+			/// eight fields, so switching types never leaves a field enabled from an earlier type.
+			/// </summary>
+			public void bfj(Fenvarex.Control.RollupControlGridPanel panel)
+			{
+				switch ((int)this.c.TypeConstIndexFromSelectedIndex())
+				{
+				// Type 0 enables only the value initial and range fields.
+				case 0:
+					panel.SetControlEnabled("Texture2_Rotate_Value_Initial", true);
+					panel.SetControlEnabled("Texture2_Rotate_Value_Range", true);
+					panel.SetControlEnabled("Texture2_Rotate_Value_Curve", false);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Initial", false);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Range", false);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Curve", false);
+					panel.SetControlEnabled("Texture2_Rotate_Acceleration_Initial", false);
+					panel.SetControlEnabled("Texture2_Rotate_Acceleration_Range", false);
+					break;
+				// Type 1 enables value, speed and acceleration initial and range fields. No curves
+				// are enabled.
+				case 1:
+					panel.SetControlEnabled("Texture2_Rotate_Value_Initial", true);
+					panel.SetControlEnabled("Texture2_Rotate_Value_Range", true);
+					panel.SetControlEnabled("Texture2_Rotate_Value_Curve", false);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Initial", true);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Range", true);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Curve", false);
+					panel.SetControlEnabled("Texture2_Rotate_Acceleration_Initial", true);
+					panel.SetControlEnabled("Texture2_Rotate_Acceleration_Range", true);
+					break;
+				// Type 2 enables only the value curve.
+				case 2:
+					panel.SetControlEnabled("Texture2_Rotate_Value_Initial", false);
+					panel.SetControlEnabled("Texture2_Rotate_Value_Range", false);
+					panel.SetControlEnabled("Texture2_Rotate_Value_Curve", true);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Initial", false);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Range", false);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Curve", false);
+					panel.SetControlEnabled("Texture2_Rotate_Acceleration_Initial", false);
+					panel.SetControlEnabled("Texture2_Rotate_Acceleration_Range", false);
+					break;
+				// Type 3 enables value initial and range plus speed range and speed curve. Speed
+				// initial stays disabled.
+				case 3:
+					panel.SetControlEnabled("Texture2_Rotate_Value_Initial", true);
+					panel.SetControlEnabled("Texture2_Rotate_Value_Range", true);
+					panel.SetControlEnabled("Texture2_Rotate_Value_Curve", false);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Initial", false);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Range", true);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Curve", true);
+					panel.SetControlEnabled("Texture2_Rotate_Acceleration_Initial", false);
+					panel.SetControlEnabled("Texture2_Rotate_Acceleration_Range", false);
+					break;
+				// Any other index enables every field, so an unexpected type hides nothing.
+				default:
+					panel.SetControlEnabled("Texture2_Rotate_Value_Initial", true);
+					panel.SetControlEnabled("Texture2_Rotate_Value_Range", true);
+					panel.SetControlEnabled("Texture2_Rotate_Value_Curve", true);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Initial", true);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Range", true);
+					panel.SetControlEnabled("Texture2_Rotate_Speed_Curve", true);
+					panel.SetControlEnabled("Texture2_Rotate_Acceleration_Initial", true);
+					panel.SetControlEnabled("Texture2_Rotate_Acceleration_Range", true);
+					break;
+				}
+				// Redraws the panel so the changed enabled states show at once.
+				panel.Invalidate();
+			}
+			/// <summary>
+			/// Runs when the motion type selection changes.
+			/// </summary>
+			public void bfk(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// The selected index is cast to MotionType and always written with flag true,
+					// since a combo choice is never dragged.
+					SolutionManager.Instance.SetValue(true, "Texture2_Rotate_MotionType", (MotionType)this.c.TypeConstIndexFromSelectedIndex());
+					this.c.ValueValidate = Fenvarex.Control.ValueValidateType.NotValidated;
+					// The combo's parent must be a RollupControlGridPanel, or this cast throws.
+					// The filter is re-run so the enabled fields match the new type.
+					this.type_filter((Fenvarex.Control.RollupControlGridPanel)this.c.Parent);
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					// The timeline is also repainted and forced to rebuild, because the motion
+					// type changes which fields it shows.
+					repaintDetail.TimelineView = true;
+					repaintDetail.TimelineViewForceRebuild = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Delegates to type_filter so the enabled fields match the current type for panel p.
+			/// </summary>
+			public void bfl(Fenvarex.Control.RollupControlGridPanel p)
+			{
+				this.type_filter(p);
+			}
+			/// <summary>
+			/// Same as bfl: applies the current type's field enabling to p.
+			/// </summary>
+			public void bfm(Fenvarex.Control.RollupControlGridPanel p)
+			{
+				this.type_filter(p);
+			}
+		}
+		private sealed partial class ls
+		{
+			/// <summary>
+			/// Editor for Texture2_Rotate_Value_Initial, using the same recording scheme as the
+			/// translate editors.
+			/// </summary>
+			public Fenvarex.Control.VectorEdit c;
+			public void bfn(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// X change, written with flag false while dragging.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// X drag end. Recorded only if X moved and the inspector is not refreshing.
+			/// </summary>
+			public void bfo(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				{
+					// The begin value is written first, then the final value with flag true.
+					SolutionManager.Instance.SetValue(false, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			public void bfp(object sender, System.EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					// Y change, written with flag !InDragging.
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+			/// <summary>
+			/// Y drag end: the begin value, then the end value.
+			/// </summary>
+			public void bfq(object sender, System.Windows.Forms.MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
+					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					repaintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(repaintDetail);
+				}
+			}
+		}
+	}
+}

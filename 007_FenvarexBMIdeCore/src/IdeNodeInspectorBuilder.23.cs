@@ -1,0 +1,640 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Fenvarex.BM.Node;
+using Fenvarex.BM.Prmrecord;
+using Fenvarex.Control;
+using Fenvarex.Math;
+using Fenvarex.BM.Enums;
+namespace Fenvarex.BM.IdeCore
+{
+    public partial class IdeNodeInspectorBuilder
+    {
+        private sealed partial class mf {
+            /// <summary>
+            /// Enables only the fields that the selected transform type uses. Size and SizeCurve
+            /// each leave exactly one of the two size fields on, and only Vertex turns on the four
+            /// corner value and range pairs.
+            /// </summary>
+            public void bil (Fenvarex.Control.RollupControlGridPanel panel) { 
+            // The selected list index is converted to a transform type constant first. The cases
+            // match on the enum value, not on the position of the item in the list.
+            switch ((Fenvarex.BM.Enums.TransformType)c.TypeConstIndexFromSelectedIndex())
+                {
+                    case Fenvarex.BM.Enums.TransformType.Size:
+                    {
+                        panel.SetControlEnabled("Deformation_Size_Value", true);
+                        panel.SetControlEnabled("Deformation_Size_Curve", false);
+                        panel.SetControlEnabled("Deformation_VertexLeftTop_Value", false);
+                        panel.SetControlEnabled("Deformation_VertexLeftTop_Range", false);
+                        panel.SetControlEnabled("Deformation_VertexRightTop_Value", false);
+                        panel.SetControlEnabled("Deformation_VertexRightTop_Range", false);
+                        panel.SetControlEnabled("Deformation_VertexLeftBottom_Value", false);
+                        panel.SetControlEnabled("Deformation_VertexLeftBottom_Range", false);
+                        panel.SetControlEnabled("Deformation_VertexRightBottom_Value", false);
+                        panel.SetControlEnabled("Deformation_VertexRightBottom_Range", false);
+                        panel.SetControlEnabled("Deformation_Smoothing_LimitAngle", true);
+                        panel.SetControlEnabled("Deformation_Vertex_Value", true);
+                        break;
+                    }
+
+                    case Fenvarex.BM.Enums.TransformType.SizeCurve:
+                    {
+                        panel.SetControlEnabled("Deformation_Size_Value", false);
+                        panel.SetControlEnabled("Deformation_Size_Curve", true);
+                        panel.SetControlEnabled("Deformation_VertexLeftTop_Value", false);
+                        panel.SetControlEnabled("Deformation_VertexLeftTop_Range", false);
+                        panel.SetControlEnabled("Deformation_VertexRightTop_Value", false);
+                        panel.SetControlEnabled("Deformation_VertexRightTop_Range", false);
+                        panel.SetControlEnabled("Deformation_VertexLeftBottom_Value", false);
+                        panel.SetControlEnabled("Deformation_VertexLeftBottom_Range", false);
+                        panel.SetControlEnabled("Deformation_VertexRightBottom_Value", false);
+                        panel.SetControlEnabled("Deformation_VertexRightBottom_Range", false);
+                        panel.SetControlEnabled("Deformation_Smoothing_LimitAngle", false);
+                        panel.SetControlEnabled("Deformation_Vertex_Value", false);
+                        break;
+                    }
+
+                    case Fenvarex.BM.Enums.TransformType.Vertex:
+                    {
+                        panel.SetControlEnabled("Deformation_Size_Value", false);
+                        panel.SetControlEnabled("Deformation_Size_Curve", false);
+                        panel.SetControlEnabled("Deformation_VertexLeftTop_Value", true);
+                        panel.SetControlEnabled("Deformation_VertexLeftTop_Range", true);
+                        panel.SetControlEnabled("Deformation_VertexRightTop_Value", true);
+                        panel.SetControlEnabled("Deformation_VertexRightTop_Range", true);
+                        panel.SetControlEnabled("Deformation_VertexLeftBottom_Value", true);
+                        panel.SetControlEnabled("Deformation_VertexLeftBottom_Range", true);
+                        panel.SetControlEnabled("Deformation_VertexRightBottom_Value", true);
+                        panel.SetControlEnabled("Deformation_VertexRightBottom_Range", true);
+                        panel.SetControlEnabled("Deformation_Smoothing_LimitAngle", true);
+                        panel.SetControlEnabled("Deformation_Vertex_Value", true);
+                        break;
+                    }
+
+                    // Any type not listed here, including one added to the enum later, leaves
+                    // every field enabled. The inspector then never hides a field that the new
+                    // type might need.
+                    default:
+                    {
+                        panel.SetControlEnabled("Deformation_Size_Value", true);
+                        panel.SetControlEnabled("Deformation_Size_Curve", true);
+                        panel.SetControlEnabled("Deformation_VertexLeftTop_Value", true);
+                        panel.SetControlEnabled("Deformation_VertexLeftTop_Range", true);
+                        panel.SetControlEnabled("Deformation_VertexRightTop_Value", true);
+                        panel.SetControlEnabled("Deformation_VertexRightTop_Range", true);
+                        panel.SetControlEnabled("Deformation_VertexLeftBottom_Value", true);
+                        panel.SetControlEnabled("Deformation_VertexLeftBottom_Range", true);
+                        panel.SetControlEnabled("Deformation_VertexRightBottom_Value", true);
+                        panel.SetControlEnabled("Deformation_VertexRightBottom_Range", true);
+                        panel.SetControlEnabled("Deformation_Smoothing_LimitAngle", true);
+                        panel.SetControlEnabled("Deformation_Vertex_Value", true);
+                        break;
+                    }
+                }
+                // Repaints the panel once after all the enable flags are set, instead of once per
+                // control.
+                panel.Invalidate();
+            }
+
+            /// <summary>
+            /// Runs when the user picks a different transform type. It stores the type, refilters
+            /// the fields and refreshes the views.
+            /// </summary>
+            public void bim (object sender, EventArgs e) { 
+            // While the inspector is filling its controls from the project, change events also
+            // fire. This guard stops those events from writing the loaded values back as new
+            // edits.
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    // The type is stored with a leading true, unlike drag writes. A type change is
+                    // always a single committed step.
+                    SolutionManager.Instance.SetValue(true, "Deformation_Basic_TransformType", (Fenvarex.BM.Enums.TransformType)c.TypeConstIndexFromSelectedIndex());
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.NoValidate;
+                    // The filter is applied to the panel that owns this combo box, so the enabled
+                    // fields follow the new type at once.
+                    type_filter.Invoke((Fenvarex.Control.RollupControlGridPanel)c.Parent);
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    repaintConfig.TimelineView = true;
+                    // Only a type change forces the timeline to rebuild. The vector field handlers
+                    // below repaint the scene view alone.
+                    repaintConfig.TimelineViewForceRebuild = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Re-applies the field filter to a given panel, for example when it is rebuilt.
+            /// Otherwise the enable states could disagree with the stored type.
+            /// </summary>
+            public void bin (Fenvarex.Control.RollupControlGridPanel p) { 
+            type_filter.Invoke(p);
+            }
+
+            /// <summary>
+            /// Same filter as the method above, for a second entry point that passes its own panel.
+            /// </summary>
+            public void bio (Fenvarex.Control.RollupControlGridPanel p) { 
+            type_filter.Invoke(p);
+            }
+        }
+
+        /// <summary>
+        /// Handlers for the center position vector field. Each axis has a value-changed handler and
+        /// a mouse-release handler that share the same write pattern.
+        /// </summary>
+        private sealed class mg {
+            public Fenvarex.Control.VectorEdit c;
+            public mg() {}
+            /// <summary>
+            /// X value-changed handler. The first argument is false while the control is being
+            /// dragged and true for a typed or stepped edit. A drag therefore writes many
+            /// intermediate values that are not committed one by one.
+            /// </summary>
+            public void bip (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    // The control value is scaled by the application Range before it is stored.
+                    // For example, 0.5 with a Range of 200 stores 100. Of the three trailing
+                    // flags, only the one for the X axis is true.
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// X mouse-release handler, which turns a whole drag into one committed step. A release
+            /// without movement is skipped, so a plain click adds nothing.
+            /// </summary>
+            public void biq (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+                {
+                    // First, the drag-start value is written back uncommitted. Second, the final
+                    // value is written committed. Together the drag is recorded as a single step
+                    // from the start value to the end value. Reversing the two writes would commit
+                    // the old value instead.
+                    SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Y value-changed handler. It follows the X handler, with only the Y flag set.
+            /// </summary>
+            public void bir (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Y mouse-release handler. Only the Y component takes the drag-start value in the
+            /// uncommitted write.
+            /// </summary>
+            public void bis (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Z value-changed handler. It follows the X handler, with only the Z flag set.
+            /// </summary>
+            public void bit (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Z mouse-release handler. The drag-start value replaces only Z before the final value
+            /// is committed.
+            /// </summary>
+            public void biu (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for the size vector field. They use the same per-axis pattern as the center
+        /// position handlers and write to the size key instead.
+        /// </summary>
+        private sealed class mh {
+            public Fenvarex.Control.VectorEdit c;
+            public mh() {}
+            /// <summary>
+            /// X edit of the size. Intermediate writes during a drag pass false, and typed edits
+            /// pass true.
+            /// </summary>
+            public void biv (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// A drag on the size X axis becomes one committed step. The start value is restored
+            /// uncommitted, then the end value is committed.
+            /// </summary>
+            public void biw (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Y edit of the size, with only the Y flag set.
+            /// </summary>
+            public void bix (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Commits a size Y drag as one step and skips releases where the value did not change.
+            /// </summary>
+            public void biy (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Z edit of the size, with only the Z flag set.
+            /// </summary>
+            public void biz (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Commits a size Z drag as one step and skips releases where the value did not change.
+            /// </summary>
+            public void bja (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for the left-top corner value field. These only have an effect in Vertex mode,
+        /// because the filter disables this field in the other modes.
+        /// </summary>
+        private sealed class mi {
+            public Fenvarex.Control.VectorEdit c;
+            public mi() {}
+            /// <summary>
+            /// X edit of the left-top corner value. Whether the write is committed depends on
+            /// whether a drag is in progress.
+            /// </summary>
+            public void bjb (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Restores the drag-start X uncommitted, then commits the final X. The drag becomes
+            /// one step.
+            /// </summary>
+            public void bjc (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Y edit of the left-top corner value.
+            /// </summary>
+            public void bjd (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Commits a Y drag of the left-top corner as one step.
+            /// </summary>
+            public void bje (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Z edit of the left-top corner value.
+            /// </summary>
+            public void bjf (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Commits a Z drag of the left-top corner as one step.
+            /// </summary>
+            public void bjg (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for the left-top corner range field. Like the corner value, the filter enables
+        /// this field only in Vertex mode.
+        /// </summary>
+        private sealed class mj {
+            public Fenvarex.Control.VectorEdit c;
+            public mj() {}
+            /// <summary>
+            /// X edit of the left-top range, scaled by Range before it is stored.
+            /// </summary>
+            public void bjh (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Commits an X drag of the left-top range as one step. An unchanged release writes
+            /// nothing.
+            /// </summary>
+            public void bji (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Y edit of the left-top range.
+            /// </summary>
+            public void bjj (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Commits a Y drag of the left-top range as one step.
+            /// </summary>
+            public void bjk (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Z edit of the left-top range.
+            /// </summary>
+            public void bjl (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Commits a Z drag of the left-top range as one step.
+            /// </summary>
+            public void bjm (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for the right-top corner value field, enabled only in Vertex mode or for types
+        /// that fall through to the default case.
+        /// </summary>
+        private sealed class mk {
+            public Fenvarex.Control.VectorEdit c;
+            public mk() {}
+            /// <summary>
+            /// X edit of the right-top corner value.
+            /// </summary>
+            public void bjn (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Commits an X drag of the right-top corner as one step.
+            /// </summary>
+            public void bjo (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Y edit of the right-top corner value.
+            /// </summary>
+            public void bjp (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Commits a Y drag of the right-top corner as one step.
+            /// </summary>
+            public void bjq (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Z edit of the right-top corner value.
+            /// </summary>
+            public void bjr (object sender, EventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+
+            /// <summary>
+            /// Commits a Z drag of the right-top corner as one step.
+            /// </summary>
+            public void bjs (object sender, MouseEventArgs e) { 
+            if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    var repaintConfig = new RepaintDetail();
+                    repaintConfig.SceneView = true;
+                    ApplicationManager.Instance.Repaint(repaintConfig);
+                }
+            }
+        }
+
+        private sealed partial class ml {
+            public Fenvarex.Control.VectorEdit c;
+            public ml() {}
+        }
+    }
+}

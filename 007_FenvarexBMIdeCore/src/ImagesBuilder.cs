@@ -1,0 +1,153 @@
+namespace Fenvarex.BM.IdeCore
+{
+    using Fenvarex.Control;
+    using Fenvarex.BM.IdeCore.Resources;
+    using Fenvarex.Util;
+    using System;
+    using System.Drawing.Imaging;
+    using System.IO;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Saves the view as one picture (snapshot) or as one numbered file per frame, in the format
+    /// table row chosen by formatType.
+    /// </summary>
+    public class ImagesBuilder : BaseBuilder
+    {
+        private string filePath;
+        private ImageFormatType formatType;
+        private bool isSnapShot;
+
+        public ImagesBuilder(SceneView view, string filePath, ImageFormatType formatType, bool isSnapShot) : base(view)
+        {
+            this.filePath = filePath;
+            this.formatType = formatType;
+            this.isSnapShot = isSnapShot;
+        }
+
+        public override void Begin()
+        {
+        }
+
+        public override bool DoExecute()
+        {
+            bool success = true;
+            if (ApplicationManager.Instance.SaveType == Constant.SaveType.COMPOSE_OPACITY)
+            {
+                if (formatType != 0)
+                {
+                    System.Windows.Forms.MessageBox.Show(ApplicationManager.Instance.MainForm, "PNG以外は未対応です", "Error");
+                }
+            }
+
+            // Digit width of EndFrame, padded as in GIFBuilder. A snapshot needs no digits and
+            // sets 1 only to pass the check below. With EndFrame 0 and no snapshot, nothing is
+            // written and the result stays true.
+            int num = 0;
+            if (!this.isSnapShot)
+            {
+                int endFrame = PlayManager.Instance.EndFrame;
+                while (endFrame > 0)
+                {
+                    endFrame /= 10;
+                    num++;
+                }
+            }
+            else
+            {
+                num = 1;
+            }
+            if (num > 0)
+            {
+                try
+                {
+                    if (this.isSnapShot)
+                    {
+                        this.MakePicture(string.Empty, false);
+                    }
+                    else
+                    {
+                        for (int i = PlayManager.Instance.StartFrame; i <= PlayManager.Instance.EndFrame; i++)
+                        {
+                            PlayManager.Instance.CurrentFrame = i;
+                            ApplicationManager.Instance.MainForm.Text = string.Format(Constant.MSGFM_MAKING_MOVIE, PlayManager.Instance.CurrentFrame, PlayManager.Instance.EndFrame);
+                            string index = string.Empty;
+                            int num3 = i;
+                            for (int j = 0; j < num; j++)
+                            {
+                                string str2 = string.Format("{0,0:D1}", num3 % 10);
+                                num3 /= 10;
+                                index = str2 + index;
+                            }
+                            this.MakePicture(index, true);
+
+                            // ESC (virtual key 0x1b) cancels between frames; the high bit of
+                            // GetAsyncKeyState means the key is down now. It is checked only while
+                            // the application is active, so ESC pressed in another window is
+                            // ignored. The current frame is already saved when the loop stops.
+                            if (ApplicationManager.Instance.IsActive
+                                && ((Win32.GetAsyncKeyState(0x1b) & 0x8000) == 0x8000))
+                            {
+                                Fenvarex.Control.MessageBox.Show(SceneViewString.CancelMessage);
+                                break;
+                            }
+                        }
+                    }
+                }
+                catch (Exception exception)
+                {
+                    System.Windows.Forms.MessageBox.Show("ERROR:" + exception.Message, "ERROR");
+                    success = false;
+                }
+                // Redraws the view at whichever frame was last made current.
+                this.view.Draw();
+            }
+            return success;
+        }
+
+        public override void End()
+        {
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+        }
+
+        private void MakePicture(string index, bool isNumFnm)
+        {
+            Application.DoEvents();
+            // The table's extension replaces the one in filePath, e.g. "shot.jpg" saved as PNG
+            // becomes "shot.png". Frame mode inserts the index first, giving "shot007.png".
+            string path = Path.ChangeExtension(this.filePath, null);
+            if (ApplicationManager.Instance.SaveType == Constant.SaveType.TARGET)
+            {
+                string str2 = isNumFnm ? (path + index) : path;
+                this.view.Draw();
+                SavePicture(str2, this.formatType);
+            }
+            else if (ApplicationManager.Instance.SaveType == Constant.SaveType.COLOR_ALPHA)
+            {
+                return;
+            }
+            else if (ApplicationManager.Instance.SaveType == Constant.SaveType.COMPOSE_OPACITY)
+            {
+                return;
+            }
+        }
+
+        /// <summary>
+        /// A formatType past the end of the table writes nothing and raises no error.
+        /// </summary>
+        private void SavePicture(string path, ImageFormatType formatType)
+        {
+            int index = (int)formatType;
+            if (index >= Constant.ImageFormats_Table.Length)
+            {
+                //*未対応
+                return;
+            }
+            Win32.CaptureControl(view.ViewPanel).Save(path + Constant.ImageFormats_Table[index].DotExt, Constant.ImageFormats_Table[index].Format);
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace WeifenLuo.WinFormsUI.Docking
+{
+}
