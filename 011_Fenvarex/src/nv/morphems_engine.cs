@@ -51,6 +51,57 @@ namespace Fenvarex.BM.Texgen.Engine
             neet.TBpp32 col = Utility.ToBpp32(color);
             neet.CImage32_ShphereLight(dst.Instance, (neet.SphereLightType)type, x, y, w, h, col, gamma);
         } 
+        public static void Plane(Image dst, Color color)
+        {
+            neet.CImage32_Clear(dst.Instance, Utility.ToBpp32(color));
+        }
+        public static void Checker(Image dst, Color color1, Color color2, int cell)
+        {
+            neet.Painter_Checker(dst.Instance, Utility.ToBpp32(color1), Utility.ToBpp32(color2), cell);
+        }
+        public static void Ellipse(Image dst, double dx, double dy, double dw, double dh, double rad, Color color)
+        {
+            neet.Painter_Ellipse(dst.Instance, dx, dy, dw, dh, rad, Utility.ToBpp32(color));
+        }
+        public static void NAngle(Image dst, double dx, double dy, int n, double dr, double rad, Color color)
+        {
+            neet.Painter_NAngle(dst.Instance, dx, dy, n, dr, rad, Utility.ToBpp32(color));
+        }
+        public static void Line(Image dst, double x1, double y1, double w1, double x2, double y2, double w2, Color color)
+        {
+            neet.Painter_Line(dst.Instance, x1, y1, w1, x2, y2, w2, Utility.ToBpp32(color));
+        }
+        public static void LineDia(Image dst, double x1, double y1, double x2, double y2, double width, double ratio, Color color)
+        {
+            neet.Painter_LineDia(dst.Instance, x1, y1, x2, y2, width, ratio, Utility.ToBpp32(color));
+        }
+        public static void RotRoundRect(Image dst, double dx, double dy, double dw, double dh, double rad, double roundRate, Color color)
+        {
+            neet.Painter_RotRoundRect(dst.Instance, dx, dy, dw, dh, rad, roundRate, Utility.ToBpp32(color));
+        }
+        public static void Cloud(Image dst, int seed, Color color1, Color color2, int unit, double blend)
+        {
+            neet.Painter_Cloud(dst.Instance, seed, Utility.ToBpp32(color1), Utility.ToBpp32(color2), unit, blend);
+        }
+        public static void Sand(Image dst, int seed, Color color1, Color color2, int unit, double blend)
+        {
+            neet.Painter_Sand(dst.Instance, seed, Utility.ToBpp32(color1), Utility.ToBpp32(color2), unit, blend);
+        }
+        public static void PointNoize(Image dst, int x, int y, int w, int h, Color color1, Color color2, int count, int seed, RandomType type)
+        {
+            neet.Painter_PointNoize(dst.Instance, x, y, w, h, Utility.ToBpp32(color1), Utility.ToBpp32(color2), count, seed, type);
+        }
+        public static void CircleNoize(Image dst, int x, int y, int w, int h, Color color1, Color color2, int count, double dr1, double dr2, int seed, RandomType type)
+        {
+            neet.Painter_CircleNoize(dst.Instance, x, y, w, h, Utility.ToBpp32(color1), Utility.ToBpp32(color2), count, dr1, dr2, seed, type);
+        }
+        public static void RadialLight(Image dst, double dx, double dy, Color color, double width, double angleBegin, double angleRange,
+            double distance, int count, double offset, double offsetRand, double length, double lengthRand, double lineFat,
+            int waveCount, double waveAmp, int seed)
+        {
+            neet.Painter_RadialLight(dst.Instance, dx, dy, Utility.ToBpp32(color), width, angleBegin, angleRange, distance, count,
+                offset, offsetRand, length, lengthRand, lineFat, waveCount, waveAmp, seed);
+        }
     }
 }
 

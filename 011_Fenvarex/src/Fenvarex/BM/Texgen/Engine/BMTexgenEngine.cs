@@ -8,18 +8,26 @@ namespace Fenvarex.BM.Texgen.Engine
   public partial class Image : IDisposable
   {
     /// <summary>
-    /// Pointer to the native image that owns the pixel buffer. Width, Height and every operation
+    /// The engine image that owns the pixel buffer. Width, Height and every operation
     /// read through it, so the Image is unusable once the instance has been released.
     /// </summary>
-    unsafe neet.CImage32* instance_;
+    neet.CImage32 instance_;
+    public Image(int w, int h)
+    {
+      instance_ = new neet.CImage32(w, h);
+    }
+    public void ReleaseInstance()
+    {
+      instance_ = null;
+    }
     void PrivateDispose()
     {
       ReleaseInstance();
     }
     public unsafe int Width
-    { get { return instance_->width; } }
+    { get { return instance_.width; } }
     public unsafe int Height
-    { get { return instance_->height; } }
+    { get { return instance_.height; } }
     public unsafe void Copy(Image src)
     {
       neet.CImage32_Copy(instance_, src.instance_);
@@ -35,8 +43,20 @@ namespace Fenvarex.BM.Texgen.Engine
       neet.TBpp32 value = neet.TBpp32_U(0x0);
       neet.CImage32_Clear(instance_, value);
     }
-    internal unsafe neet.CImage32* Instance
+    internal unsafe neet.CImage32 Instance
     { get { return instance_; } }
+    /// <summary>
+    /// A new 32bpp ARGB bitmap of the pixels.
+    /// </summary>
+    public Bitmap Bitmap
+    { get { return neet.CImage32_ToBitmap(instance_); } }
+    /// <summary>
+    /// Puts src over this image at the top left, by src's alpha.
+    /// </summary>
+    public void BltNormal(Image src)
+    {
+      neet.CImage32_BltNormal(instance_, src.instance_);
+    }
     /// <summary>
     /// The finalizer path (disposing false) reaches the native release too, and this attribute lets
     /// corrupted-state exceptions raised there be caught in managed code.
@@ -77,9 +97,27 @@ namespace Fenvarex.BM.Texgen.Engine
       neet.TBpp32 clipColor_ = Utility.ToBpp32(clipColor);
       neet.Combiner_DisplaceDiff(dst.Instance, src0.Instance, src1.Instance, amp, aa, (neet.TFilterClip)clip, clipColor_);
     }
+    /// <summary>
+    /// src1 at (in2x, in2y) with opacity alpha2 laid by type on src0 at (in1x, in1y) with opacity alpha1.
+    /// </summary>
+    public static void Combine(Image dst, Image src0, Image src1, CombineType type, int in1x, int in1y, int in2x, int in2y, byte alpha1, byte alpha2)
+    {
+      neet.Combiner_Combine(dst.Instance, src0.Instance, src1.Instance, type, in1x, in1y, in2x, in2y, alpha1, alpha2);
+    }
   }
   public partial class Utility
   {
+    internal static neet.TBpp32 ToBpp32(Color color)
+    {
+      return neet.TBpp32_U((uint)color.ToArgb());
+    }
+    /// <summary>
+    /// Copies src into dst, scaled to dst's size.
+    /// </summary>
+    public static void Copy(Image dst, Bitmap src)
+    {
+      neet.CImage32_FromBitmap(dst.Instance, src);
+    }
   }
   public class Filter
   {
@@ -158,6 +196,33 @@ namespace Fenvarex.BM.Texgen.Engine
       neet.Filter_ChannelSwitch(dst.Instance, (neet.ChannelSwitchType)type_r, value_r,
         (neet.ChannelSwitchType)type_g, value_g, (neet.ChannelSwitchType)type_b, value_b,
         (neet.ChannelSwitchType)type_a, value_a);
+    }
+    /// <summary>
+    /// r, g and b are percentages; 100 leaves the channel unchanged.
+    /// </summary>
+    public static void Channel(Image dst, Image src, double r, double g, double b)
+    {
+      neet.Filter_Channel(dst.Instance, src.Instance, r, g, b);
+    }
+    /// <summary>
+    /// r, g and b run from 0 to 512; 256 leaves the channel unchanged.
+    /// </summary>
+    public static void ColorBalance(Image dst, Image src, double r, double g, double b)
+    {
+      neet.Filter_ColorBalance(dst.Instance, src.Instance, r, g, b);
+    }
+    public static void Gamma(Image dst, Image src, double gamma)
+    {
+      neet.Filter_Gamma(dst.Instance, src.Instance, gamma);
+    }
+    public static void Posterization(Image dst, Image src, int steps)
+    {
+      neet.Filter_Posterization(dst.Instance, src.Instance, steps);
+    }
+    public static void NormalMap(Image dst, Image src, NormalMapWrapMode wrap, NormalMapFilter filter,
+       double weight_r, double weight_g, double weight_b, double weight_a)
+    {
+      neet.Filter_NormalMap(dst.Instance, src.Instance, wrap, filter, weight_r, weight_g, weight_b, weight_a);
     }
   }
 }
