@@ -13,10 +13,10 @@ namespace Fenvarex.Control
         /// The three buttons share one row and one width, because MakeButtonPosition places all of
         /// them using Button1's width and top.
         /// </summary>
-        private Label TextLabel;
-        private Button Button1;
-        private Button Button2;
-        private Button Button3;
+        private System.Windows.Forms.Label TextLabel;
+        private System.Windows.Forms.Button Button1;
+        private System.Windows.Forms.Button Button2;
+        private System.Windows.Forms.Button Button3;
         private PictureBox IconImage;
         private System.ComponentModel.IContainer components = null;
 
@@ -334,7 +334,7 @@ namespace Fenvarex.Control
         private void Button_Click(object sender, EventArgs e)
         {
             // ボタン押下で 送信されたダイアログコードに閉じる
-            this.DialogResult = ((Button)sender).DialogResult;
+            this.DialogResult = ((System.Windows.Forms.Button)sender).DialogResult;
         }
 
         /// <summary>

@@ -629,7 +629,7 @@ namespace Fenvarex.Control
 				// first use.
 				if (s_inst_expression == null)
 				{
-					s_expression_type = Type.GetTypeFromProgID("MSScriptControl.ScriptControl");
+					s_expression_type = Type.GetType("MSScriptControl.ScriptControl, MSScriptControl") ?? Type.GetTypeFromProgID("MSScriptControl.ScriptControl");
 					s_inst_expression = Activator.CreateInstance(s_expression_type);
 				}
 				s_expression_type.InvokeMember("Language", BindingFlags.SetProperty, null, s_inst_expression, new object[] { "vbscript" });
@@ -712,6 +712,15 @@ namespace Fenvarex.Control
 					e.Graphics.FillRectangle(background_brush, control_rect);
 				}
 			}
+		}
+
+		/// <summary>
+		/// Mono's UpDownBase reports a preferred height of a few pixels; the rows of
+		/// RollupControlGridPanel take their height from it, so the one-line height is given, as on Windows.
+		/// </summary>
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			return new Size(base.GetPreferredSize(proposedSize).Width, PreferredHeight);
 		}
 
 		/// <summary>
@@ -911,7 +920,7 @@ namespace Fenvarex.Control
 				ContextMenuStrip mnu = new ContextMenuStrip();
 				// Index 1 of Controls is taken to be the inner TextBox of UpDownBase. Cut, copy,
 				// paste and select all act on it.
-				TextBox text_box = (TextBox)this.Controls[1];
+				System.Windows.Forms.TextBox text_box = (System.Windows.Forms.TextBox)this.Controls[1];
 
 				// 124 初期値に戻す
 				{
@@ -969,7 +978,7 @@ namespace Fenvarex.Control
 
 				//小数点桁数
 				ToolStripMenuItem mnuDecimalDigit;
-				mnuDecimalDigit = new ToolStripMenuItem(Fenvarex.Control.Resources.NumberEdit.DecimalDigit);
+				mnuDecimalDigit = new ToolStripMenuItem(string.Format(Fenvarex.Control.Resources.NumberEdit.DecimalDigit, DecimalPlaces));
 				mnuDecimalDigit.Click += OnClickDecimalDigit;
 				mnu.Items.Add(mnuDecimalDigit);
 				// The digit dialog is offered only when the field already shows decimals.

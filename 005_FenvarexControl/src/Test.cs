@@ -124,11 +124,11 @@ namespace Fenvarex.Control
 			if (e.Type == ColorSelectButton.PopupButtonClickEventArgs.ButtonType.Ok)
 			{
 				// e.Popup is passed as the owner, which ties the message box to the popup window.
-				MessageBox.Show(e.Popup, "OKが押されました。ポップアップを閉じます。");
+				System.Windows.Forms.MessageBox.Show((IWin32Window)e.Popup, "OKが押されました。ポップアップを閉じます。");
 			}
 			else if(e.Type == ColorSelectButton.PopupButtonClickEventArgs.ButtonType.Cancel)
 			{
-				MessageBox.Show(e.Popup, "キャンセルが押されました。ポップアップを閉じません");
+				System.Windows.Forms.MessageBox.Show((IWin32Window)e.Popup, "キャンセルが押されました。ポップアップを閉じません");
 				// Only the Cancel branch clears IsClosePopup, so Cancel keeps the popup open while
 				// OK leaves the flag as it came and lets the popup close.
 				e.IsClosePopup = false;

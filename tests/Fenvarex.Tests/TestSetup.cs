@@ -1,0 +1,4 @@
+using Xunit;
+
+// Windows Forms under Mono is not thread-safe: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
