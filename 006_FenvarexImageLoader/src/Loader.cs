@@ -56,7 +56,7 @@ namespace Fenvarex.ImageLoader
 				if (format != 0)
 				{
 					int w = 0; int h = 0;
-					fixed (char* fnamePtr = filename.ToCharArray())
+					fixed (char* fnamePtr = filename)
 					{
 						// A zero width or height skips the native read and falls through. DDS and
 						// TGA are not in the built-in list, so they end up as the blank image.
