@@ -10,10 +10,11 @@ namespace Fenvarex.BM.Enums
     {
         public string[] Caption { get; private set; }
 
-        public EnumAttribute(string ja, string en)
+        public EnumAttribute(string ja, string en = null)
         {
-            // Index 0 holds the Japanese caption and index 1 the English one.
-            Caption = new string[] { ja, en };
+            // Index 0 holds the Japanese caption and index 1 the English one, which falls back to
+            // the Japanese caption when none is given.
+            Caption = new string[] { ja, string.IsNullOrEmpty(en) ? ja : en };
         }
     }
 }

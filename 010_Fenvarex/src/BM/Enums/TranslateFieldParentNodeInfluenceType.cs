@@ -4,8 +4,8 @@ namespace Fenvarex.BM.Enums {
     /// </summary>
     public enum TranslateFieldParentNodeInfluenceType
     {
-        [Fenvarex.EnumAttribute("受けない","")] Off,
-        [Fenvarex.EnumAttribute("受ける","")] On,
+        [EnumAttribute("受けない","")] Off,
+        [EnumAttribute("受ける","")] On,
         MAX,
     };
 }

@@ -5,10 +5,10 @@ namespace Fenvarex.BM.Enums {
     /// </summary>
     public enum TranslateType
     {
-        [Fenvarex.EnumAttribute("固定","")] Constant,				//!< @~english Fixed to set value.  @~japanese 与えた値に固定. 
-        [Fenvarex.EnumAttribute("ニュートンダイナミクス","")] NewtonDynamics,//!< @~english Use Newtonian Dynamics.  @~japanese ニュートンダイナミクス法を使う. 
-        [Fenvarex.EnumAttribute("カーブ - 値","")] CurveValue,				//!< @~english Animate per key frame.  @~japanese キーフレームごとに補間される. 
-        [Fenvarex.EnumAttribute("カーブ - 速度","")] CurveSpeed,				//!< @~english Per frame Increase speed according to the key frame value.  @~japanese キーフレーム値により、フレームごとの増加速度に変化を与える. 
+        [EnumAttribute("固定","")] Constant,				//!< @~english Fixed to set value.  @~japanese 与えた値に固定. 
+        [EnumAttribute("ニュートンダイナミクス","")] NewtonDynamics,//!< @~english Use Newtonian Dynamics.  @~japanese ニュートンダイナミクス法を使う. 
+        [EnumAttribute("カーブ - 値","")] CurveValue,				//!< @~english Animate per key frame.  @~japanese キーフレームごとに補間される. 
+        [EnumAttribute("カーブ - 速度","")] CurveSpeed,				//!< @~english Per frame Increase speed according to the key frame value.  @~japanese キーフレーム値により、フレームごとの増加速度に変化を与える. 
         MAX,
     };
 }

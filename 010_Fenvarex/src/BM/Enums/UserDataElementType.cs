@@ -6,12 +6,12 @@ namespace Fenvarex.BM.Enums {
     /// MAX counts the types, so new types belong before it.
     /// </summary>
     public enum UserDataElementType{
-        [Fenvarex.EnumAttribute("整数","")] Int,     //!< @~english Integer.                    @~japanese 整数. 
-        [Fenvarex.EnumAttribute("実数","")] Float,   //!< [float] @~english Float.              @~japanese 実数. 
-        [Fenvarex.EnumAttribute("文字列","")] String,//!< [bmcore::Text] @~english String.      @~japanese 文字列. 
-        [Fenvarex.EnumAttribute("ベクトル","")] Vector,  //!< [bmcore::Vector3] @~english Vector.  @~japanese ベクトル. 
-        [Fenvarex.EnumAttribute("色","")] Color,   //!< [bmcore::ColorRGBA] @~english Color.  @~japanese 色. 
-        [Fenvarex.EnumAttribute("真偽値","")] Bool,   //!< [int] @~english Boolean.              @~japanese 真偽値. 
+        [EnumAttribute("整数","")] Int,     //!< @~english Integer.                    @~japanese 整数. 
+        [EnumAttribute("実数","")] Float,   //!< [float] @~english Float.              @~japanese 実数. 
+        [EnumAttribute("文字列","")] String,//!< [bmcore::Text] @~english String.      @~japanese 文字列. 
+        [EnumAttribute("ベクトル","")] Vector,  //!< [bmcore::Vector3] @~english Vector.  @~japanese ベクトル. 
+        [EnumAttribute("色","")] Color,   //!< [bmcore::ColorRGBA] @~english Color.  @~japanese 色. 
+        [EnumAttribute("真偽値","")] Bool,   //!< [int] @~english Boolean.              @~japanese 真偽値. 
         MAX,
     };
 }

@@ -129,11 +129,10 @@ namespace Fenvarex.BM.IDEParam
                     ++i;
                 }
                 // The address is taken from an array that is already pinned by gcHandle, so it
-                // stays valid after the fixed block ends. Storing it as an int only works for
-                // 32-bit addresses.
+                // stays valid after the fixed block ends.
                 fixed (PODKeyFrame1* ptr = wrapper)
                 {
-                    data->dataPointer = (int)ptr;
+                    data->dataPointer = (long)ptr;
                 }
             }
             else if (valueElementCount == 2)
@@ -161,7 +160,7 @@ namespace Fenvarex.BM.IDEParam
                 }
                 fixed (PODKeyFrame3* ptr = wrapper)
                 {
-                    data->dataPointer = (int)ptr;
+                    data->dataPointer = (long)ptr;
                 }
             }
             else
@@ -182,7 +181,7 @@ namespace Fenvarex.BM.IDEParam
                 }
                 fixed (PODKeyFrame3* ptr = wrapper)
                 {
-                    data->dataPointer = (int)ptr;
+                    data->dataPointer = (long)ptr;
                 }
             }
         }

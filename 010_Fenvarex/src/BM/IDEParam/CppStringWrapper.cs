@@ -71,7 +71,7 @@ namespace Fenvarex.BM.IDEParam
             
             fixed (byte* ptr = wrapper)
             {
-                data->dataPointer = (int)ptr;
+                data->dataPointer = (long)ptr;
             }
         }
     }

@@ -111,7 +111,7 @@ namespace Fenvarex.BM.IDEParam
 
             fixed (PODTextureClip* ptr = wrapper)
             {
-                data->dataPointer = (int)ptr;
+                data->dataPointer = (long)ptr;
             }
         }
     }

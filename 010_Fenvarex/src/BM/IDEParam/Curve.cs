@@ -211,8 +211,8 @@ namespace Fenvarex.BM.IDEParam
                     float t = frame - key0.Frame;
                     t /= frame_length;
 
-                    // Step holds the left key's value until the next key.
-                    if (key0.ElementKeyframeType[index] == KeyframeType.Step)
+                    // Constant holds the left key's value until the next key.
+                    if (key0.ElementKeyframeType[index] == KeyframeType.Constant)
                     {
                         return key0[index];
                     }
@@ -224,7 +224,7 @@ namespace Fenvarex.BM.IDEParam
                     }
                     else
                     {
-                        // Any type other than Step or Linear is evaluated as a cubic Hermite
+                        // Any type other than Constant or Linear is evaluated as a cubic Hermite
                         // segment using the left key's left slope and the right key's right slope.
                         float value;
                         float t2 = t * t;

@@ -216,7 +216,7 @@ namespace Fenvarex.BM.IDEParam
 
 			if (!IsAbstract)
 			{
-				ReverseTraverseNode(predicate);
+				base.ReverseTraverseNode(predicate, is_traverse_child_node, timing_a, timing_b, timing_c);
 			}
 			
 			if (timing_c != null)

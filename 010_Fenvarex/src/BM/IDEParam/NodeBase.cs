@@ -231,7 +231,7 @@ namespace Fenvarex.BM.IDEParam
 	public bool IsControlNode
 	{
 		get {
-			return UberParam.Basic_Meta_NodeType == NodeType.R_System_ControlUnit ||
+			return UberParam.Basic_Meta_NodeType == NodeType.ControlNull ||
 				   UberParam.Basic_Meta_NodeType == NodeType.ControlXXX;
 		}
 	}
@@ -630,7 +630,7 @@ namespace Fenvarex.BM.IDEParam
 		result = GetPropertySummry("Generate_Basic_GenerateType");
 		if (result != null) sl.Add(GlobalString.GenerateType+ GetEnumPropertyString (result, d));
 		
-		result = GetPropertySummry("Move_Basic_TranslateType");
+		result = GetPropertySummry("Translate_Basic_TranslateType");
 		if (result != null) sl.Add(GlobalString.TranslateType+ GetEnumPropertyString (result, d));
 		
 		result = GetPropertySummry("Rotate_Basic_RotateType");

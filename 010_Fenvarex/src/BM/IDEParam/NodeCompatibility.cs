@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Fenvarex.Math;
 using Fenvarex.Util;
-using Fenvarex.SerializeType;
 using Fenvarex.BM.Enums;
 using Fenvarex.BM;
 using System.Text.RegularExpressions;
-using Fenvarex.BM.Compatibility;
 
 namespace Fenvarex.BM.IDEParam
 {
@@ -440,7 +438,7 @@ namespace Fenvarex.BM.IDEParam
         }
 
         //逐次発生はとりあえず定数発生で代替する
-        if ((uberParam.Generate_Basic_GenerateType == GenerateType.FrameCycle) || (uberParam.Generate_Basic_GenerateType == GenerateType.TimeEqually))
+        if ((uberParam.Generate_Basic_GenerateType == GenerateType.Timing) || (uberParam.Generate_Basic_GenerateType == GenerateType.TimeEqually))
         {
           if (uberParam.Basic_Meta_NodeType != NodeType.EmitterMassParticle)
           {
@@ -739,10 +737,10 @@ namespace Fenvarex.BM.IDEParam
         }
         UberParamStorage uberParam = node.UberParam;
 
-        // Solution nodes get no parent alpha. Other nodes get a rate of 1 when alpha influence is
+        // Control nodes (project, null) get no parent alpha. Other nodes get a rate of 1 when alpha influence is
         // On and 0 otherwise. Files at 0.6.0 or earlier also run the identical Convert0_7_0ago
         // pass, with the same result.
-        if (uberParam.Basic_Meta_NodeType == Fenvarex.BM.Enums.NodeType.Solution)
+        if (uberParam.Basic_Meta_NodeType == Fenvarex.BM.Enums.NodeType.ControlNull)
         {
           uberParam.Basic_ParentNodeInfluence_ParentAlphaRate = 0;
         }
@@ -765,7 +763,7 @@ namespace Fenvarex.BM.IDEParam
         }
         UberParamStorage uberParam = node.UberParam;
 
-        if (uberParam.Basic_Meta_NodeType == Fenvarex.BM.Enums.NodeType.Solution)
+        if (uberParam.Basic_Meta_NodeType == Fenvarex.BM.Enums.NodeType.ControlNull)
         {
           uberParam.Basic_ParentNodeInfluence_ParentAlphaRate = 0;
         }

@@ -114,6 +114,211 @@ public UberParamStorage()
 }
 
 /// <summary>
+/// Takes ownership of a NativeDataSize block: zeroes it, binds every wrapper to its slot, sets the
+/// defaults of a new node and pushes everything to the block.
+/// </summary>
+public unsafe UberParamStorage(IntPtr storage) {
+    Storage = storage;
+    byte* p = (byte*)storage.ToPointer();
+    for (int i = 0; i < NativeDataSize; ++i) p[i] = 0;
+    NativeData* d = Data;
+    Falloff_End_Rgb_Value_Initial_ = new CppColorRGBAWrapper(&d->Falloff_End_Rgb_Value_Initial);
+    Falloff_Begin_Rgb_Value_Initial_ = new CppColorRGBAWrapper(&d->Falloff_Begin_Rgb_Value_Initial);
+    Goal_Position_Initial_ = new CppVector3Wrapper(&d->Goal_Position_Initial);
+    Goal_Area_Scale_ = new CppVector3Wrapper(&d->Goal_Area_Scale);
+    Goal_Area_Outside_ = new CppVector3Wrapper(&d->Goal_Area_Outside);
+    Goal_Basic_ModelName_ = new CppStringWrapper(&d->Goal_Basic_ModelName);
+    Goal_Basic_ModelRelativePath_ = new CppStringWrapper(&d->Goal_Basic_ModelRelativePath);
+    Deformation_VertexRightBottom_Range_ = new CppVector3Wrapper(&d->Deformation_VertexRightBottom_Range);
+    Deformation_VertexRightBottom_Value_ = new CppVector3Wrapper(&d->Deformation_VertexRightBottom_Value);
+    Deformation_VertexLeftBottom_Range_ = new CppVector3Wrapper(&d->Deformation_VertexLeftBottom_Range);
+    Deformation_VertexLeftBottom_Value_ = new CppVector3Wrapper(&d->Deformation_VertexLeftBottom_Value);
+    Deformation_VertexRightTop_Range_ = new CppVector3Wrapper(&d->Deformation_VertexRightTop_Range);
+    Deformation_VertexRightTop_Value_ = new CppVector3Wrapper(&d->Deformation_VertexRightTop_Value);
+    Deformation_VertexLeftTop_Range_ = new CppVector3Wrapper(&d->Deformation_VertexLeftTop_Range);
+    Deformation_VertexLeftTop_Value_ = new CppVector3Wrapper(&d->Deformation_VertexLeftTop_Value);
+    Deformation_Size_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector2>(&d->Deformation_Size_Curve);
+    Deformation_Size_Value_ = new CppVector3Wrapper(&d->Deformation_Size_Value);
+    Deformation_Basic_CenterPosition_ = new CppVector3Wrapper(&d->Deformation_Basic_CenterPosition);
+    Texture2_Scale_Acceleration_Range_ = new CppVector3Wrapper(&d->Texture2_Scale_Acceleration_Range);
+    Texture2_Scale_Acceleration_Initial_ = new CppVector3Wrapper(&d->Texture2_Scale_Acceleration_Initial);
+    Texture2_Scale_Speed_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture2_Scale_Speed_Curve);
+    Texture2_Scale_Speed_Range_ = new CppVector3Wrapper(&d->Texture2_Scale_Speed_Range);
+    Texture2_Scale_Speed_Initial_ = new CppVector3Wrapper(&d->Texture2_Scale_Speed_Initial);
+    Texture2_Scale_Value_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture2_Scale_Value_Curve);
+    Texture2_Scale_Value_Range_ = new CppVector3Wrapper(&d->Texture2_Scale_Value_Range);
+    Texture2_Scale_Value_Initial_ = new CppVector3Wrapper(&d->Texture2_Scale_Value_Initial);
+    Texture2_Rotate_Acceleration_Range_ = new CppVector3Wrapper(&d->Texture2_Rotate_Acceleration_Range);
+    Texture2_Rotate_Acceleration_Initial_ = new CppVector3Wrapper(&d->Texture2_Rotate_Acceleration_Initial);
+    Texture2_Rotate_Speed_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture2_Rotate_Speed_Curve);
+    Texture2_Rotate_Speed_Range_ = new CppVector3Wrapper(&d->Texture2_Rotate_Speed_Range);
+    Texture2_Rotate_Speed_Initial_ = new CppVector3Wrapper(&d->Texture2_Rotate_Speed_Initial);
+    Texture2_Rotate_Value_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture2_Rotate_Value_Curve);
+    Texture2_Rotate_Value_Range_ = new CppVector3Wrapper(&d->Texture2_Rotate_Value_Range);
+    Texture2_Rotate_Value_Initial_ = new CppVector3Wrapper(&d->Texture2_Rotate_Value_Initial);
+    Texture2_Translate_Acceleration_Range_ = new CppVector3Wrapper(&d->Texture2_Translate_Acceleration_Range);
+    Texture2_Translate_Acceleration_Initial_ = new CppVector3Wrapper(&d->Texture2_Translate_Acceleration_Initial);
+    Texture2_Translate_Speed_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture2_Translate_Speed_Curve);
+    Texture2_Translate_Speed_Range_ = new CppVector3Wrapper(&d->Texture2_Translate_Speed_Range);
+    Texture2_Translate_Speed_Initial_ = new CppVector3Wrapper(&d->Texture2_Translate_Speed_Initial);
+    Texture2_Translate_Value_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture2_Translate_Value_Curve);
+    Texture2_Translate_Value_Range_ = new CppVector3Wrapper(&d->Texture2_Translate_Value_Range);
+    Texture2_Translate_Value_Initial_ = new CppVector3Wrapper(&d->Texture2_Translate_Value_Initial);
+    Texture2_Color_Scale_Alpha_Value_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector1>(&d->Texture2_Color_Scale_Alpha_Value_Curve);
+    Texture2_Color_Scale_Rgb_Value_Curve_ = new CppCurveWrapper<Fenvarex.Util.ColorRGBA>(&d->Texture2_Color_Scale_Rgb_Value_Curve);
+    Texture2_Color_Scale_Rgb_Value_Range_ = new CppColorRGBAWrapper(&d->Texture2_Color_Scale_Rgb_Value_Range);
+    Texture2_Color_Scale_Rgb_Value_Initial_ = new CppColorRGBAWrapper(&d->Texture2_Color_Scale_Rgb_Value_Initial);
+    Texture_Layer2_Pattern_ = new CppTexturePatternWrapper(&d->Texture_Layer2_Pattern);
+    Texture2_PivotPoint_Value_Initial_ = new CppVector3Wrapper(&d->Texture2_PivotPoint_Value_Initial);
+    Texture_Layer2_PictureName_ = new CppStringWrapper(&d->Texture_Layer2_PictureName);
+    Texture_Layer2_PictureRelativePath_ = new CppStringWrapper(&d->Texture_Layer2_PictureRelativePath);
+    Texture1_Scale_Acceleration_Range_ = new CppVector3Wrapper(&d->Texture1_Scale_Acceleration_Range);
+    Texture1_Scale_Acceleration_Initial_ = new CppVector3Wrapper(&d->Texture1_Scale_Acceleration_Initial);
+    Texture1_Scale_Speed_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture1_Scale_Speed_Curve);
+    Texture1_Scale_Speed_Range_ = new CppVector3Wrapper(&d->Texture1_Scale_Speed_Range);
+    Texture1_Scale_Speed_Initial_ = new CppVector3Wrapper(&d->Texture1_Scale_Speed_Initial);
+    Texture1_Scale_Value_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture1_Scale_Value_Curve);
+    Texture1_Scale_Value_Range_ = new CppVector3Wrapper(&d->Texture1_Scale_Value_Range);
+    Texture1_Scale_Value_Initial_ = new CppVector3Wrapper(&d->Texture1_Scale_Value_Initial);
+    Texture1_Rotate_Acceleration_Range_ = new CppVector3Wrapper(&d->Texture1_Rotate_Acceleration_Range);
+    Texture1_Rotate_Acceleration_Initial_ = new CppVector3Wrapper(&d->Texture1_Rotate_Acceleration_Initial);
+    Texture1_Rotate_Speed_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture1_Rotate_Speed_Curve);
+    Texture1_Rotate_Speed_Range_ = new CppVector3Wrapper(&d->Texture1_Rotate_Speed_Range);
+    Texture1_Rotate_Speed_Initial_ = new CppVector3Wrapper(&d->Texture1_Rotate_Speed_Initial);
+    Texture1_Rotate_Value_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture1_Rotate_Value_Curve);
+    Texture1_Rotate_Value_Range_ = new CppVector3Wrapper(&d->Texture1_Rotate_Value_Range);
+    Texture1_Rotate_Value_Initial_ = new CppVector3Wrapper(&d->Texture1_Rotate_Value_Initial);
+    Texture1_Translate_Acceleration_Range_ = new CppVector3Wrapper(&d->Texture1_Translate_Acceleration_Range);
+    Texture1_Translate_Acceleration_Initial_ = new CppVector3Wrapper(&d->Texture1_Translate_Acceleration_Initial);
+    Texture1_Translate_Speed_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture1_Translate_Speed_Curve);
+    Texture1_Translate_Speed_Range_ = new CppVector3Wrapper(&d->Texture1_Translate_Speed_Range);
+    Texture1_Translate_Speed_Initial_ = new CppVector3Wrapper(&d->Texture1_Translate_Speed_Initial);
+    Texture1_Translate_Value_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Texture1_Translate_Value_Curve);
+    Texture1_Translate_Value_Range_ = new CppVector3Wrapper(&d->Texture1_Translate_Value_Range);
+    Texture1_Translate_Value_Initial_ = new CppVector3Wrapper(&d->Texture1_Translate_Value_Initial);
+    Texture1_Color_Scale_Alpha_Value_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector1>(&d->Texture1_Color_Scale_Alpha_Value_Curve);
+    Texture1_Color_Scale_Rgb_Value_Curve_ = new CppCurveWrapper<Fenvarex.Util.ColorRGBA>(&d->Texture1_Color_Scale_Rgb_Value_Curve);
+    Texture1_Color_Scale_Rgb_Value_Range_ = new CppColorRGBAWrapper(&d->Texture1_Color_Scale_Rgb_Value_Range);
+    Texture1_Color_Scale_Rgb_Value_Initial_ = new CppColorRGBAWrapper(&d->Texture1_Color_Scale_Rgb_Value_Initial);
+    Texture_Layer1_Pattern_ = new CppTexturePatternWrapper(&d->Texture_Layer1_Pattern);
+    Texture1_PivotPoint_Value_Initial_ = new CppVector3Wrapper(&d->Texture1_PivotPoint_Value_Initial);
+    Texture_Layer1_PictureName_ = new CppStringWrapper(&d->Texture_Layer1_PictureName);
+    Texture_Layer1_PictureRelativePath_ = new CppStringWrapper(&d->Texture_Layer1_PictureRelativePath);
+    ViewModel_Basic_MotionName_ = new CppStringWrapper(&d->ViewModel_Basic_MotionName);
+    ViewModel_Basic_ModelName_ = new CppStringWrapper(&d->ViewModel_Basic_ModelName);
+    ViewModel_Basic_ModelRelativePath_ = new CppStringWrapper(&d->ViewModel_Basic_ModelRelativePath);
+    Model_Basic_ModelName_ = new CppStringWrapper(&d->Model_Basic_ModelName);
+    Model_Basic_ModelRelativePath_ = new CppStringWrapper(&d->Model_Basic_ModelRelativePath);
+    Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial_ = new CppVector3Wrapper(&d->Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial);
+    Texture_Basic_SpecularColor_ = new CppColorRGBAWrapper(&d->Texture_Basic_SpecularColor);
+    Blend_Basic_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector1>(&d->Blend_Basic_Curve);
+    Color_VertexRightBottom_Curve_ = new CppCurveWrapper<Fenvarex.Util.ColorRGBA>(&d->Color_VertexRightBottom_Curve);
+    Color_VertexRightBottom_Range_ = new CppColorRGBAWrapper(&d->Color_VertexRightBottom_Range);
+    Color_VertexRightBottom_Value_ = new CppColorRGBAWrapper(&d->Color_VertexRightBottom_Value);
+    Color_VertexLeftBottom_Curve_ = new CppCurveWrapper<Fenvarex.Util.ColorRGBA>(&d->Color_VertexLeftBottom_Curve);
+    Color_VertexLeftBottom_Range_ = new CppColorRGBAWrapper(&d->Color_VertexLeftBottom_Range);
+    Color_VertexLeftBottom_Value_ = new CppColorRGBAWrapper(&d->Color_VertexLeftBottom_Value);
+    Color_VertexRightTop_Curve_ = new CppCurveWrapper<Fenvarex.Util.ColorRGBA>(&d->Color_VertexRightTop_Curve);
+    Color_VertexRightTop_Range_ = new CppColorRGBAWrapper(&d->Color_VertexRightTop_Range);
+    Color_VertexRightTop_Value_ = new CppColorRGBAWrapper(&d->Color_VertexRightTop_Value);
+    Color_VertexLeftTop_Curve_ = new CppCurveWrapper<Fenvarex.Util.ColorRGBA>(&d->Color_VertexLeftTop_Curve);
+    Color_VertexLeftTop_Range_ = new CppColorRGBAWrapper(&d->Color_VertexLeftTop_Range);
+    Color_VertexLeftTop_Value_ = new CppColorRGBAWrapper(&d->Color_VertexLeftTop_Value);
+    Color_Center_Curve_ = new CppCurveWrapper<Fenvarex.Util.ColorRGBA>(&d->Color_Center_Curve);
+    Color_Center_Range_ = new CppColorRGBAWrapper(&d->Color_Center_Range);
+    Color_Center_Value_ = new CppColorRGBAWrapper(&d->Color_Center_Value);
+    Field_CenterPosition_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Field_CenterPosition_Curve);
+    Field_CenterPosition_Initial_ = new CppVector3Wrapper(&d->Field_CenterPosition_Initial);
+    Field_Direction_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Field_Direction_Curve);
+    Field_Direction_Range_ = new CppVector3Wrapper(&d->Field_Direction_Range);
+    Field_Direction_Initial_ = new CppVector3Wrapper(&d->Field_Direction_Initial);
+    Field_Area_Curve3d_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Field_Area_Curve3d);
+    Field_Area_Initial3d_ = new CppVector3Wrapper(&d->Field_Area_Initial3d);
+    Field_Area_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector1>(&d->Field_Area_Curve);
+    Field_Magnitude_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector1>(&d->Field_Magnitude_Curve);
+    Field_Judge_Reflection_ = new CppVector3Wrapper(&d->Field_Judge_Reflection);
+    Field_Slope_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Field_Slope_Curve);
+    Field_Slope_Initial_ = new CppVector3Wrapper(&d->Field_Slope_Initial);
+    Field_Axis_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Field_Axis_Curve);
+    Field_Axis_Initial_ = new CppVector3Wrapper(&d->Field_Axis_Initial);
+    Field_Position_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Field_Position_Curve);
+    Field_Position_Initial_ = new CppVector3Wrapper(&d->Field_Position_Initial);
+    Field_Size_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Field_Size_Curve);
+    Field_Size_Initial_ = new CppVector3Wrapper(&d->Field_Size_Initial);
+    Field_Area_Scale_ = new CppVector3Wrapper(&d->Field_Area_Scale);
+    Field_Area_Slope_ = new CppVector3Wrapper(&d->Field_Area_Slope);
+    Field_Area_Outside_ = new CppVector3Wrapper(&d->Field_Area_Outside);
+    Field_Basic_ModelName_ = new CppStringWrapper(&d->Field_Basic_ModelName);
+    Field_Basic_ModelRelativePath_ = new CppStringWrapper(&d->Field_Basic_ModelRelativePath);
+    Scale_Acceleration_Range_ = new CppVector3Wrapper(&d->Scale_Acceleration_Range);
+    Scale_Acceleration_Initial_ = new CppVector3Wrapper(&d->Scale_Acceleration_Initial);
+    Scale_Speed_CurveX_ = new CppCurveWrapper<Fenvarex.Math.Vector1>(&d->Scale_Speed_CurveX);
+    Scale_Speed_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Scale_Speed_Curve);
+    Scale_Speed_Range_ = new CppVector3Wrapper(&d->Scale_Speed_Range);
+    Scale_Speed_Initial_ = new CppVector3Wrapper(&d->Scale_Speed_Initial);
+    Scale_Value_CurveX_ = new CppCurveWrapper<Fenvarex.Math.Vector1>(&d->Scale_Value_CurveX);
+    Scale_Value_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Scale_Value_Curve);
+    Scale_Value_Range_ = new CppVector3Wrapper(&d->Scale_Value_Range);
+    Scale_Value_Initial_ = new CppVector3Wrapper(&d->Scale_Value_Initial);
+    Rotate_Acceleration_Range_ = new CppVector3Wrapper(&d->Rotate_Acceleration_Range);
+    Rotate_Acceleration_Initial_ = new CppVector3Wrapper(&d->Rotate_Acceleration_Initial);
+    Rotate_Speed_CurveX_ = new CppCurveWrapper<Fenvarex.Math.Vector1>(&d->Rotate_Speed_CurveX);
+    Rotate_Speed_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Rotate_Speed_Curve);
+    Rotate_Speed_Range_ = new CppVector3Wrapper(&d->Rotate_Speed_Range);
+    Rotate_Speed_Initial_ = new CppVector3Wrapper(&d->Rotate_Speed_Initial);
+    Rotate_Value_CurveX_ = new CppCurveWrapper<Fenvarex.Math.Vector1>(&d->Rotate_Value_CurveX);
+    Rotate_Value_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Rotate_Value_Curve);
+    Rotate_Value_Range_ = new CppVector3Wrapper(&d->Rotate_Value_Range);
+    Rotate_Value_Initial_ = new CppVector3Wrapper(&d->Rotate_Value_Initial);
+    Translate_Gravity_Value_ = new CppVector3Wrapper(&d->Translate_Gravity_Value);
+    Translate_Acceleration_Range_ = new CppVector3Wrapper(&d->Translate_Acceleration_Range);
+    Translate_Acceleration_Initial_ = new CppVector3Wrapper(&d->Translate_Acceleration_Initial);
+    Translate_Speed_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Translate_Speed_Curve);
+    Translate_Speed_Range_ = new CppVector3Wrapper(&d->Translate_Speed_Range);
+    Translate_Speed_Initial_ = new CppVector3Wrapper(&d->Translate_Speed_Initial);
+    Translate_Value_Curve_ = new CppCurveWrapper<Fenvarex.Math.Vector3>(&d->Translate_Value_Curve);
+    Translate_Value_Range_ = new CppVector3Wrapper(&d->Translate_Value_Range);
+    Translate_Value_Initial_ = new CppVector3Wrapper(&d->Translate_Value_Initial);
+    GenerateShape_Area_Scale_ = new CppVector3Wrapper(&d->GenerateShape_Area_Scale);
+    GenerateShape_Area_Slope_ = new CppVector3Wrapper(&d->GenerateShape_Area_Slope);
+    GenerateShape_Area_Outside_ = new CppVector3Wrapper(&d->GenerateShape_Area_Outside);
+    GenerateShape_Basic_ModelName_ = new CppStringWrapper(&d->GenerateShape_Basic_ModelName);
+    GenerateShape_Basic_ModelRelativePath_ = new CppStringWrapper(&d->GenerateShape_Basic_ModelRelativePath);
+    Generate_Timing_Timing_ = new CppCurveWrapper<Fenvarex.Math.Vector1>(&d->Generate_Timing_Timing);
+    Basic_Basic_ReferenceNodeName_ = new CppStringWrapper(&d->Basic_Basic_ReferenceNodeName);
+    Basic_Basic_ReferenceNodeRelativePath_ = new CppStringWrapper(&d->Basic_Basic_ReferenceNodeRelativePath);
+    Basic_Basic_UserData_ = new UserData();
+    Basic_Preview_ModelAttachName_ = new CppStringWrapper(&d->Basic_Preview_ModelAttachName);
+    Basic_Meta_PreviewOffset_ = new CppVector3Wrapper(&d->Basic_Meta_PreviewOffset);
+    Basic_Meta_NodeColor_ = new CppColorRGBAWrapper(&d->Basic_Meta_NodeColor);
+    Basic_Meta_Name_ = new CppStringWrapper(&d->Basic_Meta_Name);
+
+    Basic_Meta_Display = true;
+    Basic_Meta_Enable = true;
+    Basic_Meta_NodeColor = new ColorRGBA(0.5f, 0.5f, 0.5f, 1.0f);
+    Scale_Value_Initial = new Vector3(1.0f, 1.0f, 1.0f);
+    Scale_Value_InitialX = 1.0f;
+    Basic_Meta_PreviewScale = 1.0f;
+    AssignToNative();
+}
+
+private unsafe NativeData* Data { get { return (NativeData*)Storage.ToPointer(); } }
+
+/// <summary>
+/// Writes the children's native blocks as a PODChildArray (count and pointer array) into the
+/// ChildArray slot; the pointer array stays pinned until the next call or Dispose.
+/// </summary>
+public unsafe void AssignChildArray(System.Collections.Generic.List<NodeBase> children) {
+    if (childArrayGCHandle.IsAllocated) childArrayGCHandle.Free();
+    long[] pointers = new long[children.Count];
+    for (int i = 0; i < pointers.Length; ++i) pointers[i] = (long)children[i].UberParam.ToPointer();
+    childArrayGCHandle = GCHandle.Alloc(pointers, GCHandleType.Pinned);
+    PODChildArray* pod = (PODChildArray*)&Data->ChildArray;
+    pod->numElemenets = pointers.Length;
+    pod->dataPointer = (long)childArrayGCHandle.AddrOfPinnedObject();
+}
+
+/// <summary>
 /// Runs only if Dispose was never called, because Dispose suppresses finalization. Either way the
 /// native block is freed once per instance.
 /// </summary>
@@ -125,6 +330,7 @@ public UberParamStorage()
 /// Frees the native block. Any pointer taken from ToPointer must not be used after this.
 /// </summary>
 public void Dispose() {
+    if (childArrayGCHandle.IsAllocated) childArrayGCHandle.Free();
     Marshal.FreeHGlobal(Storage);
     GC.SuppressFinalize(this);
 }

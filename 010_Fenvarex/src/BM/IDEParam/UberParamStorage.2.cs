@@ -34,7 +34,7 @@ namespace Fenvarex.BM.IDEParam
         /// <summary>
         /// シリアライズ情報からパラメータを復元する
         /// </summary>
-        public UberParamStorage(SerializationInfo info, StreamingContext context)
+        public UberParamStorage(SerializationInfo info, StreamingContext context) : this()
         {
             // Rebuilds every setting of the node from the data written when the project was saved.
             // Each value is looked up by its key string, not by position, so the order of these

@@ -1,9 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using System.IO;
-using Fenvarex.Animation;
 using Fenvarex.Math;
-using Fenvarex.Resource.Text;
 using Fenvarex.Util;
 
 namespace Fenvarex.BM.IDEParam

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 
 using Fenvarex.Math;
 using Fenvarex.Util;
-using Fenvarex.Runtime.File;
 
 namespace Fenvarex.BM.IDEParam {
     public partial class UberParamStorage : IDisposable {

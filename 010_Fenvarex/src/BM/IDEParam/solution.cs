@@ -154,6 +154,67 @@ namespace Fenvarex.BM.IDEParam
             }
         }
         /// <summary>
+        /// Deep copy of the whole tree (parameters, positions, states) and of the file settings;
+        /// editing the copy leaves this solution untouched.
+        /// </summary>
+        public Solution Clone()
+        {
+            Solution dest = (Solution)CloneNode(this);
+            dest.Filename = Filename;
+            dest.fileVersion = fileVersion;
+            dest.revision = revision;
+            dest.Date = Date;
+            dest.PlayControlStartFrame = PlayControlStartFrame;
+            dest.PlayControlEndFrame = PlayControlEndFrame;
+            dest.PlayConctrolFPS = PlayConctrolFPS;
+            return dest;
+        }
+
+        private static NodeBase CloneNode(NodeBase src)
+        {
+            NodeBase dest = (NodeBase)Activator.CreateInstance(src.GetType());
+            // The UberParam setter stores a clone of the source's parameters.
+            dest.UberParam = src.UberParam;
+            dest.ResIdeNodeAdditionParam = Fenvarex.Util.Copy.DeepCopyClone(src.ResIdeNodeAdditionParam);
+            dest.LocalPosition = src.LocalPosition.clone();
+            dest.IsExpand = src.IsExpand;
+            dest.Selected = src.Selected;
+            GroupNodeBase group = src as GroupNodeBase;
+            if (group != null)
+            {
+                foreach (NodeBase child in group.ChildList)
+                {
+                    ((GroupNodeBase)dest).Add(CloneNode(child));
+                }
+            }
+            return dest;
+        }
+
+        /// <summary>
+        /// Removes every node whose display switch is off, together with its children.
+        /// </summary>
+        public void DeleteUnvisibleNode()
+        {
+            DeleteUnvisibleNode(this);
+        }
+
+        private static void DeleteUnvisibleNode(GroupNodeBase group)
+        {
+            foreach (NodeBase child in new List<NodeBase>(group.ChildList))
+            {
+                if (!child.UberParam.Basic_Meta_Display)
+                {
+                    group.Remove(child);
+                    child.Dispose();
+                }
+                else if (child is GroupNodeBase)
+                {
+                    DeleteUnvisibleNode((GroupNodeBase)child);
+                }
+            }
+        }
+
+        /// <summary>
         /// 子ノードを保存する際はこのリストを使用します
         /// </summary>
         public override List<NodeBase> ChildList
