@@ -250,12 +250,13 @@ namespace Fenvarex.BM.Plugin.RenderDevice
 
         public void Capture(string FileName, int format, int x, int y, int atlas_x, int atlas_y)
         {
-            NativeDirectX9.Capture(FileName.ToCharArray(), format, x, y, atlas_x, atlas_y);
+            // The native side reads the name up to a zero, which ToCharArray does not add.
+            NativeDirectX9.Capture((FileName + "\0").ToCharArray(), format, x, y, atlas_x, atlas_y);
         }
 
         public void CaptureFlush(string FileName, int format)
         {
-            NativeDirectX9.CaptureFlush(FileName.ToCharArray(), format);
+            NativeDirectX9.CaptureFlush((FileName + "\0").ToCharArray(), format);
         }
 		
 		public void AVICaptureStart(string filename, int width, int height, int frameRate)

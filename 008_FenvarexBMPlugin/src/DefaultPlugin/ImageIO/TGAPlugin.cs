@@ -79,14 +79,30 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin.ImageIO
 		
 		public bool ImageExporter(Uri outFilePath, System.Drawing.Image image)
 		{
-			// Export always reports failure and import always returns null, whatever the enabled
-			// flags say.
-			return false;
+			// Writes an uncompressed 32-bit TGA: 18-byte header, then BGRA rows from the bottom up.
+			using (Bitmap bmp = new Bitmap(image))
+			using (BinaryWriter w = new BinaryWriter(File.Create(outFilePath.LocalPath)))
+			{
+				w.Write(new byte[] { 0, 0, 2, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
+				w.Write((short)bmp.Width);
+				w.Write((short)bmp.Height);
+				w.Write((byte)32);
+				w.Write((byte)8);
+				for (int y = bmp.Height - 1; y >= 0; y--)
+				{
+					for (int x = 0; x < bmp.Width; x++)
+					{
+						Color c = bmp.GetPixel(x, y);
+						w.Write(new byte[] { c.B, c.G, c.R, c.A });
+					}
+				}
+			}
+			return true;
 		}
 		
 		public System.Drawing.Image ImageImporter(Uri inFilePath)
 		{
-			return null;
+			return Fenvarex.ImageLoader.Loader.LoadFromFile(inFilePath.LocalPath);
 		}
 		#endregion
 	}

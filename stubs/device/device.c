@@ -1,0 +1,190 @@
+/* Stand-in for the plug-in's native DLL JalnoDorNative.dll: the DirectX 9 render device
+ * (NativeDirectX9.cs) and the effect runtime (ToolRuntimeDLL.cs) of the default plug-in.
+ * Nothing is rendered and no effect is simulated; it only lets the code run:
+ * Initialize and SetRenderTargetWindow succeed, every Create* gives a distinct non-zero handle,
+ * the view and projection matrices set are the ones got back (identity at first), the viewport
+ * has a fixed size, profile counters are 0, no camera or preview model is ever loaded, name
+ * getters write an empty name, and Capture/CaptureFlush write a blank PNG (format 0) or
+ * TGA (format 1) of the asked size. The char[]/byte[] name arguments are not zero-terminated,
+ * so they are never read, except the capture file names, which the caller ends with a zero. */
+#include <stdint.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+
+#define VIEW_W 640
+#define VIEW_H 480
+
+static int64_t next_handle;
+static float view_mtx[16] = {1,0,0,0, 0,1,0,0, 0,0,1,0, 0,0,0,1};
+static float proj_mtx[16] = {1,0,0,0, 0,1,0,0, 0,0,1,0, 0,0,0,1};
+static int sheet_w = VIEW_W, sheet_h = VIEW_H, sheet_pending;
+
+static int64_t new_handle(void) { return __sync_add_and_fetch(&next_handle, 1); }
+
+/* ---- render device ---- */
+int Initialize(int64_t window, int32_t type) { return 1; }
+void Unitialize(void) {}
+void Lock(void) {}
+void Unlock(void) {}
+int SetRenderTargetWindow(int64_t window) { return 1; }
+uint32_t GetViewportWidth(void) { return VIEW_W; }
+uint32_t GetViewportHeight(void) { return VIEW_H; }
+void SetDepthTestType(int32_t type) {}
+void SetDepthRenderTarget(void) {}
+void SetDefaultRenderTarget(void) {}
+void Clear(uint8_t r, uint8_t g, uint8_t b, uint8_t a) {}
+void Swap(void) {}
+int64_t CreateTextureFromPixelData(uint32_t w, uint32_t h, int64_t pixels) { return new_handle(); }
+void DeleteTexture(int64_t h) {}
+void BindTexture(int64_t h, uint32_t stage, uint32_t min, uint32_t mag, uint32_t mip, uint32_t u, uint32_t v) {}
+int64_t CreateVertexBuffer(uint32_t size) { return new_handle(); }
+void DeleteVertexBuffer(int64_t h) {}
+void LockVertexBuffer(int64_t h, uint32_t size) {}
+void UnlockVertexBuffer(int64_t h) {}
+void VertexBuffer_PushFloat(int64_t h, float v) {}
+void VertexBuffer_PushUint(int64_t h, uint32_t v) {}
+void BindVertexBuffer(int64_t h, uint32_t slot, uint32_t offset, uint32_t stride) {}
+int64_t CreateIndexBuffer(uint32_t size) { return new_handle(); }
+void DeleteIndexBuffer(int64_t h) {}
+void LockIndexBuffer(int64_t h, uint32_t size) {}
+void UnlockIndexBuffer(int64_t h) {}
+void IndexBuffer_PushUShort(int64_t h, uint16_t v) {}
+void BindIndexBuffer(int64_t h) {}
+void SetDrawPrimitiveType(uint32_t type) {}
+void GetViewMatrix(float *m) { memcpy(m, view_mtx, sizeof view_mtx); }
+void GetProjectionMatrix(float *m) { memcpy(m, proj_mtx, sizeof proj_mtx); }
+void SetViewMatrix(const float *m) { memcpy(view_mtx, m, sizeof view_mtx); }
+void SetProjectionMatrix(const float *m) { memcpy(proj_mtx, m, sizeof proj_mtx); }
+void Set2DViewMatrix(float x, float y, float z) {}
+void Set2DProjectionMatrix(float x, float y, int center_origin, int mapping_window_size) {}
+void DrawBegin(void) {}
+void DrawEnd(void) {}
+void Draw(const float *m, uint32_t count) {}
+void SetBlendOperation(uint32_t dst, uint32_t src) {}
+void TextBegin(void) {}
+void TextEnd(void) {}
+void TextSetPosition(int32_t x, int32_t y) {}
+void TextSetColor(float r, float g, float b) {}
+void TextPutString(const char *text) {}
+void AVICaptureStart(const char *file, int32_t w, int32_t h, int32_t rate) {}
+void AVICapture(void) {}
+void AVICaptureEnd(void) {}
+
+static uint32_t crc32_of(uint32_t c, const uint8_t *p, size_t n)
+{
+    c = ~c;
+    while (n--) { c ^= *p++; for (int k = 0; k < 8; k++) c = (c >> 1) ^ (0xEDB88320u & -(c & 1)); }
+    return ~c;
+}
+
+static void put32(uint8_t *p, uint32_t v) { p[0] = v >> 24; p[1] = v >> 16; p[2] = v >> 8; p[3] = v; }
+
+static void png_chunk(FILE *f, const char *type, const uint8_t *data, uint32_t n)
+{
+    uint8_t b[4];
+    put32(b, n); fwrite(b, 1, 4, f);
+    fwrite(type, 1, 4, f); fwrite(data, 1, n, f);
+    put32(b, crc32_of(crc32_of(0, (const uint8_t *)type, 4), data, n)); fwrite(b, 1, 4, f);
+}
+
+/* A black 8-bit grey PNG; the zlib stream holds stored (uncompressed) deflate blocks. */
+static void write_png(FILE *f, int w, int h)
+{
+    size_t raw_n = (size_t)(w + 1) * h, blocks = raw_n / 65535 + 1, z_n = 2 + raw_n + 5 * blocks + 4;
+    uint8_t *raw = calloc(raw_n, 1), *z = malloc(z_n), *q = z, hdr[13] = {0};
+    uint32_t a = 1, b = 0;
+    for (size_t i = 0; i < raw_n; i++) { a = (a + raw[i]) % 65521; b = (b + a) % 65521; }
+    *q++ = 0x78; *q++ = 0x01;
+    size_t off = 0;
+    do {
+        size_t len = raw_n - off > 65535 ? 65535 : raw_n - off;
+        *q++ = off + len == raw_n; *q++ = len; *q++ = len >> 8; *q++ = ~len; *q++ = ~len >> 8;
+        memcpy(q, raw + off, len); q += len; off += len;
+    } while (off < raw_n);
+    put32(q, (b << 16) | a); q += 4;
+    put32(hdr, w); put32(hdr + 4, h); hdr[8] = 8; hdr[9] = 0;
+    fwrite("\x89PNG\r\n\x1a\n", 1, 8, f);
+    png_chunk(f, "IHDR", hdr, 13);
+    png_chunk(f, "IDAT", z, (uint32_t)(q - z));
+    png_chunk(f, "IEND", NULL, 0);
+    free(raw); free(z);
+}
+
+/* A black, opaque, uncompressed 32-bit TGA. */
+static void write_tga(FILE *f, int w, int h)
+{
+    uint8_t hdr[18] = {0, 0, 2}, px[4] = {0, 0, 0, 255};
+    hdr[12] = w; hdr[13] = w >> 8; hdr[14] = h; hdr[15] = h >> 8; hdr[16] = 32; hdr[17] = 8;
+    fwrite(hdr, 1, 18, f);
+    for (long i = 0; i < (long)w * h; i++) fwrite(px, 1, 4, f);
+}
+
+static void write_sheet(const char *name, int format)
+{
+    char path[4096];
+    snprintf(path, sizeof path, "%s", name);
+    for (char *c = path; *c; c++) if (*c == '\\') *c = '/';
+    FILE *f = fopen(path, "wb");
+    if (!f) return;
+    if (format == 1) write_tga(f, sheet_w, sheet_h); else write_png(f, sheet_w, sheet_h);
+    fclose(f);
+    sheet_pending = 0;
+}
+
+/* The view goes to cell (x, y) of a sheet of atlas_x by atlas_y views; a full sheet is written. */
+void Capture(const char *name, int32_t format, int32_t x, int32_t y, int32_t atlas_x, int32_t atlas_y)
+{
+    sheet_w = VIEW_W * atlas_x; sheet_h = VIEW_H * atlas_y; sheet_pending = 1;
+    if (x == atlas_x - 1 && y == atlas_y - 1) write_sheet(name, format);
+}
+
+/* Writes the sheet still partly filled, if any. */
+void CaptureFlush(const char *name, int32_t format) { if (sheet_pending) write_sheet(name, format); }
+
+/* ---- effect runtime ---- */
+void System_Initialize(void) {}
+void System_Finalize(void) {}
+void ProfileManager_Draw_Reset(void) {}
+void ProfileManager_Draw_ResetDraw(void) {}
+int32_t ProfileManager_Draw_VertexProcessCount(void) { return 0; }
+int32_t ProfileManager_Draw_PrimitiveProcessCount(int32_t i) { return 0; }
+int32_t ProfileManager_Draw_TextureSwitchCount(void) { return 0; }
+int32_t ProfileManager_Draw_ShaderSwitchCount(void) { return 0; }
+int32_t ProfileManager_Draw_VertexArrayDrawCount(void) { return 0; }
+int32_t ProfileManager_Memory_AllocatedSize(void) { return 0; }
+void ResourceManager_RegisterBmsln(const char *name, const void *bmb) {}
+void ResourceManager_UnregisterAllBmsln(void) {}
+void ResourceManager_Reload(void) {}
+void ResourceManager_SetDatabaseDir(const char *dir) {}
+void ResourceManager_SetCacheBaseDir(const char *dir) {}
+void RenderStateManager_SetLightDirection(int32_t no, float x, float y, float z) {}
+void RenderStateManager_SetLightColor(int32_t no, float r, float g, float b) {}
+void RenderStateManager_SetAmbientLightColor(float r, float g, float b) {}
+void Fog_SetInfo(int32_t enable, const float *color4, float start, float end, float near_z, float far_z) {}
+void Camera_Load(const char *file) {}
+void Camera_Release(void) {}
+/* A fixed camera: position, target, up vector, aspect, fovY (radians), near and far. */
+void Camera_Update(int64_t result, float frame)
+{
+    const float cam[13] = {0, 0, 10, 0, 0, 0, 0, 1, 0, (float)VIEW_W / VIEW_H, 0.785398f, 1, 1000};
+    memcpy((void *)(intptr_t)result, cam, sizeof cam);
+}
+int Camera_IsLoaded(void) { return 0; }
+int32_t Camera_GetCount(void) { return 0; }
+void Camera_GetName(int32_t index, char *result) { result[0] = 0; }
+void Camera_SetActive(const char *name) {}
+int PreviewModel_IsLoaded(const uint8_t *file) { return 0; }
+void PreviewModel_Load(const uint8_t *file) {}
+void PreviewModel_LoadAnimation(const uint8_t *file, const uint8_t *motion) {}
+void PreviewModel_Update(const uint8_t *file, int32_t frame, int visible, const float *m) {}
+void PreviewModel_Draw(const uint8_t *file) {}
+void PreviewModel_Unload(const uint8_t *file) {}
+int32_t PreviewModel_GetBoneCount(const uint8_t *file) { return 0; }
+int32_t PreviewModel_GetChildBoneCount(const uint8_t *file, int32_t index, int recursive) { return 0; }
+void PreviewModel_GetBoneName(const uint8_t *file, int32_t index, char *name) { name[0] = 0; }
+int PreviewModel_GetBoneTransform(const uint8_t *file, const char *target, int32_t frame, void *m) { return 0; }
+uint64_t System_CreateEffect(const void *bmb) { return (uint64_t)new_handle(); }
+void System_ReleaseEffect(uint64_t effect) {}
+void Effect_Update(uint64_t effect, const float *m, const float *view, float scale, float dt) {}
+void Effect_Draw(uint64_t effect, const float *m, const float *view, const float *proj, int wireframe) {}
