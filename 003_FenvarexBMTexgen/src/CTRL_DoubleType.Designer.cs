@@ -50,7 +50,7 @@ namespace Fenvarex.BM.Texgen
             0,
             0});
             this.Slider.Name = "Slider";
-            this.Slider.Orientation = Fenvarex.Control.Slider.OrientationType.Horizontal;
+            this.Slider.Orientation = Fenvarex.Control.Slider.OrientationType.Horizonal;
             this.Slider.Position = new decimal(new int[] {
             0,
             0,

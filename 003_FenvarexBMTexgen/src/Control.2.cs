@@ -532,7 +532,7 @@ namespace Fenvarex.BM.Texgen
 			Node selected_node = null;
 			Node preview_node = null;
 
-			composition_graph_ = CompositionGraph.LoadFromFile( filename,out selected_node,out preview_node );
+			composition_graph_ = CompositionGraph.LoadFromFile( filename,ref selected_node,ref preview_node );
 			// The loaded graph is a new instance, so event forwarding is bound again.
 			InitializeCompositionGraph();
 
@@ -615,7 +615,7 @@ namespace Fenvarex.BM.Texgen
 			Node preview_node = null;
 
 			// The deserialized graph is a new instance, so forwarding is bound again.
-			composition_graph_ = CompositionGraph.Deserialize( data, true, out selected_node, out preview_node );
+			composition_graph_ = CompositionGraph.Deserialize( data, true, ref selected_node, ref preview_node );
 			InitializeCompositionGraph();
 
 			SelectedNode = selected_node;

@@ -236,7 +236,7 @@ namespace Fenvarex.BM.Texgen
 			this.Preview0BackColorSelectButton.ThreeStateOnClickTwoState = false;
 			this.Preview0BackColorSelectButton.UseDifferentValueReset = true;
 			this.Preview0BackColorSelectButton.UseVisualStyleBackColor = false;
-			this.Preview0BackColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.NotZero;
+			this.Preview0BackColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 			this.Preview0BackColorSelectButton.ViewArrow = true;
 			this.Preview0BackColorSelectButton.ViewBarPicker = true;
 			this.Preview0BackColorSelectButton.ViewCirclePicker = true;
@@ -306,7 +306,7 @@ namespace Fenvarex.BM.Texgen
 			this.Preview1BackColorSelectButton.ThreeStateOnClickTwoState = false;
 			this.Preview1BackColorSelectButton.UseDifferentValueReset = true;
 			this.Preview1BackColorSelectButton.UseVisualStyleBackColor = false;
-			this.Preview1BackColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.NotZero;
+			this.Preview1BackColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 			this.Preview1BackColorSelectButton.ViewArrow = true;
 			this.Preview1BackColorSelectButton.ViewBarPicker = true;
 			this.Preview1BackColorSelectButton.ViewCirclePicker = true;

@@ -135,7 +135,7 @@ namespace Fenvarex.BM.Texgen
 
         public void Initialize(Node parent)
         {
-            // Width and height are ignored by SetImageSize, so every element starts at 256x256.
+            // Every element starts at 256x256.
             SetImageSize(256, 256);
             parent_ = parent;
         }
@@ -144,7 +144,7 @@ namespace Fenvarex.BM.Texgen
         {
             // A new Image is created here rather than sharing one, so each element owns its own
             // buffer.
-            Image = new Image(256, 256);    // 単なる代入はダメ
+            Image = new Image(width, height);    // 単なる代入はダメ
             IsDirty = true;
         }
 

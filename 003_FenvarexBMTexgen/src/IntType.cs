@@ -100,7 +100,7 @@ namespace Fenvarex.BM.Texgen
             // closes, and a new object carrying the edited range is returned.
             var gridItem = Manager.Instance.SelectedGridItem;
             var old = ((IntType)gridItem.Value).Value;
-            svc.DropDownControl((Control)ctrl);
+            svc.DropDownControl(ctrl);
             if (gridItem.Value != null)
             {
                 ((IntType)gridItem.Value).Value = old;

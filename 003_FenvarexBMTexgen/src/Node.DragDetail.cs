@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Fenvarex.BM.Texgen.Resources;
 using Fenvarex.BM.Texgen.Properties;
-using Fenvarex.Tool;
 
 namespace Fenvarex.BM.Texgen
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Fenvarex.BM.Texgen.Resources;
 using Fenvarex.BM.Texgen.Properties;
-using Fenvarex.Tool;
 
 
 namespace Fenvarex.BM.Texgen

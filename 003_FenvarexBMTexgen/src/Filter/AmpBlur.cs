@@ -12,7 +12,7 @@ namespace Fenvarex.BM.Texgen.Filter
     [Serializable]
     public class AmpBlur : FilterBase
 	{
-        AmpBlurType Type_ = Texgen.Engine.AmpBlurType.Normal;
+        AmpBlurType Type_ = Texgen.Engine.AmpBlurType.Square;
 		/// <summary>
 		/// With no initializer this defaults to the first DirType value.
 		/// </summary>

@@ -10,12 +10,12 @@ namespace Fenvarex.BM.Texgen.Filter
     public class ChannelSwitch : FilterBase
 	{
 		/// <summary>
-		/// Default mapping fills G, B and A from R, G and B, while R takes None.
+		/// Default mapping fills G, B and A from R, G and B, while R takes Immediate.
 		/// </summary>
-		ChannelSwitchType TypeR_ = ChannelSwitchType.None;
-		ChannelSwitchType TypeG_ = ChannelSwitchType.Red;
-		ChannelSwitchType TypeB_ = ChannelSwitchType.Green;
-		ChannelSwitchType TypeA_ = ChannelSwitchType.Blue;
+		ChannelSwitchType TypeR_ = ChannelSwitchType.Immediate;
+		ChannelSwitchType TypeG_ = ChannelSwitchType.R;
+		ChannelSwitchType TypeB_ = ChannelSwitchType.G;
+		ChannelSwitchType TypeA_ = ChannelSwitchType.B;
 		/// <summary>
 		/// Offsets from -500 to 500 go to the engine as they are, with no percent conversion.
 		/// </summary>

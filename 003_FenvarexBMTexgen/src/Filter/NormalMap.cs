@@ -97,9 +97,9 @@ namespace Fenvarex.BM.Texgen.Filter
     /// <summary>
     /// By default the edges wrap around, which suits tiling textures.
     /// </summary>
-    private Engine.NormalMapWrapMode WrapMode_ = Engine.NormalMapWrapMode.Repeat;
+    private Engine.NormalMapWrapMode WrapMode_ = Engine.NormalMapWrapMode.Loop;
 
-    private Engine.NormalMapFilter Filter_ = Engine.NormalMapFilter.Y;
+    private Engine.NormalMapFilter Filter_ = Engine.NormalMapFilter.Fine;
 
     private DoubleType WeightR_ = new DoubleType( 30.0, 0.0, 100.0 );
 

@@ -5,7 +5,6 @@ using Fenvarex.BM.Texgen.Engine;
 namespace Fenvarex.BM.Texgen.Painter
 {
     using Engine = Fenvarex.BM.Texgen.Engine;
-    using Route = Fenvarex.BM.Texgen.Engine.Route;
 
     /// <summary>
     /// Painter that draws an image file as a layer. The loaded bitmap and the file watcher are kept

@@ -5,7 +5,6 @@ using System.ComponentModel;
 namespace Fenvarex.BM.Texgen.Painter
 {
     using Engine = Fenvarex.BM.Texgen.Engine;
-    using Route = Fenvarex.BM.Texgen.Engine.Route;
     
     /// <summary>
     /// Painter that draws a filled rectangle with rounded corners, rotated around its centre point.

@@ -5,7 +5,6 @@ using Fenvarex.BM.Texgen.Engine;
 namespace Fenvarex.BM.Texgen.Painter
 {
     using Engine = Fenvarex.BM.Texgen.Engine;
-    using Route = Fenvarex.BM.Texgen.Engine.Route;
 
     /// <summary>
     /// Painter that fills the whole image with grain in colours from Color1 and Color2. The seed

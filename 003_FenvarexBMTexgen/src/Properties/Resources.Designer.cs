@@ -166,5 +166,157 @@ namespace Fenvarex.BM.Texgen.Properties
 				return ((global::System.Drawing.Bitmap)(obj));
 			}
 		}
+
+		internal static global::System.Drawing.Bitmap icon_Combine
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_Combine", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_RotZoom
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_RotZoom", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_Displace
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_Displace", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_DisplaceDiff
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_DisplaceDiff", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_AmpBlur
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_AmpBlur", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_MotionBlur
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_MotionBlur", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_GaussBlur
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_GaussBlur", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_Channel
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_Channel", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_ChannelSwitch
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_ChannelSwitch", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_ColorBalance
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_ColorBalance", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_Gamma
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_Gamma", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_HLS
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_HLS", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_HSV
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_HSV", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_LogicalOperation
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_LogicalOperation", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_Mosaic
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_Mosaic", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_Nop
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_Nop", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_Posterization
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_Posterization", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_RadialBlur
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_RadialBlur", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+
+		internal static global::System.Drawing.Bitmap icon_NormalMap
+		{
+			get {
+				object obj = ResourceManager.GetObject("icon_NormalMap", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
 	}
 }
