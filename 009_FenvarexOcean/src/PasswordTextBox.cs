@@ -11,6 +11,7 @@ namespace Fenvarex.Ocean {
     /// <summary>PasswordTextBoxのインスタンスを初期化します。</summary>
     public PasswordTextBox() {
       InitializeComponent();
+      textBox1.TextChanged += (s, e) => OnTextChanged(e);
     }
 
     #region コンポーネント デザイナで生成されたコード

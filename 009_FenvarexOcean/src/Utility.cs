@@ -12,9 +12,14 @@ namespace Fenvarex.Ocean
         {
             string mac_address = string.Empty;
 
-            ManagementClass mc = new ManagementClass(
-                "Win32_NetworkAdapterConfiguration");
-            ManagementObjectCollection moc = mc.GetInstances();
+            ManagementObjectCollection moc;
+            try
+            {
+                ManagementClass mc = new ManagementClass(
+                    "Win32_NetworkAdapterConfiguration");
+                moc = mc.GetInstances();
+            }
+            catch (NotImplementedException) { return mac_address; } // WMI がない環境 (Mono) では空のまま
 
             foreach (ManagementObject mo in moc)
             {

@@ -93,6 +93,8 @@ namespace Fenvarex.Ocean
             // PC固有の情報を取得
             pc_serial_ = string.Empty;
             pc_os_ = string.Empty;
+            try
+            {
             using(ManagementClass mc = new ManagementClass("Win32_OperatingSystem"))
             using (ManagementObjectCollection moc = mc.GetInstances())
             {
@@ -103,6 +105,8 @@ namespace Fenvarex.Ocean
                     mo.Dispose();
                 }
             }
+            }
+            catch (NotImplementedException) { } // WMI がない環境 (Mono) では空のまま
             //debug
             debug_ = "0";
 
