@@ -64,7 +64,7 @@ namespace Fenvarex.BM
                 MessageBox.Show(e.Message, "BISHAMON ERROR");
                 return;
             }
-            // GetValue(0) throws when the assembly carries no GuidAttribute.
+            // GetValue(0) reads the GuidAttribute that Fenvarex.BM.csproj gives the assembly.
             var attribute = (GuidAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(GuidAttribute), false).GetValue(0);
 
             string unique_id = attribute.Value.ToString();
@@ -100,7 +100,7 @@ namespace Fenvarex.BM
             // reported server authentication.
             if (whale != null && whale.fls_authenticated)
             {
-                whale.SendCommandToFLS(OperationType.InformExit);
+                whale.SendCommandToFLS(OperationType.DEACTIVATION);
             }
         }
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
-using Fenvarex.Log;
 
 namespace Fenvarex.BM.IdeCore
 {

@@ -413,7 +413,7 @@ namespace Fenvarex.BM.IdeCore
             MainForm.GUIControl_ParameterChange();
         }
 
-        public void SetStatusMessage(Control control, string message)
+        public void SetStatusMessage(System.Windows.Forms.Control control, string message)
         {
             // Each call adds new handlers. Calling it twice for one control sets the label twice
             // on enter and clears it twice on leave.
@@ -509,7 +509,7 @@ namespace Fenvarex.BM.IdeCore
                     form = Form.ActiveForm;
                     if (form != null)
                     {
-                        Control o = form.ActiveControl;
+                        System.Windows.Forms.Control o = form.ActiveControl;
                         // When focus sits on a dock pane, Form.ActiveForm reports the host form,
                         // so the pane's active content is returned instead.
                         if (o is DockPane)

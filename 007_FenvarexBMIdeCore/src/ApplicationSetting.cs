@@ -321,7 +321,7 @@ namespace Fenvarex.BM.IdeCore
                             PlayManager.Instance.CurrentFrame = setting.PlayManagerCurrentFrame;
                             PlayManager.Instance.IsRepeat = setting.PlayManagerIsRepeat;
                             PlayManager.Instance.FramePerSecond = setting.PlayManagerFramePerSecond;
-                            PlayManager.Instance.StepFrame = setting.PlayManagerIsRealFrame ? PlayManager.StepFrameType.Real : PlayManager.StepFrameType.Normal;
+                            PlayManager.Instance.StepFrame = setting.PlayManagerIsRealFrame ? PlayManager.StepFrameType.RealFrame : PlayManager.StepFrameType.FixedFrame;
 
                             SolutionManager.Instance.MruList.FilenameList = setting.SolutionManagerMruList;
                             if (System.String.IsNullOrEmpty(override_database))
@@ -493,7 +493,7 @@ namespace Fenvarex.BM.IdeCore
                     setting.PlayManagerCurrentFrame = PlayManager.Instance.CurrentFrame;
                     setting.PlayManagerIsRepeat = PlayManager.Instance.IsRepeat;
                     setting.PlayManagerFramePerSecond = PlayManager.Instance.FramePerSecond;
-                    setting.PlayManagerIsRealFrame = (PlayManager.Instance.StepFrame == PlayManager.StepFrameType.Normal) ? false : true;
+                    setting.PlayManagerIsRealFrame = (PlayManager.Instance.StepFrame == PlayManager.StepFrameType.FixedFrame) ? false : true;
                     setting.SolutionManagerMruList = SolutionManager.Instance.MruList.FilenameList;
                     setting.DatabaseDir = DatabaseManager.Instance.DatabaseDir;
                     setting.DatabaseDirHistory = DatabaseManager.Instance.DatabaseDirHistory;

@@ -85,17 +85,17 @@ namespace Fenvarex.BM.IdeCore
 
     private void UndoButton_Click(object sender, System.EventArgs e)
     {
-      UndoManager.Undo();
+      cmd.run.UndoManager.Undo();
     }
 
     private void RedoButton_Click(object sender, System.EventArgs e)
     {
-      UndoManager.Redo();
+      cmd.run.UndoManager.Redo();
     }
 
     private void BufferClearButton_Click(object sender, EventArgs e)
     {
-      UndoManager.ClearBuffer();
+      cmd.run.UndoManager.ClearBuffer();
     }
 
     private void CommandListBox_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -103,9 +103,9 @@ namespace Fenvarex.BM.IdeCore
       // With 3 undoable commands, picking index 1 undoes 2 and picking 5 redoes 2.
       int history_index = this.undo_list_.Count;
       if (this.CommandListBox.SelectedIndex < history_index)
-        UndoManager.Undo(history_index - this.CommandListBox.SelectedIndex);
+        cmd.run.UndoManager.Undo(history_index - this.CommandListBox.SelectedIndex);
       else if (this.CommandListBox.SelectedIndex > history_index)
-        UndoManager.Redo(this.CommandListBox.SelectedIndex - history_index);
+        cmd.run.UndoManager.Redo(this.CommandListBox.SelectedIndex - history_index);
     }
   }
 }

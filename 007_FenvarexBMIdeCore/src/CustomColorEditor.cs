@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System;
 using Fenvarex.Control;
-using Fenvarex.BM.Param;
-using Fenvarex.BM.Variable;
 
 namespace Fenvarex.BM.IdeCore {
 public class CustomColorEditor : Form {
@@ -21,18 +19,18 @@ public class CustomColorEditor : Form {
 
   private System.ComponentModel.IContainer components = null;
 
-  private Label sv_label;
-  private Label hv_label;
-  private Label vv_label;
-  private Label bv_label;
-  private Label gv_label;
-  private Label rv_label;
-  private Label s_label;
-  private Label h_label;
-  private Label v_label;
-  private Label b_label;
-  private Label g_label;
-  private Label r_label;
+  private System.Windows.Forms.Label sv_label;
+  private System.Windows.Forms.Label hv_label;
+  private System.Windows.Forms.Label vv_label;
+  private System.Windows.Forms.Label bv_label;
+  private System.Windows.Forms.Label gv_label;
+  private System.Windows.Forms.Label rv_label;
+  private System.Windows.Forms.Label s_label;
+  private System.Windows.Forms.Label h_label;
+  private System.Windows.Forms.Label v_label;
+  private System.Windows.Forms.Label b_label;
+  private System.Windows.Forms.Label g_label;
+  private System.Windows.Forms.Label r_label;
 
   private Panel CustomColorTablePanel;
   private Panel panel2;
@@ -188,7 +186,7 @@ public class CustomColorEditor : Form {
       // when the target is earlier. Moving 5 to 2 inserts at 2 and removes 6; moving 2 to 5
       // inserts at 6 and removes 2, leaving the swatch at 5. The Math.Min clamp appends when the
       // drop lands past the last swatch.
-      int ins = Math.Min(num < leftdrag_panel_id ? num : num + 1, color_list_.Count);
+      int ins = System.Math.Min(num < leftdrag_panel_id ? num : num + 1, color_list_.Count);
       int rem = num < leftdrag_panel_id ? leftdrag_panel_id + 1 : leftdrag_panel_id;
       InsertCustomPanel(ins, (CustomColor)color_list_[leftdrag_panel_id], (CustomColorPanel)panel_list_[leftdrag_panel_id]);
       RemoveCustomPanel(rem);
@@ -495,7 +493,7 @@ public class CustomColorEditor : Form {
     this.CustomColorSelectButton.ThreeStateOnClickTwoState = false;
     this.CustomColorSelectButton.UseDifferentValueReset = true;
     this.CustomColorSelectButton.UseVisualStyleBackColor = false;
-    this.CustomColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.NoValidate;
+    this.CustomColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
     this.CustomColorSelectButton.ViewArrow = true;
     this.CustomColorSelectButton.ViewBarPicker = true;
     this.CustomColorSelectButton.ViewCirclePicker = true;

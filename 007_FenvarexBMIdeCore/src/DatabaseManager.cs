@@ -1191,7 +1191,7 @@ namespace Fenvarex.BM.IdeCore
         {
             // A Reference node anywhere in the tree makes the whole solution invalid, including
             // when it is the root.
-            if( gp.UberParam.Basic_Meta_NodeType == NodeType.Reference )
+            if( gp.UberParam.Basic_Meta_NodeType == NodeType.ObjectReference )
             {
                 return false;
             }
@@ -1256,7 +1256,7 @@ namespace Fenvarex.BM.IdeCore
                     {
                         File.SetAttributes(name, fa & (~FileAttributes.ReadOnly));
                     }
-                    sln = NodeBase.LoadFromFile<Solution>(name);
+                    sln = NodeBase.LoadFromFile<Solution>(name, null);
                     File.SetAttributes(name, fa);
 
                     // Only solutions with no Reference node at any depth are cached. The check

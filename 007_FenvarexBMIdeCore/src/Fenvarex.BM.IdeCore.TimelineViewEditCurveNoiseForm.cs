@@ -2,7 +2,6 @@
 
 using Fenvarex.BM;
 using Fenvarex.BM.Enums;
-using Fenvarex.BM.Helper;
 using Fenvarex.BM.IDEParam;
 
 using System;
@@ -260,9 +259,9 @@ public class TimelineViewEditNoiseCurveForm : Form
 	double	MinValue(int index)
 	{
 		switch(index) {
-		case 0: return (double)Math.Min(X_MinValue.Value, X_MaxValue.Value);
-		case 1: return (double)Math.Min(Y_MinValue.Value, Y_MaxValue.Value);
-		case 2: return (double)Math.Min(Z_MinValue.Value, Z_MaxValue.Value);
+		case 0: return (double)System.Math.Min(X_MinValue.Value, X_MaxValue.Value);
+		case 1: return (double)System.Math.Min(Y_MinValue.Value, Y_MaxValue.Value);
+		case 2: return (double)System.Math.Min(Z_MinValue.Value, Z_MaxValue.Value);
 		default: return 0.0;
 		}
 	}
@@ -273,9 +272,9 @@ public class TimelineViewEditNoiseCurveForm : Form
 	double	MaxValue(int index)
 	{
 		switch(index) {
-		case 0: return (double)Math.Max(X_MinValue.Value, X_MaxValue.Value);
-		case 1: return (double)Math.Max(Y_MinValue.Value, Y_MaxValue.Value);
-		case 2: return (double)Math.Max(Z_MinValue.Value, Z_MaxValue.Value);
+		case 0: return (double)System.Math.Max(X_MinValue.Value, X_MaxValue.Value);
+		case 1: return (double)System.Math.Max(Y_MinValue.Value, Y_MaxValue.Value);
+		case 2: return (double)System.Math.Max(Z_MinValue.Value, Z_MaxValue.Value);
 		default: return 0.0;
 		}
 	}
@@ -336,9 +335,9 @@ public class TimelineViewEditNoiseCurveForm : Form
 	{
 		// Clamping keeps k inside the table even when the accumulated ratio overshoots 1 or falls
 		// below 0.
-		ratio = Math.Min(Math.Max(ratio, 0.0), 1.0);
+		ratio = System.Math.Min(System.Math.Max(ratio, 0.0), 1.0);
 		double v = ratio * (src.Length - 1);
-		double m = Math.Floor(v);
+		double m = System.Math.Floor(v);
 		double n = v - m;
 		int k = (int)m;
 		// At the last entry there is no k + 1 to blend with, so src[k] is used as is.
@@ -364,8 +363,8 @@ public class TimelineViewEditNoiseCurveForm : Form
 			double	y_max = MaxValue(1);
 			double	z_min = MinValue(2);
 			double	z_max = MaxValue(2);
-			double	min_value = Math.Min(Math.Min(x_min, y_min), z_min);
-			double	max_value = Math.Max(Math.Max(x_max, y_max), z_max);
+			double	min_value = System.Math.Min(System.Math.Min(x_min, y_min), z_min);
+			double	max_value = System.Math.Max(System.Math.Max(x_max, y_max), z_max);
 			// X is drawn last so the red curve lies on top. Counts other than 1 to 3 draw nothing.
 			switch (node_param.ElementCount) {
 			case 3:
@@ -628,7 +627,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.X_MaxValue.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.X_MaxValue.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		// Value is set before the handler is attached, so assigning the default 1 does not run
 		// UpdateX for this control.
 		this.X_MaxValue.ValueChanged += new System.EventHandler(this.UpdateX);
@@ -662,7 +661,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.X_MinValue.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.X_MinValue.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.X_MinValue.ValueChanged += new System.EventHandler(this.UpdateX);
 		// 
 		// X_Random
@@ -689,7 +688,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.X_Random.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.X_Random.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.X_Random.ValueChanged += new System.EventHandler(this.UpdateX);
 		// 
 		// X_ParamX
@@ -716,7 +715,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.X_ParamX.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.X_ParamX.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.X_ParamX.ValueChanged += new System.EventHandler(this.UpdateX);
 		// 
 		// X_ParamY
@@ -742,7 +741,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.X_ParamY.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.X_ParamY.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.X_ParamY.ValueChanged += new System.EventHandler(this.UpdateX);
 		// 
 		// PreviewPanel
@@ -783,7 +782,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.X_Octave.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.X_Octave.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.X_Octave.ValueChanged += new System.EventHandler(this.UpdateX);
 		// 
 		// X_Persistence
@@ -817,7 +816,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		65536});
-		this.X_Persistence.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.X_Persistence.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.X_Persistence.ValueChanged += new System.EventHandler(this.UpdateX);
 		// 
 		// X_Frequency
@@ -850,7 +849,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		131072});
-		this.X_Frequency.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.X_Frequency.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.X_Frequency.ValueChanged += new System.EventHandler(this.UpdateX);
 		// 
 		// label10
@@ -888,7 +887,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.SegmentCount.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.SegmentCount.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		// The segment count is shared by all axes and does not change the tables, so it has its
 		// own handler instead of UpdateX.
 		this.SegmentCount.ValueChanged += new System.EventHandler(this.SegmentCount_ValueChanged);
@@ -1037,7 +1036,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Y_Octave.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Y_Octave.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Y_Octave.ValueChanged += new System.EventHandler(this.UpdateY);
 		// 
 		// Y_MaxValue
@@ -1069,7 +1068,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Y_MaxValue.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Y_MaxValue.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Y_MaxValue.ValueChanged += new System.EventHandler(this.UpdateY);
 		// 
 		// label13
@@ -1106,7 +1105,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		131072});
-		this.Y_Frequency.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Y_Frequency.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Y_Frequency.ValueChanged += new System.EventHandler(this.UpdateY);
 		// 
 		// label14
@@ -1143,7 +1142,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Y_MinValue.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Y_MinValue.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Y_MinValue.ValueChanged += new System.EventHandler(this.UpdateY);
 		// 
 		// Y_Persistence
@@ -1175,7 +1174,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		65536});
-		this.Y_Persistence.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Y_Persistence.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Y_Persistence.ValueChanged += new System.EventHandler(this.UpdateY);
 		// 
 		// label15
@@ -1211,7 +1210,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Y_Random.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Y_Random.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Y_Random.ValueChanged += new System.EventHandler(this.UpdateY);
 		// 
 		// label17
@@ -1247,7 +1246,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Y_ParamX.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Y_ParamX.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Y_ParamX.ValueChanged += new System.EventHandler(this.UpdateY);
 		// 
 		// Y_ParamY
@@ -1273,7 +1272,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Y_ParamY.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Y_ParamY.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Y_ParamY.ValueChanged += new System.EventHandler(this.UpdateY);
 		// 
 		// label19
@@ -1371,7 +1370,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Z_Octave.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Z_Octave.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Z_Octave.ValueChanged += new System.EventHandler(this.UpdateZ);
 		// 
 		// Z_MaxValue
@@ -1403,7 +1402,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Z_MaxValue.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Z_MaxValue.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Z_MaxValue.ValueChanged += new System.EventHandler(this.UpdateZ);
 		// 
 		// label22
@@ -1440,7 +1439,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		131072});
-		this.Z_Frequency.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Z_Frequency.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Z_Frequency.ValueChanged += new System.EventHandler(this.UpdateZ);
 		// 
 		// label23
@@ -1477,7 +1476,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Z_MinValue.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Z_MinValue.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Z_MinValue.ValueChanged += new System.EventHandler(this.UpdateZ);
 		// 
 		// Z_Persistence
@@ -1509,7 +1508,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		65536});
-		this.Z_Persistence.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Z_Persistence.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Z_Persistence.ValueChanged += new System.EventHandler(this.UpdateZ);
 		// 
 		// label24
@@ -1545,7 +1544,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Z_Random.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Z_Random.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Z_Random.ValueChanged += new System.EventHandler(this.UpdateZ);
 		// 
 		// label26
@@ -1581,7 +1580,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Z_ParamX.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Z_ParamX.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Z_ParamX.ValueChanged += new System.EventHandler(this.UpdateZ);
 		// 
 		// Z_ParamY
@@ -1607,7 +1606,7 @@ public class TimelineViewEditNoiseCurveForm : Form
 		0,
 		0,
 		0});
-		this.Z_ParamY.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+		this.Z_ParamY.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 		this.Z_ParamY.ValueChanged += new System.EventHandler(this.UpdateZ);
 		// 
 		// label28

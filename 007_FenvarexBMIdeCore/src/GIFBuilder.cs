@@ -41,16 +41,16 @@ namespace Fenvarex.BM.IdeCore
                 string input = imageTempDir + str;
                 string output = Path.ChangeExtension(this.outFileName, null);
                 // A SaveType outside these three writes nothing but still returns true.
-                if (ApplicationManager.Instance.SaveType == Constant.SaveType.TARGET)
+                if ((Constant.SaveType)ApplicationManager.Instance.SaveType == Constant.SaveType.TARGET)
                 {
                     // 0x100 is 256 colours, the largest GIF palette.
                     this.SaveGIF(input, output, 0x100);
                 }
-                else if (ApplicationManager.Instance.SaveType == Constant.SaveType.COLOR_ALPHA)
+                else if ((Constant.SaveType)ApplicationManager.Instance.SaveType == Constant.SaveType.COLOR_ALPHA)
                 {
                     this.SaveGIF_CA(input, output, 0x100);
                 }
-                else if (ApplicationManager.Instance.SaveType == Constant.SaveType.COMPOSE_OPACITY)
+                else if ((Constant.SaveType)ApplicationManager.Instance.SaveType == Constant.SaveType.COMPOSE_OPACITY)
                 {
                     this.SaveGIF_CompositeOpacity(input, output, 0x100);
                 }

@@ -1,18 +1,9 @@
 using System;
 
-using Fenvarex.IO;
 
 using Fenvarex.Math;
 using Fenvarex.Control;
-using Fenvarex.BMAction;
 using Fenvarex.BM.Enums;
-using Fenvarex.BM.Parts;
-using Fenvarex.BM.Contents;
-using Fenvarex.BM.Tools;
-using Fenvarex.SceneData;
-using Fenvarex.Solution;
-using Fenvarex.BMConst;
-using Fenvarex.BMGlobal;
 
 namespace Fenvarex.BM.IdeCore
 {
@@ -39,11 +30,11 @@ namespace Fenvarex.BM.IdeCore
 					panel.SetControlEnabled("Field_Basic_FieldPlaneType", true);
 					break;
 
-				case FieldCollisionShapeType.Box:
+				case FieldCollisionShapeType.Cube:
 					panel.SetControlEnabled("Field_Basic_FieldPlaneType", false);
 					break;
 
-				case FieldCollisionShapeType.Cylinder:
+				case FieldCollisionShapeType.Sphere:
 					panel.SetControlEnabled("Field_Basic_FieldPlaneType", false);
 					break;
 				
@@ -71,7 +62,7 @@ namespace Fenvarex.BM.IdeCore
 
 					// The new value has just been stored, so the validation mark on the picker is
 					// cleared.
-					c.ValueValidate = ValueValidateType.None;
+					c.ValueValidate = ValueValidateType.Validate;
 
 					// The cast requires the combo's direct parent to be a RollupControlGridPanel;
 					// any other container throws InvalidCastException here.
@@ -105,7 +96,7 @@ namespace Fenvarex.BM.IdeCore
 						, (FieldPlaneType)c.TypeConstIndexFromSelectedIndex()
 						);
 
-					c.ValueValidate = ValueValidateType.None;
+					c.ValueValidate = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -129,7 +120,7 @@ namespace Fenvarex.BM.IdeCore
 			Action<RollupControlGridPanel> type_filter = (panel) => {
 				switch ((FieldCollisionSizeType)v.TypeConstIndexFromSelectedIndex())
 				{
-				case FieldCollisionSizeType.Initial:
+				case FieldCollisionSizeType.Constant:
 					panel.SetControlEnabled("Field_Size_Initial", true);
 					panel.SetControlEnabled("Field_Size_Curve", false);
 					break;
@@ -156,7 +147,7 @@ namespace Fenvarex.BM.IdeCore
 						, (FieldCollisionSizeType)v.TypeConstIndexFromSelectedIndex()
 						);
 
-					v.ValueValidate = ValueValidateType.None;
+					v.ValueValidate = ValueValidateType.Validate;
 
 					type_filter((RollupControlGridPanel)v.Parent);
 
@@ -189,14 +180,14 @@ namespace Fenvarex.BM.IdeCore
 					SolutionManager.Instance.SetValue(!v.InDragging
 						, "Field_Size_Initial"
 						, new Vector3(
-							(float)v.ValueX * ApplicationManager.Instance.Range
-							, (float)v.ValueY * ApplicationManager.Instance.Range
-							, (float)v.ValueZ * ApplicationManager.Instance.Range
+							(float)v.ValueX * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueY * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueZ * (float)ApplicationManager.Instance.Range
 							)
 						, true, false, false
 						);
 
-					v.ValueValidateX = ValueValidateType.None;
+					v.ValueValidateX = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -230,7 +221,7 @@ namespace Fenvarex.BM.IdeCore
 
 						// The value stored on release is final, so the validation mark for this
 						// axis is cleared again.
-						v.ValueValidateX = ValueValidateType.None;
+						v.ValueValidateX = ValueValidateType.Validate;
 
 						RepaintDetail rd = new RepaintDetail();
 						rd.SceneView = true;
@@ -246,14 +237,14 @@ namespace Fenvarex.BM.IdeCore
 					SolutionManager.Instance.SetValue(!v.InDragging
 						, "Field_Size_Initial"
 						, new Vector3(
-							(float)v.ValueX * ApplicationManager.Instance.Range
-							, (float)v.ValueY * ApplicationManager.Instance.Range
-							, (float)v.ValueZ * ApplicationManager.Instance.Range
+							(float)v.ValueX * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueY * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueZ * (float)ApplicationManager.Instance.Range
 							)
 						, false, true, false
 						);
 
-					v.ValueValidateY = ValueValidateType.None;
+					v.ValueValidateY = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -280,7 +271,7 @@ namespace Fenvarex.BM.IdeCore
 							, false, true, false
 							);
 
-						v.ValueValidateY = ValueValidateType.None;
+						v.ValueValidateY = ValueValidateType.Validate;
 
 						RepaintDetail rd = new RepaintDetail();
 						rd.SceneView = true;
@@ -296,14 +287,14 @@ namespace Fenvarex.BM.IdeCore
 					SolutionManager.Instance.SetValue(!v.InDragging
 						, "Field_Size_Initial"
 						, new Vector3(
-							(float)v.ValueX * ApplicationManager.Instance.Range
-							, (float)v.ValueY * ApplicationManager.Instance.Range
-							, (float)v.ValueZ * ApplicationManager.Instance.Range
+							(float)v.ValueX * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueY * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueZ * (float)ApplicationManager.Instance.Range
 							)
 						, false, false, true
 						);
 
-					v.ValueValidateZ = ValueValidateType.None;
+					v.ValueValidateZ = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -329,7 +320,7 @@ namespace Fenvarex.BM.IdeCore
 							, false, false, true
 							);
 
-						v.ValueValidateZ = ValueValidateType.None;
+						v.ValueValidateZ = ValueValidateType.Validate;
 
 						RepaintDetail rd = new RepaintDetail();
 						rd.SceneView = true;
@@ -353,7 +344,7 @@ namespace Fenvarex.BM.IdeCore
 			Action<RollupControlGridPanel> type_filter = (panel) => {
 				switch ((FieldPosType)c.TypeConstIndexFromSelectedIndex())
 				{
-				case FieldPosType.Inital:
+				case FieldPosType.Constant:
 					panel.SetControlEnabled("Field_Position_Initial", true);
 					panel.SetControlEnabled("Field_Position_Curve", false);
 					break;
@@ -364,7 +355,7 @@ namespace Fenvarex.BM.IdeCore
 					break;
 
 				// None disables both position rows; values not named here enable both.
-				case FieldPosType.None:
+				case FieldPosType.User:
 					panel.SetControlEnabled("Field_Position_Initial", false);
 					panel.SetControlEnabled("Field_Position_Curve", false);
 					break;
@@ -386,7 +377,7 @@ namespace Fenvarex.BM.IdeCore
 						, (FieldPosType)c.TypeConstIndexFromSelectedIndex()
 						);
 
-					c.ValueValidate = ValueValidateType.None;
+					c.ValueValidate = ValueValidateType.Validate;
 
 					// The rows are filtered after the value is stored, so the panel matches the
 					// stored type.
@@ -415,7 +406,7 @@ namespace Fenvarex.BM.IdeCore
 			Action<RollupControlGridPanel> type_filter = (panel) => {
 				switch ((FieldPosType)c.TypeConstIndexFromSelectedIndex())
 				{
-				case FieldPosType.Inital:
+				case FieldPosType.Constant:
 					panel.SetControlEnabled("Field_Position_Initial", true);
 					panel.SetControlEnabled("Field_Position_Curve", false);
 					break;
@@ -425,7 +416,7 @@ namespace Fenvarex.BM.IdeCore
 					panel.SetControlEnabled("Field_Position_Curve", true);
 					break;
 
-				case FieldPosType.None:
+				case FieldPosType.User:
 					panel.SetControlEnabled("Field_Position_Initial", false);
 					panel.SetControlEnabled("Field_Position_Curve", false);
 					break;
@@ -447,7 +438,7 @@ namespace Fenvarex.BM.IdeCore
 						, (FieldPosType)c.TypeConstIndexFromSelectedIndex()
 						);
 
-					c.ValueValidate = ValueValidateType.None;
+					c.ValueValidate = ValueValidateType.Validate;
 
 					type_filter((RollupControlGridPanel)c.Parent);
 
@@ -476,14 +467,14 @@ namespace Fenvarex.BM.IdeCore
 					SolutionManager.Instance.SetValue(!v.InDragging
 						, "Field_Position_Initial"
 						, new Vector3(
-							(float)v.ValueX * ApplicationManager.Instance.Range
-							, (float)v.ValueY * ApplicationManager.Instance.Range
-							, (float)v.ValueZ * ApplicationManager.Instance.Range
+							(float)v.ValueX * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueY * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueZ * (float)ApplicationManager.Instance.Range
 							)
 						, true, false, false
 						);
 
-					v.ValueValidateX = ValueValidateType.None;
+					v.ValueValidateX = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -510,7 +501,7 @@ namespace Fenvarex.BM.IdeCore
 							, true, false, false
 							);
 
-						v.ValueValidateX = ValueValidateType.None;
+						v.ValueValidateX = ValueValidateType.Validate;
 
 						RepaintDetail rd = new RepaintDetail();
 						rd.SceneView = true;
@@ -525,14 +516,14 @@ namespace Fenvarex.BM.IdeCore
 					SolutionManager.Instance.SetValue(!v.InDragging
 						, "Field_Position_Initial"
 						, new Vector3(
-							(float)v.ValueX * ApplicationManager.Instance.Range
-							, (float)v.ValueY * ApplicationManager.Instance.Range
-							, (float)v.ValueZ * ApplicationManager.Instance.Range
+							(float)v.ValueX * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueY * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueZ * (float)ApplicationManager.Instance.Range
 							)
 						, false, true, false
 						);
 
-					v.ValueValidateY = ValueValidateType.None;
+					v.ValueValidateY = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -558,7 +549,7 @@ namespace Fenvarex.BM.IdeCore
 							, false, true, false
 							);
 
-						v.ValueValidateY = ValueValidateType.None;
+						v.ValueValidateY = ValueValidateType.Validate;
 
 						RepaintDetail rd = new RepaintDetail();
 						rd.SceneView = true;
@@ -573,14 +564,14 @@ namespace Fenvarex.BM.IdeCore
 					SolutionManager.Instance.SetValue(!v.InDragging
 						, "Field_Position_Initial"
 						, new Vector3(
-							(float)v.ValueX * ApplicationManager.Instance.Range
-							, (float)v.ValueY * ApplicationManager.Instance.Range
-							, (float)v.ValueZ * ApplicationManager.Instance.Range
+							(float)v.ValueX * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueY * (float)ApplicationManager.Instance.Range
+							, (float)v.ValueZ * (float)ApplicationManager.Instance.Range
 							)
 						, false, false, true
 						);
 
-					v.ValueValidateZ = ValueValidateType.None;
+					v.ValueValidateZ = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -606,7 +597,7 @@ namespace Fenvarex.BM.IdeCore
 							, false, false, true
 							);
 
-						v.ValueValidateZ = ValueValidateType.None;
+						v.ValueValidateZ = ValueValidateType.Validate;
 
 						RepaintDetail rd = new RepaintDetail();
 						rd.SceneView = true;
@@ -630,7 +621,7 @@ namespace Fenvarex.BM.IdeCore
 			Action<RollupControlGridPanel> type_filter = (panel) => {
 				switch ((FieldAxisType)c.TypeConstIndexFromSelectedIndex())
 				{
-				case FieldAxisType.Initial:
+				case FieldAxisType.Constant:
 					panel.SetControlEnabled("Field_Axis_Initial", true);
 					panel.SetControlEnabled("Field_Axis_Curve", false);
 					break;
@@ -657,7 +648,7 @@ namespace Fenvarex.BM.IdeCore
 						, (FieldAxisType)c.TypeConstIndexFromSelectedIndex()
 						);
 
-					c.ValueValidate = ValueValidateType.None;
+					c.ValueValidate = ValueValidateType.Validate;
 
 					type_filter((RollupControlGridPanel)c.Parent);
 
@@ -695,7 +686,7 @@ namespace Fenvarex.BM.IdeCore
 						, true, false, false
 						);
 
-					v.ValueValidateX = ValueValidateType.None;
+					v.ValueValidateX = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -723,7 +714,7 @@ namespace Fenvarex.BM.IdeCore
 							, true, false, false
 							);
 
-						v.ValueValidateX = ValueValidateType.None;
+						v.ValueValidateX = ValueValidateType.Validate;
 
 						RepaintDetail rd = new RepaintDetail();
 						rd.SceneView = true;
@@ -745,7 +736,7 @@ namespace Fenvarex.BM.IdeCore
 						, false, true, false
 						);
 
-					v.ValueValidateY = ValueValidateType.None;
+					v.ValueValidateY = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -770,7 +761,7 @@ namespace Fenvarex.BM.IdeCore
 							, false, true, false
 							);
 
-						v.ValueValidateY = ValueValidateType.None;
+						v.ValueValidateY = ValueValidateType.Validate;
 
 						RepaintDetail rd = new RepaintDetail();
 						rd.SceneView = true;
@@ -792,7 +783,7 @@ namespace Fenvarex.BM.IdeCore
 						, false, false, true
 						);
 
-					v.ValueValidateZ = ValueValidateType.None;
+					v.ValueValidateZ = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -817,7 +808,7 @@ namespace Fenvarex.BM.IdeCore
 							, false, false, true
 							);
 
-						v.ValueValidateZ = ValueValidateType.None;
+						v.ValueValidateZ = ValueValidateType.Validate;
 
 						RepaintDetail rd = new RepaintDetail();
 						rd.SceneView = true;
@@ -841,7 +832,7 @@ namespace Fenvarex.BM.IdeCore
 			Action<RollupControlGridPanel> type_filter = (panel) => {
 				switch ((FieldCollisionSlopeType)v.TypeConstIndexFromSelectedIndex())
 				{
-				case FieldCollisionSlopeType.Inital:
+				case FieldCollisionSlopeType.Constant:
 					panel.SetControlEnabled("Field_Slope_Initial", true);
 					panel.SetControlEnabled("Field_Slope_Curve", false);
 					break;
@@ -869,7 +860,7 @@ namespace Fenvarex.BM.IdeCore
 						, (FieldCollisionSlopeType)v.TypeConstIndexFromSelectedIndex()
 						);
 
-					v.ValueValidate = ValueValidateType.None;
+					v.ValueValidate = ValueValidateType.Validate;
 
 					type_filter((RollupControlGridPanel)v.Parent);
 
@@ -906,7 +897,7 @@ namespace Fenvarex.BM.IdeCore
 						, true, false, false
 						);
 
-					v.ValueValidateX = ValueValidateType.None;
+					v.ValueValidateX = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -933,7 +924,7 @@ namespace Fenvarex.BM.IdeCore
 							, true, false, false
 							);
 
-						v.ValueValidateX = ValueValidateType.None;
+						v.ValueValidateX = ValueValidateType.Validate;
 
 						RepaintDetail rd = new RepaintDetail();
 						rd.SceneView = true;
@@ -955,7 +946,7 @@ namespace Fenvarex.BM.IdeCore
 						, false, true, false
 						);
 
-					v.ValueValidateY = ValueValidateType.None;
+					v.ValueValidateY = ValueValidateType.Validate;
 
 					RepaintDetail rd = new RepaintDetail();
 					rd.SceneView = true;
@@ -982,7 +973,7 @@ namespace Fenvarex.BM.IdeCore
 							, false, true, false
 							);
 
-						v.ValueValidateY = ValueValidateType.None;
+						v.ValueValidateY = ValueValidateType.Validate;
 
 						RepaintDetail rd = new RepaintDetail();
 						rd.SceneView = true;

@@ -13,6 +13,8 @@ namespace Fenvarex.BM.IdeCore
     {
         private sealed partial class FieldCenterPositionInitialEvents
         {
+            public VectorEdit c;
+
             public void Field_CenterPosition_Initial_X_MouseUp(object sender, MouseEventArgs e)
             {
                 // Every handler checks InRefreshInspectorContainer first. While the inspector is
@@ -30,11 +32,11 @@ namespace Fenvarex.BM.IdeCore
                         // value with true, leaves exactly one write with true, and that write runs
                         // from the start value to the end value. Swapping the two calls would
                         // leave the start value stored.
-                        SolutionManager.Instance.SetValue(false, "Field_CenterPosition_Initial", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
-                        SolutionManager.Instance.SetValue(true, "Field_CenterPosition_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+                        SolutionManager.Instance.SetValue(false, "Field_CenterPosition_Initial", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                        SolutionManager.Instance.SetValue(true, "Field_CenterPosition_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
                         // After the project has the value, the X component is marked with
-                        // ValueValidateType.Server.
-                        c.ValueValidateX = ValueValidateType.Server;
+                        // ValueValidateType.Validate.
+                        c.ValueValidateX = ValueValidateType.Validate;
                         RepaintDetail rd = new RepaintDetail();
                         rd.SceneView = true;
                         ApplicationManager.Instance.Repaint(rd);
@@ -55,8 +57,8 @@ namespace Fenvarex.BM.IdeCore
                     // here, but the MouseUp handlers store the raw control values. For example,
                     // with Range 2 and a Y of 3, this handler stores 6 while MouseUp stores 3. Any
                     // change to either side has to keep the two paths consistent.
-                    SolutionManager.Instance.SetValue(!isCurveEditing, "Field_CenterPosition_Initial", new Vector3(c.ValueX * ApplicationManager.Instance.Range, c.ValueY * ApplicationManager.Instance.Range, c.ValueZ * ApplicationManager.Instance.Range), false, true, false);
-                    c.ValueValidateY = ValueValidateType.Server;
+                    SolutionManager.Instance.SetValue(!isCurveEditing, "Field_CenterPosition_Initial", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
                     RepaintDetail rd = new RepaintDetail();
                     rd.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd);
@@ -76,11 +78,11 @@ namespace Fenvarex.BM.IdeCore
                         // handlers set only the first and the Z handlers only the third, so each
                         // axis passes its own pattern to SetValue.
                         SolutionManager.Instance.SetValue(false, "Field_CenterPosition_Initial",
-                            new Vector3(c.ValueX, c.DragBeginValueY, c.ValueZ), false, true, false);
+                            new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
                         SolutionManager.Instance.SetValue(true, "Field_CenterPosition_Initial",
-                            new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
+                            new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
 
-                        c.ValueValidateY = ValueValidateType.Server;
+                        c.ValueValidateY = ValueValidateType.Validate;
                         RepaintDetail rd = new RepaintDetail();
                         rd.SceneView = true;
                         ApplicationManager.Instance.Repaint(rd);
@@ -96,8 +98,8 @@ namespace Fenvarex.BM.IdeCore
 
                     // As with Y, a drag in progress writes without the true flag, and the scaled
                     // vector is stored.
-                    SolutionManager.Instance.SetValue(!isCurveEditing, "Field_CenterPosition_Initial", new Vector3(c.ValueX * ApplicationManager.Instance.Range, c.ValueY * ApplicationManager.Instance.Range, c.ValueZ * ApplicationManager.Instance.Range), false, false, true);
-                    c.ValueValidateZ = ValueValidateType.Server;
+                    SolutionManager.Instance.SetValue(!isCurveEditing, "Field_CenterPosition_Initial", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail rd = new RepaintDetail();
                     rd.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd);
@@ -113,11 +115,11 @@ namespace Fenvarex.BM.IdeCore
                     if (c.DragBeginValueZ != c.ValueZ)
                     {
                         SolutionManager.Instance.SetValue(false, "Field_CenterPosition_Initial",
-                            new Vector3(c.ValueX, c.ValueY, c.DragBeginValueZ), false, false, true);
+                            new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
                         SolutionManager.Instance.SetValue(true, "Field_CenterPosition_Initial",
-                            new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
+                            new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
 
-                        c.ValueValidateZ = ValueValidateType.Server;
+                        c.ValueValidateZ = ValueValidateType.Validate;
                         RepaintDetail rd = new RepaintDetail();
                         rd.SceneView = true;
                         ApplicationManager.Instance.Repaint(rd);
@@ -138,7 +140,7 @@ namespace Fenvarex.BM.IdeCore
                     // not the raw list index. The list order therefore does not have to match the
                     // FieldInfluenceType numbering.
                     SolutionManager.Instance.SetValue(true, "Field_Influence_FieldInfluenceType", (FieldInfluenceType)c.TypeConstIndexFromSelectedIndex());
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
 
                     RepaintDetail rd = new RepaintDetail();
                     rd.SceneView = true;
@@ -159,7 +161,7 @@ namespace Fenvarex.BM.IdeCore
                     // Intermediate values use false, and any edit outside a drag uses true.
                     bool isCurveEditing = c.InDragging;
                     SolutionManager.Instance.SetValue(!isCurveEditing, "Field_Option_Noise", (float)c.Value);
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd = new RepaintDetail();
                     rd.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd);
@@ -177,7 +179,7 @@ namespace Fenvarex.BM.IdeCore
                     {
                         SolutionManager.Instance.SetValue(false, "Field_Option_Noise", (float)c.DragBeginValue);
                         SolutionManager.Instance.SetValue(true, "Field_Option_Noise", (float)c.Value);
-                        c.ValueValidate = ValueValidateType.Server;
+                        c.ValueValidate = ValueValidateType.Validate;
                         RepaintDetail rd = new RepaintDetail();
                         rd.SceneView = true;
                         ApplicationManager.Instance.Repaint(rd);
@@ -196,7 +198,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     // The cast selects the Windows Forms Checked property of the custom CheckBox.
                     SolutionManager.Instance.SetValue(true, "Field_Option_OldV16Compatible", ((System.Windows.Forms.CheckBox)c).Checked);
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd = new RepaintDetail();
                     // This flag also repaints the schematic view, which none of the other field
                     // handlers here do.
@@ -276,7 +278,7 @@ namespace Fenvarex.BM.IdeCore
                     // The colour type is stored before the filter runs, so the panel's enabled
                     // controls match the saved type.
                     SolutionManager.Instance.SetValue(true, "Color_Basic_ColorType", (Fenvarex.BM.Enums.ColorType)c.TypeConstIndexFromSelectedIndex());
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
 
                     // This cast assumes the combo sits directly inside a RollupControlGridPanel.
                     // Any other parent throws InvalidCastException here.
@@ -324,7 +326,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(true, "Color_Basic_Flat", ((System.Windows.Forms.CheckBox)c).Checked);
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd = new RepaintDetail();
                     rd.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd);
@@ -343,7 +345,7 @@ namespace Fenvarex.BM.IdeCore
                     // Unlike the other checkbox handlers, this one requests no repaint after
                     // storing the value.
                     SolutionManager.Instance.SetValue(true, "Color_Basic_RandomSync", ((System.Windows.Forms.CheckBox)c).Checked);
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                 }
             }
         }
@@ -368,7 +370,7 @@ namespace Fenvarex.BM.IdeCore
                         // colour.
                         SolutionManager.Instance.SetValue(false, "Color_Center_Value", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -398,7 +400,7 @@ namespace Fenvarex.BM.IdeCore
                         // the project would keep the popup's starting colour.
                         SolutionManager.Instance.SetValue(true, "Color_Center_Value", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -423,7 +425,7 @@ namespace Fenvarex.BM.IdeCore
                         // flag as the value colour.
                         SolutionManager.Instance.SetValue(false, "Color_Center_Range", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -450,7 +452,7 @@ namespace Fenvarex.BM.IdeCore
                         float b = (float)c.Color.B;
                         SolutionManager.Instance.SetValue(true, "Color_Center_Range", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -469,7 +471,7 @@ namespace Fenvarex.BM.IdeCore
                     // The random channel sync flag is stored with true, since a checkbox toggles
                     // once and has no intermediate state.
                     SolutionManager.Instance.SetValue(true, "Color_Center_RandomChannelSync", ((System.Windows.Forms.CheckBox)c).Checked);
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd = new RepaintDetail();
                     rd.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd);
@@ -495,7 +497,7 @@ namespace Fenvarex.BM.IdeCore
                         // colour and then the final colour with true.
                         SolutionManager.Instance.SetValue(false, "Color_VertexLeftTop_Value", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -522,7 +524,7 @@ namespace Fenvarex.BM.IdeCore
                         float b = (float)c.Color.B;
                         SolutionManager.Instance.SetValue(true, "Color_VertexLeftTop_Value", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -545,7 +547,7 @@ namespace Fenvarex.BM.IdeCore
                         float b = (float)c.Color.B;
                         SolutionManager.Instance.SetValue(false, "Color_VertexLeftTop_Range", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -572,7 +574,7 @@ namespace Fenvarex.BM.IdeCore
                         float b = (float)c.Color.B;
                         SolutionManager.Instance.SetValue(true, "Color_VertexLeftTop_Range", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -589,7 +591,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(true, "Color_VertexLeftTop_RandomChannelSync", ((System.Windows.Forms.CheckBox)c).Checked);
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd = new RepaintDetail();
                     rd.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd);
@@ -612,7 +614,7 @@ namespace Fenvarex.BM.IdeCore
                         float b = (float)c.Color.B;
                         SolutionManager.Instance.SetValue(false, "Color_VertexRightTop_Value", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -639,7 +641,7 @@ namespace Fenvarex.BM.IdeCore
                         float b = (float)c.Color.B;
                         SolutionManager.Instance.SetValue(true, "Color_VertexRightTop_Value", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -662,7 +664,7 @@ namespace Fenvarex.BM.IdeCore
                         float b = (float)c.Color.B;
                         SolutionManager.Instance.SetValue(false, "Color_VertexRightTop_Range", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -689,7 +691,7 @@ namespace Fenvarex.BM.IdeCore
                         float b = (float)c.Color.B;
                         SolutionManager.Instance.SetValue(true, "Color_VertexRightTop_Range", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);
@@ -706,7 +708,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(true, "Color_VertexRightTop_RandomChannelSync", ((System.Windows.Forms.CheckBox)c).Checked);
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd = new RepaintDetail();
                     rd.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd);
@@ -731,7 +733,7 @@ namespace Fenvarex.BM.IdeCore
                         // and the false flag for intermediate changes.
                         SolutionManager.Instance.SetValue(false, "Color_VertexLeftBottom_Value", new ColorRGBA(r, g, b, a));
                     }
-                    c.ValueValidate = ValueValidateType.Server;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail rd1 = new RepaintDetail();
                     rd1.SceneView = true;
                     ApplicationManager.Instance.Repaint(rd1);

@@ -1,13 +1,13 @@
 using Fenvarex.Control;
 using Fenvarex.BM.Enums;
-using Fenvarex.Local;
+using Fenvarex.Math;
 using Fenvarex.Util;
 
 namespace Fenvarex.BM.IdeCore
 {
     public partial class IdeNodeInspectorBuilder
     {
-        private sealed partial class VertexLeftBottomValueHandler
+        private sealed partial class ColorVertexLeftBottomValueEvents
         {
             /// <summary>
             /// Runs when the colour popup is closed with a choice. Live previews during the popup
@@ -31,7 +31,7 @@ namespace Fenvarex.BM.IdeCore
                 SolutionManager.Instance.SetValue(true, "Color_VertexLeftBottom_Value", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
                 // The control is marked valid after the write so that its display matches the
                 // stored value.
-                c.ValueValidate = ValueValidateType.Valid;
+                c.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -56,7 +56,7 @@ namespace Fenvarex.BM.IdeCore
 
                 DecimalColor color = control.Color;
                 SolutionManager.Instance.SetValue(false, "Color_VertexLeftBottom_Range", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
 
@@ -71,7 +71,7 @@ namespace Fenvarex.BM.IdeCore
                 // span the whole popup session rather than only its last step.
                 SolutionManager.Instance.SetValue(false, "Color_VertexLeftBottom_Range", new ColorRGBA((float)beginColor.R, (float)beginColor.G, (float)beginColor.B, (float)beginColor.A));
                 SolutionManager.Instance.SetValue(true, "Color_VertexLeftBottom_Range", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -88,7 +88,7 @@ namespace Fenvarex.BM.IdeCore
                 // A checkbox toggle is written with true at once, so each click is stored as its
                 // own change.
                 SolutionManager.Instance.SetValue(true, "Color_VertexLeftBottom_RandomChannelSync", control.Checked);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -104,7 +104,7 @@ namespace Fenvarex.BM.IdeCore
 
                 DecimalColor color = control.Color;
                 SolutionManager.Instance.SetValue(false, "Color_VertexRightBottom_Value", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
 
@@ -117,7 +117,7 @@ namespace Fenvarex.BM.IdeCore
                 DecimalColor color = control.Color;
                 SolutionManager.Instance.SetValue(false, "Color_VertexRightBottom_Value", new ColorRGBA((float)beginColor.R, (float)beginColor.G, (float)beginColor.B, (float)beginColor.A));
                 SolutionManager.Instance.SetValue(true, "Color_VertexRightBottom_Value", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -133,7 +133,7 @@ namespace Fenvarex.BM.IdeCore
 
                 DecimalColor color = control.Color;
                 SolutionManager.Instance.SetValue(false, "Color_VertexRightBottom_Range", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
 
@@ -146,7 +146,7 @@ namespace Fenvarex.BM.IdeCore
                 DecimalColor color = control.Color;
                 SolutionManager.Instance.SetValue(false, "Color_VertexRightBottom_Range", new ColorRGBA((float)beginColor.R, (float)beginColor.G, (float)beginColor.B, (float)beginColor.A));
                 SolutionManager.Instance.SetValue(true, "Color_VertexRightBottom_Range", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -161,7 +161,7 @@ namespace Fenvarex.BM.IdeCore
                     return;
 
                 SolutionManager.Instance.SetValue(true, "Color_VertexRightBottom_RandomChannelSync", control.Checked);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -178,7 +178,7 @@ namespace Fenvarex.BM.IdeCore
                 // The blend type only needs a scene redraw. Unlike the alpha type, no controls are
                 // enabled or disabled here.
                 SolutionManager.Instance.SetValue(true, "Blend_Basic_BlendType", (BlendType)control.TypeConstIndexFromSelectedIndex());
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -227,7 +227,7 @@ namespace Fenvarex.BM.IdeCore
                 // the list position itself, so the display order of the list can differ from the
                 // enum order.
                 SolutionManager.Instance.SetValue(true, "Blend_Basic_BlendAlphaType", (BlendAlphaType)control.TypeConstIndexFromSelectedIndex());
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 // The control's Parent must be the RollupControlGridPanel itself. If the control
                 // is placed in any other container, this cast throws.
                 type_filter((RollupControlGridPanel)control.Parent);
@@ -270,7 +270,7 @@ namespace Fenvarex.BM.IdeCore
                 // previews the value. A typed value or a step outside a drag is written with true
                 // and stored at once.
                 SolutionManager.Instance.SetValue(!control.InDragging, "Blend_Basic_Alpha", (float)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
 
@@ -287,7 +287,7 @@ namespace Fenvarex.BM.IdeCore
                 // not at the value held before the drag.
                 SolutionManager.Instance.SetValue(false, "Blend_Basic_Alpha", (float)control.DragBeginValue);
                 SolutionManager.Instance.SetValue(true, "Blend_Basic_Alpha", (float)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -302,7 +302,7 @@ namespace Fenvarex.BM.IdeCore
                     return;
 
                 SolutionManager.Instance.SetValue(!control.InDragging, "Blend_Basic_Range", (float)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
 
@@ -313,7 +313,7 @@ namespace Fenvarex.BM.IdeCore
 
                 SolutionManager.Instance.SetValue(false, "Blend_Basic_Range", (float)control.DragBeginValue);
                 SolutionManager.Instance.SetValue(true, "Blend_Basic_Range", (float)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -330,7 +330,7 @@ namespace Fenvarex.BM.IdeCore
                 // The value is cast to int, so any fraction in the edit box is dropped toward zero
                 // when stored. For example, 4.9 is stored as 4.
                 SolutionManager.Instance.SetValue(!control.InDragging, "Blend_Basic_StartTimeRange", (int)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
 
@@ -344,7 +344,7 @@ namespace Fenvarex.BM.IdeCore
 
                 SolutionManager.Instance.SetValue(false, "Blend_Basic_StartTimeRange", (int)control.DragBeginValue);
                 SolutionManager.Instance.SetValue(true, "Blend_Basic_StartTimeRange", (int)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -361,7 +361,7 @@ namespace Fenvarex.BM.IdeCore
                 // Toggling the alpha test is stored as one change. The test type and reference
                 // value are edited by their own handlers.
                 SolutionManager.Instance.SetValue(true, "Blend_Basic_AlphaTest", control.Checked);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -376,7 +376,7 @@ namespace Fenvarex.BM.IdeCore
                     return;
 
                 SolutionManager.Instance.SetValue(true, "Blend_Basic_AlphaTestType", (AlphaTestType)control.TypeConstIndexFromSelectedIndex());
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -393,7 +393,7 @@ namespace Fenvarex.BM.IdeCore
                 // The reference value follows the same drag rule: previews are written with false
                 // and the final value with true.
                 SolutionManager.Instance.SetValue(!control.InDragging, "Blend_Basic_AlphaRef", (float)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
 
@@ -405,7 +405,7 @@ namespace Fenvarex.BM.IdeCore
 
                 SolutionManager.Instance.SetValue(false, "Blend_Basic_AlphaRef", (float)control.DragBeginValue);
                 SolutionManager.Instance.SetValue(true, "Blend_Basic_AlphaRef", (float)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -420,7 +420,7 @@ namespace Fenvarex.BM.IdeCore
                     return;
 
                 SolutionManager.Instance.SetValue(true, "Material_DrawControl_Culling", control.Checked);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -435,7 +435,7 @@ namespace Fenvarex.BM.IdeCore
                     return;
 
                 SolutionManager.Instance.SetValue(true, "Material_DrawControl_DepthWrite", control.Checked);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -450,7 +450,7 @@ namespace Fenvarex.BM.IdeCore
                     return;
 
                 SolutionManager.Instance.SetValue(true, "Material_DrawControl_DepthTestType", (DepthTestType)control.TypeConstIndexFromSelectedIndex());
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -467,7 +467,7 @@ namespace Fenvarex.BM.IdeCore
                 // The fog value is previewed with false while dragging and stored with true on a
                 // plain edit.
                 SolutionManager.Instance.SetValue(!control.InDragging, "Material_DrawControl_FogEffect", (float)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
 
@@ -480,7 +480,7 @@ namespace Fenvarex.BM.IdeCore
                 // true, so undo returns to the value held before the drag.
                 SolutionManager.Instance.SetValue(false, "Material_DrawControl_FogEffect", (float)control.DragBeginValue);
                 SolutionManager.Instance.SetValue(true, "Material_DrawControl_FogEffect", (float)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -495,7 +495,7 @@ namespace Fenvarex.BM.IdeCore
                     return;
 
                 SolutionManager.Instance.SetValue(true, "Material_DrawControl_Lighting", control.Checked);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -513,28 +513,28 @@ namespace Fenvarex.BM.IdeCore
             {
                 switch ((TextureDrawType)control.TypeConstIndexFromSelectedIndex())
                 {
-                    case TextureDrawType.Normal:
+                    case TextureDrawType.Basic:
                         panel.SetControlEnabled("Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", false);
                         break;
-                    case TextureDrawType.Additive:
+                    case TextureDrawType.Add:
                         panel.SetControlEnabled("Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", false);
                         break;
-                    case TextureDrawType.Subtractive:
+                    case TextureDrawType.Sub:
                         panel.SetControlEnabled("Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", false);
                         break;
-                    case TextureDrawType.Multiply:
+                    case TextureDrawType.Alpha:
                         panel.SetControlEnabled("Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", false);
                         break;
-                    case TextureDrawType.Screen:
+                    case TextureDrawType.Reverse:
                         panel.SetControlEnabled("Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", false);
                         break;
-                    case TextureDrawType.Reflection:
+                    case TextureDrawType.Normalmapping:
                         panel.SetControlEnabled("Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", false);
                         break;
                     case TextureDrawType.Distortion:
                         panel.SetControlEnabled("Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", true);
                         break;
-                    case TextureDrawType.Refraction:
+                    case TextureDrawType.Offsetuv:
                         panel.SetControlEnabled("Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", false);
                         break;
                     default:
@@ -552,7 +552,7 @@ namespace Fenvarex.BM.IdeCore
                 // A combo box change has no drag or popup stage, so it is written with true
                 // straight away, and each selection is stored as its own change.
                 SolutionManager.Instance.SetValue(true, "Texture_Basic_TextureDrawType", (TextureDrawType)control.TypeConstIndexFromSelectedIndex());
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 type_filter((RollupControlGridPanel)control.Parent);
                 // The effect is rebuilt before the current frame is updated and the view redrawn,
                 // so the frame is computed and shown with the new draw type.
@@ -583,7 +583,7 @@ namespace Fenvarex.BM.IdeCore
 
                 // The specular factor follows the same drag rule as the other number edits.
                 SolutionManager.Instance.SetValue(!control.InDragging, "Texture_Basic_SpecularFactor", (float)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
 
@@ -594,7 +594,7 @@ namespace Fenvarex.BM.IdeCore
 
                 SolutionManager.Instance.SetValue(false, "Texture_Basic_SpecularFactor", (float)control.DragBeginValue);
                 SolutionManager.Instance.SetValue(true, "Texture_Basic_SpecularFactor", (float)control.Value);
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
@@ -611,7 +611,7 @@ namespace Fenvarex.BM.IdeCore
                 DecimalColor color = control.Color;
                 // Popup previews are written with false, and the commit handler stores the edit.
                 SolutionManager.Instance.SetValue(false, "Texture_Basic_SpecularColor", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
 
@@ -626,14 +626,79 @@ namespace Fenvarex.BM.IdeCore
                 // one change from the colour held when the popup opened.
                 SolutionManager.Instance.SetValue(false, "Texture_Basic_SpecularColor", new ColorRGBA((float)beginColor.R, (float)beginColor.G, (float)beginColor.B, (float)beginColor.A));
                 SolutionManager.Instance.SetValue(true, "Texture_Basic_SpecularColor", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
-                control.ValueValidate = ValueValidateType.Valid;
+                control.ValueValidate = ValueValidateType.Validate;
                 ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
             }
         }
 
+        /// <summary>
+        /// Displacement-map midpoint (Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial),
+        /// the row the draw type filter above enables for Distortion.
+        /// </summary>
         private sealed partial class VectorEditHandler
         {
             public VectorEdit c;
+
+            public void OnValueXChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+                {
+                    SolutionManager.Instance.SetValue(false, "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+            public void OnValueYChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+            public void OnValueZChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
         }
     }
 }

@@ -30,9 +30,9 @@ namespace Fenvarex.BM.IdeCore
 					// Intermediate drag values reach the project, but only a settled value carries
 					// the final flag. The three booleans after the vector mark X as the changed
 					// part.
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Speed_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
 					// Clear any invalid mark on X once the value has been written.
-					c.ValueValidateX = ValueValidateType.Valid;
+					c.ValueValidateX = ValueValidateType.Validate;
 					// Every edit asks for a scene-view redraw so the effect preview follows the
 					// field.
 					RepaintDetail repaintDetail = new RepaintDetail();
@@ -45,15 +45,15 @@ namespace Fenvarex.BM.IdeCore
 				// Runs when the mouse is released on the X field. It does nothing if X ended where
 				// the drag began. ValueX is cast to float so the comparison matches
 				// DragBeginValueX.
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
 					// On release, first write the drag-start X without the final flag and then the
 					// current value with it, so one recorded step runs from the start value to the
 					// end value. Swapping these two calls would record the start value as the
 					// result.
-					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Speed_Range", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Speed_Range", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Speed_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -65,8 +65,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Y value-changed handler. It follows the same rules as the X one, with the
 					// axis flags marking Y.
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Speed_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -74,13 +74,13 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bae(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != (float)c.ValueY)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
 					// Only the Y part takes its drag-start value here, and X and Z keep their
 					// current values. This way the step touches just the axis that was dragged.
-					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.DragBeginValueY, c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Speed_Range", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Speed_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -92,8 +92,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Z value-changed handler. It follows the same rules as the X one, with the
 					// axis flags marking Z.
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Speed_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -101,13 +101,13 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bag(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != (float)c.ValueZ)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
 					// Same two-step write as the X release, restoring Z from DragBeginValueZ
 					// before the final write.
-					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Speed_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Speed_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Speed_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -126,8 +126,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -135,11 +135,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bai(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Initial", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -149,8 +149,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -158,11 +158,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bak(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != (float)c.ValueY)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.DragBeginValueY, c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Initial", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -172,8 +172,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -181,11 +181,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bam(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != (float)c.ValueZ)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -204,8 +204,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -213,11 +213,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bao(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Range", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Range", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -227,8 +227,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -236,11 +236,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void baq(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != (float)c.ValueY)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.DragBeginValueY, c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Range", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -250,8 +250,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Rotate_Acceleration_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -259,11 +259,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bas(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != (float)c.ValueZ)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Rotate_Acceleration_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Rotate_Acceleration_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -291,7 +291,7 @@ namespace Fenvarex.BM.IdeCore
 				MotionType majorType = (MotionType)this.c.TypeConstIndexFromSelectedIndex();
 				switch (majorType)
 				{
-				case MotionType.Fixed:
+				case MotionType.Constant:
 					panel.SetControlEnabled("Texture1_Scale_Value_Initial", true);
 					panel.SetControlEnabled("Texture1_Scale_Value_Range", true);
 					panel.SetControlEnabled("Texture1_Scale_Value_Curve", false);
@@ -301,7 +301,7 @@ namespace Fenvarex.BM.IdeCore
 					panel.SetControlEnabled("Texture1_Scale_Acceleration_Initial", false);
 					panel.SetControlEnabled("Texture1_Scale_Acceleration_Range", false);
 					break;
-				case MotionType.Basic:
+				case MotionType.NewtonDynamics:
 					panel.SetControlEnabled("Texture1_Scale_Value_Initial", true);
 					panel.SetControlEnabled("Texture1_Scale_Value_Range", true);
 					panel.SetControlEnabled("Texture1_Scale_Value_Curve", false);
@@ -311,7 +311,7 @@ namespace Fenvarex.BM.IdeCore
 					panel.SetControlEnabled("Texture1_Scale_Acceleration_Initial", true);
 					panel.SetControlEnabled("Texture1_Scale_Acceleration_Range", true);
 					break;
-				case MotionType.Curve:
+				case MotionType.CurveValue:
 					panel.SetControlEnabled("Texture1_Scale_Value_Initial", false);
 					panel.SetControlEnabled("Texture1_Scale_Value_Range", false);
 					panel.SetControlEnabled("Texture1_Scale_Value_Curve", true);
@@ -321,8 +321,8 @@ namespace Fenvarex.BM.IdeCore
 					panel.SetControlEnabled("Texture1_Scale_Acceleration_Initial", false);
 					panel.SetControlEnabled("Texture1_Scale_Acceleration_Range", false);
 					break;
-				// PointCurve enables Speed_Range and Speed_Curve but not Speed_Initial.
-				case MotionType.PointCurve:
+				// CurveSpeed enables Speed_Range and Speed_Curve but not Speed_Initial.
+				case MotionType.CurveSpeed:
 					panel.SetControlEnabled("Texture1_Scale_Value_Initial", true);
 					panel.SetControlEnabled("Texture1_Scale_Value_Range", true);
 					panel.SetControlEnabled("Texture1_Scale_Value_Curve", false);
@@ -355,7 +355,7 @@ namespace Fenvarex.BM.IdeCore
 					// Stores the enum converted from the selector's type index rather than the raw
 					// list position, so the list order can differ from the enum order.
 					SolutionManager.Instance.SetValue(true, "Texture1_Scale_MotionType", (MotionType)this.c.TypeConstIndexFromSelectedIndex());
-					this.c.ValueValidate = ValueValidateType.Valid;
+					this.c.ValueValidate = ValueValidateType.Validate;
 					// Re-apply the field filter right after the type changes. c.Parent must be a
 					// RollupControlGridPanel, or the cast throws.
 					this.type_filter(((RollupControlGridPanel)this.c.Parent));
@@ -393,8 +393,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -402,11 +402,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bay(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Initial", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Initial", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -416,8 +416,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -425,11 +425,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bba(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != (float)c.ValueY)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.DragBeginValueY, c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Initial", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -439,8 +439,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -448,11 +448,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bbc(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != (float)c.ValueZ)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -471,8 +471,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -480,11 +480,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bbe(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Range", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Range", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -494,8 +494,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -503,11 +503,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bbg(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != (float)c.ValueY)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.DragBeginValueY, c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Range", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -517,8 +517,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Value_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -526,11 +526,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bbi(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != (float)c.ValueZ)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Range", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Value_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Value_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -538,20 +538,20 @@ namespace Fenvarex.BM.IdeCore
 			}
 		}
 
-		private sealed partial class km
+		private sealed partial class Texture1ScaleSpeedInitialHandlers
 		{
 			/// <summary>
 			/// Same pattern as kg, for Texture1_Scale_Speed_Initial. Only the X and Y handlers
 			/// appear in this class.
 			/// </summary>
 			public Fenvarex.Control.VectorEdit c;
-			public km() { }
+			public Texture1ScaleSpeedInitialHandlers() { }
 			public void bbj(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Speed_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Speed_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -559,11 +559,11 @@ namespace Fenvarex.BM.IdeCore
 			}
 			public void bbk(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != (float)c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Speed_Initial", new Vector3(c.DragBeginValueX, c.ValueY, c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Speed_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(false, "Texture1_Scale_Speed_Initial", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Scale_Speed_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -573,13 +573,592 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
-					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Speed_Initial", new Vector3(c.ValueX, c.ValueY, c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Speed_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
 		}
-	}
+	
+
+		/// <summary>
+		/// Handlers for "Texture1_Color_Scale_Rgb_Value_Initial".
+		/// </summary>
+		private sealed class Texture1ColorScaleRgbValueInitialHandler
+		{
+			public CustomColorSelectButton c;
+
+			public void OnColorChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Color_Scale_Rgb_Value_Initial", new Fenvarex.Util.ColorRGBA((float)c.Color.R, (float)c.Color.G, (float)c.Color.B, (float)c.Color.A));
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnColorCommitted(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Color_Scale_Rgb_Value_Initial", new Fenvarex.Util.ColorRGBA((float)c.PopupBeginColor.R, (float)c.PopupBeginColor.G, (float)c.PopupBeginColor.B, (float)c.PopupBeginColor.A));
+					SolutionManager.Instance.SetValue(true, "Texture1_Color_Scale_Rgb_Value_Initial", new Fenvarex.Util.ColorRGBA((float)c.Color.R, (float)c.Color.G, (float)c.Color.B, (float)c.Color.A));
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Texture1_Color_Scale_Rgb_Value_Range".
+		/// </summary>
+		private sealed class Texture1ColorScaleRgbValueRangeHandler
+		{
+			public CustomColorSelectButton c;
+
+			public void OnColorChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Color_Scale_Rgb_Value_Range", new Fenvarex.Util.ColorRGBA((float)c.Color.R, (float)c.Color.G, (float)c.Color.B, (float)c.Color.A));
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnColorCommitted(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Color_Scale_Rgb_Value_Range", new Fenvarex.Util.ColorRGBA((float)c.PopupBeginColor.R, (float)c.PopupBeginColor.G, (float)c.PopupBeginColor.B, (float)c.PopupBeginColor.A));
+					SolutionManager.Instance.SetValue(true, "Texture1_Color_Scale_Rgb_Value_Range", new Fenvarex.Util.ColorRGBA((float)c.Color.R, (float)c.Color.G, (float)c.Color.B, (float)c.Color.A));
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Texture1_Color_Scale_Alpha_MotionType".
+		/// </summary>
+		private sealed class Texture1ColorScaleAlphaMotionTypeHandler
+		{
+			public Fenvarex.Control.ComboBox c;
+
+			public void OnSelectedIndexChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(true, "Texture1_Color_Scale_Alpha_MotionType", (Fenvarex.BM.Enums.MotionType)c.TypeConstIndexFromSelectedIndex());
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Texture1_Color_Scale_Alpha_Value_Initial".
+		/// </summary>
+		private sealed class Texture1ColorScaleAlphaValueInitialHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Color_Scale_Alpha_Value_Initial", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Color_Scale_Alpha_Value_Initial", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Texture1_Color_Scale_Alpha_Value_Initial", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Texture1_Color_Scale_Alpha_Value_Range".
+		/// </summary>
+		private sealed class Texture1ColorScaleAlphaValueRangeHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Color_Scale_Alpha_Value_Range", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Color_Scale_Alpha_Value_Range", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Texture1_Color_Scale_Alpha_Value_Range", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Texture1_Translate_MotionType".
+		/// </summary>
+		private sealed class Texture1TranslateMotionTypeHandler
+		{
+			public Fenvarex.Control.ComboBox c;
+
+			public void OnSelectedIndexChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_MotionType", (Fenvarex.BM.Enums.MotionType)c.TypeConstIndexFromSelectedIndex());
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Texture1_Translate_Value_Initial".
+		/// </summary>
+		private sealed class Texture1TranslateValueInitialHandler
+		{
+			public VectorEdit c;
+
+			public void OnValueXChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueXDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Value_Initial", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Texture1_Translate_Value_Range".
+		/// </summary>
+		private sealed class Texture1TranslateValueRangeHandler
+		{
+			public VectorEdit c;
+
+			public void OnValueXChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueXDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Value_Range", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Texture1_Translate_Speed_Initial".
+		/// </summary>
+		private sealed class Texture1TranslateSpeedInitialHandler
+		{
+			public VectorEdit c;
+
+			public void OnValueXChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueXDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Texture1_Translate_Speed_Range".
+		/// </summary>
+		private sealed class Texture1TranslateSpeedRangeHandler
+		{
+			public VectorEdit c;
+
+			public void OnValueXChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueXDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Texture1_Translate_Acceleration_Initial".
+		/// </summary>
+		private sealed class Texture1TranslateAccelerationInitialHandler
+		{
+			public VectorEdit c;
+
+			public void OnValueXChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueXDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Texture1_Translate_Acceleration_Range".
+		/// </summary>
+		private sealed class Texture1TranslateAccelerationRangeHandler
+		{
+			public VectorEdit c;
+
+			public void OnValueXChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueXDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Texture1_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture1_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+}
 }

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Fenvarex.BM.Enums;
-using Fenvarex.BM.Nodes;
 using Fenvarex.Control;
-using Fenvarex.Windows;
 
 namespace Fenvarex.BM.IdeCore
 {
@@ -35,7 +33,7 @@ namespace Fenvarex.BM.IdeCore
                     SolutionManager.Instance.SetValue(true, "Texture1_Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
                     // A value the user has just applied is shown as valid again. This clears any
                     // mark set on this component before.
-                    c.ValueValidateY = ValueValidateType.Valid;
+                    c.ValueValidateY = ValueValidateType.Validate;
                     // Only the scene view is asked to repaint. The inspector already shows the new
                     // value.
                     RepaintDetail detail = new RepaintDetail();
@@ -56,7 +54,7 @@ namespace Fenvarex.BM.IdeCore
                     // The last three flags pick Z as the changed component. Here that is false,
                     // false, true. Keep them matched to the axis the handler serves.
                     SolutionManager.Instance.SetValue(!c.InDragging, "Texture1_Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
-                    c.ValueValidateZ = ValueValidateType.Valid;
+                    c.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -75,7 +73,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Texture1_Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Texture1_Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
-                    c.ValueValidateZ = ValueValidateType.Valid;
+                    c.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -106,7 +104,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     // The flags true, false, false mark X as the component that changed.
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture1_Scale_Speed_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = ValueValidateType.Valid;
+                    edit.ValueValidateX = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -127,7 +125,7 @@ namespace Fenvarex.BM.IdeCore
                     // move during an X drag.
                     SolutionManager.Instance.SetValue(false, "Texture1_Scale_Speed_Range", new Fenvarex.Math.Vector3((float)edit.DragBeginValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Texture1_Scale_Speed_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = ValueValidateType.Valid;
+                    edit.ValueValidateX = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -142,7 +140,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture1_Scale_Speed_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = ValueValidateType.Valid;
+                    edit.ValueValidateY = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -160,7 +158,7 @@ namespace Fenvarex.BM.IdeCore
                     // startY, Z).
                     SolutionManager.Instance.SetValue(false, "Texture1_Scale_Speed_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.DragBeginValueY, (float)edit.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Texture1_Scale_Speed_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = ValueValidateType.Valid;
+                    edit.ValueValidateY = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -175,7 +173,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture1_Scale_Speed_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = ValueValidateType.Valid;
+                    edit.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -191,7 +189,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Texture1_Scale_Speed_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Texture1_Scale_Speed_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = ValueValidateType.Valid;
+                    edit.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -215,7 +213,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture1_Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = ValueValidateType.Valid;
+                    edit.ValueValidateX = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -233,7 +231,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Texture1_Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)edit.DragBeginValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Texture1_Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = ValueValidateType.Valid;
+                    edit.ValueValidateX = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -245,7 +243,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture1_Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = ValueValidateType.Valid;
+                    edit.ValueValidateY = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -261,7 +259,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Texture1_Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.DragBeginValueY, (float)edit.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Texture1_Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = ValueValidateType.Valid;
+                    edit.ValueValidateY = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -273,7 +271,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture1_Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = ValueValidateType.Valid;
+                    edit.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -289,7 +287,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Texture1_Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Texture1_Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = ValueValidateType.Valid;
+                    edit.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -313,7 +311,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture1_Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = ValueValidateType.Valid;
+                    edit.ValueValidateX = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -329,7 +327,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Texture1_Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)edit.DragBeginValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Texture1_Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = ValueValidateType.Valid;
+                    edit.ValueValidateX = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -341,7 +339,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture1_Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = ValueValidateType.Valid;
+                    edit.ValueValidateY = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -357,7 +355,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Texture1_Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.DragBeginValueY, (float)edit.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Texture1_Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = ValueValidateType.Valid;
+                    edit.ValueValidateY = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -369,7 +367,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture1_Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = ValueValidateType.Valid;
+                    edit.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -385,7 +383,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Texture1_Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Texture1_Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = ValueValidateType.Valid;
+                    edit.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -412,7 +410,7 @@ namespace Fenvarex.BM.IdeCore
                     // This overload passes no component flags. The text is stored whole, as typed,
                     // with no check for empty text.
                     SolutionManager.Instance.SetValue(true, "Texture_Layer2_PictureName", (object)selectBox.Text);
-                    selectBox.ValueValidate = ValueValidateType.Valid;
+                    selectBox.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -438,7 +436,7 @@ namespace Fenvarex.BM.IdeCore
                     // The cast assumes the mapped constant is a defined TextureAddressType. An
                     // undefined value would still be cast and stored.
                     SolutionManager.Instance.SetValue(true, "Texture_Layer2_TextureAddressType", (object)(TextureAddressType)comboBox.TypeConstIndexFromSelectedIndex());
-                    comboBox.ValueValidate = ValueValidateType.Valid;
+                    comboBox.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -461,7 +459,7 @@ namespace Fenvarex.BM.IdeCore
                     // The list position is mapped to a type constant first, so the stored value
                     // does not depend on the order of the list.
                     SolutionManager.Instance.SetValue(true, "Texture_Layer2_TextureFilterType", (object)(TextureFilterType)comboBox.TypeConstIndexFromSelectedIndex());
-                    comboBox.ValueValidate = ValueValidateType.Valid;
+                    comboBox.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -485,7 +483,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture2_PivotPoint_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = ValueValidateType.Valid;
+                    edit.ValueValidateX = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -502,7 +500,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Texture2_PivotPoint_Value_Initial", new Fenvarex.Math.Vector3((float)edit.DragBeginValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Texture2_PivotPoint_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = ValueValidateType.Valid;
+                    edit.ValueValidateX = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -514,7 +512,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture2_PivotPoint_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = ValueValidateType.Valid;
+                    edit.ValueValidateY = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -530,7 +528,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Texture2_PivotPoint_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.DragBeginValueY, (float)edit.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Texture2_PivotPoint_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = ValueValidateType.Valid;
+                    edit.ValueValidateY = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -542,7 +540,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Texture2_PivotPoint_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = ValueValidateType.Valid;
+                    edit.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -558,7 +556,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Texture2_PivotPoint_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Texture2_PivotPoint_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = ValueValidateType.Valid;
+                    edit.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -578,7 +576,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(true, "Texture2_MappingType", (object)(TextureMappingType)comboBox.TypeConstIndexFromSelectedIndex());
-                    comboBox.ValueValidate = ValueValidateType.Valid;
+                    comboBox.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -634,9 +632,9 @@ namespace Fenvarex.BM.IdeCore
                         panel.SetControlEnabled("Texture2_Animation_Crop_UnitTime", false);
                         panel.SetControlEnabled("Texture_Layer2_Pattern", true);
                         break;
-                    // Fixed, Random, Sequential and Custom turn every listed field off. None of
+                    // Nothing, Scroll, Projection and Transform turn every listed field off. None of
                     // these eight controls applies to them.
-                    case TextureAnimationType.Fixed:
+                    case TextureAnimationType.Nothing:
                         panel.SetControlEnabled("Texture2_Animation_TimeScale", false);
                         panel.SetControlEnabled("Texture2_Animation_StartTime_Range", false);
                         panel.SetControlEnabled("Texture2_Animation_ReverseX_SwitchStateType", false);
@@ -646,7 +644,7 @@ namespace Fenvarex.BM.IdeCore
                         panel.SetControlEnabled("Texture2_Animation_Crop_UnitTime", false);
                         panel.SetControlEnabled("Texture_Layer2_Pattern", false);
                         break;
-                    case TextureAnimationType.Random:
+                    case TextureAnimationType.Scroll:
                         panel.SetControlEnabled("Texture2_Animation_TimeScale", false);
                         panel.SetControlEnabled("Texture2_Animation_StartTime_Range", false);
                         panel.SetControlEnabled("Texture2_Animation_ReverseX_SwitchStateType", false);
@@ -656,7 +654,7 @@ namespace Fenvarex.BM.IdeCore
                         panel.SetControlEnabled("Texture2_Animation_Crop_UnitTime", false);
                         panel.SetControlEnabled("Texture_Layer2_Pattern", false);
                         break;
-                    case TextureAnimationType.Sequential:
+                    case TextureAnimationType.Projection:
                         panel.SetControlEnabled("Texture2_Animation_TimeScale", false);
                         panel.SetControlEnabled("Texture2_Animation_StartTime_Range", false);
                         panel.SetControlEnabled("Texture2_Animation_ReverseX_SwitchStateType", false);
@@ -666,7 +664,7 @@ namespace Fenvarex.BM.IdeCore
                         panel.SetControlEnabled("Texture2_Animation_Crop_UnitTime", false);
                         panel.SetControlEnabled("Texture_Layer2_Pattern", false);
                         break;
-                    case TextureAnimationType.Custom:
+                    case TextureAnimationType.Transform:
                         panel.SetControlEnabled("Texture2_Animation_TimeScale", false);
                         panel.SetControlEnabled("Texture2_Animation_StartTime_Range", false);
                         panel.SetControlEnabled("Texture2_Animation_ReverseX_SwitchStateType", false);
@@ -703,7 +701,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     // This is a single write with true, so each change of type is one undo step.
                     SolutionManager.Instance.SetValue(true, "Texture_Layer2_TextureAnimationType", (object)(TextureAnimationType)comboBox.TypeConstIndexFromSelectedIndex());
-                    comboBox.ValueValidate = ValueValidateType.Valid;
+                    comboBox.ValueValidate = ValueValidateType.Validate;
                     // The cast requires the combo box to sit directly in a RollupControlGridPanel.
                     // Any other parent throws InvalidCastException.
                     type_filter((RollupControlGridPanel)comboBox.Parent);
@@ -738,7 +736,7 @@ namespace Fenvarex.BM.IdeCore
             /// Must be assigned before the handlers declared elsewhere in this partial class use
             /// it.
             /// </summary>
-            public NumberEdit edit;
+            public NumberEdit c;
         }
     }
 }

@@ -1,11 +1,8 @@
 using System.Windows.Forms;
 using Fenvarex.BM.Enums;
-using Fenvarex.Card;
 using Fenvarex.Control;
-using Fenvarex.Layer;
 using Fenvarex.Math;
 using Fenvarex.Util;
-using Parameter;
 
 namespace Fenvarex.BM.IdeCore
 {
@@ -15,7 +12,7 @@ namespace Fenvarex.BM.IdeCore
         //
         // 텍스쳐 애니메이션 시간 흐름
         //
-        private sealed partial class kx
+        private sealed partial class NumberEditHandlers
         {
             /// <summary>
             /// Runs on every value change, including each step of a drag. The first SetValue
@@ -31,7 +28,7 @@ namespace Fenvarex.BM.IdeCore
                     // 4.9 is stored as 4.
                     SolutionManager.Instance.SetValue(!c.InDragging, "Texture2_Animation_TimeScale", (int)c.Value);
 
-                    c.ValueValidate = ValueValidateType.NONE;
+                    c.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -58,7 +55,7 @@ namespace Fenvarex.BM.IdeCore
                         SolutionManager.Instance.SetValue(false, "Texture2_Animation_TimeScale", (int)c.DragBeginValue);
                         SolutionManager.Instance.SetValue(true, "Texture2_Animation_TimeScale", (int)c.Value);
 
-                        c.ValueValidate = ValueValidateType.NONE;
+                        c.ValueValidate = ValueValidateType.Validate;
                         RepaintDetail detail = new RepaintDetail();
                         detail.SceneView = true;
                         ApplicationManager.Instance.Repaint(detail);
@@ -86,7 +83,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(!Edit.InDragging, "Texture2_Animation_StartTime_Range", (int)Edit.Value);
 
-                    Edit.ValueValidate = ValueValidateType.NONE;
+                    Edit.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -109,7 +106,7 @@ namespace Fenvarex.BM.IdeCore
                         SolutionManager.Instance.SetValue(false, "Texture2_Animation_StartTime_Range", (int)Edit.DragBeginValue);
                         SolutionManager.Instance.SetValue(true, "Texture2_Animation_StartTime_Range", (int)Edit.Value);
 
-                        Edit.ValueValidate = ValueValidateType.NONE;
+                        Edit.ValueValidate = ValueValidateType.Validate;
                         RepaintDetail detail = new RepaintDetail();
                         detail.SceneView = true;
                         ApplicationManager.Instance.Repaint(detail);
@@ -138,7 +135,7 @@ namespace Fenvarex.BM.IdeCore
                     // enum value.
                     SolutionManager.Instance.SetValue(true, "Texture2_Animation_ReverseX_SwitchStateType", (SwitchStateType)Combo.TypeConstIndexFromSelectedIndex());
 
-                    Combo.ValueValidate = ValueValidateType.NONE;
+                    Combo.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -157,7 +154,7 @@ namespace Fenvarex.BM.IdeCore
                     // The same mapping as the X combo, but it writes the ReverseY key.
                     SolutionManager.Instance.SetValue(true, "Texture2_Animation_ReverseY_SwitchStateType", (SwitchStateType)Combo.TypeConstIndexFromSelectedIndex());
 
-                    Combo.ValueValidate = ValueValidateType.NONE;
+                    Combo.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -179,7 +176,7 @@ namespace Fenvarex.BM.IdeCore
                     // A checkbox toggle is a single change, so it always writes with true.
                     SolutionManager.Instance.SetValue(true, "Texture_Layer2_CropRandom", Check.Checked);
 
-                    Check.ValueValidate = ValueValidateType.NONE;
+                    Check.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -199,7 +196,7 @@ namespace Fenvarex.BM.IdeCore
                     // TextureCropAnimationType.
                     SolutionManager.Instance.SetValue(true, "Texture_Layer2_TextureCropAnimationType", (TextureCropAnimationType)Combo.TypeConstIndexFromSelectedIndex());
 
-                    Combo.ValueValidate = ValueValidateType.NONE;
+                    Combo.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -224,7 +221,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(!Edit.InDragging, "Texture2_Animation_Crop_UnitTime", (int)Edit.Value);
 
-                    Edit.ValueValidate = ValueValidateType.NONE;
+                    Edit.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -244,7 +241,7 @@ namespace Fenvarex.BM.IdeCore
                         SolutionManager.Instance.SetValue(false, "Texture2_Animation_Crop_UnitTime", (int)Edit.DragBeginValue);
                         SolutionManager.Instance.SetValue(true, "Texture2_Animation_Crop_UnitTime", (int)Edit.Value);
 
-                        Edit.ValueValidate = ValueValidateType.NONE;
+                        Edit.ValueValidate = ValueValidateType.Validate;
                         RepaintDetail detail = new RepaintDetail();
                         detail.SceneView = true;
                         ApplicationManager.Instance.Repaint(detail);
@@ -269,26 +266,26 @@ namespace Fenvarex.BM.IdeCore
             public System.Action<RollupControlGridPanel> type_filter;
 
             /// <summary>
-            /// Value enables only Initial, and Curve enables only Curve. Physics and SpeedCurve
+            /// Constant enables only Initial, and CurveValue enables only Curve. NewtonDynamics and CurveSpeed
             /// disable both. Any other value, including one not listed, enables both.
             /// </summary>
             public void ApplyTypeFilter(RollupControlGridPanel panel)
             {
                 switch ((MotionType)Combo.TypeConstIndexFromSelectedIndex())
                 {
-                    case MotionType.Value:
+                    case MotionType.Constant:
                         panel.SetControlEnabled("Texture2_Color_Scale_Rgb_Value_Initial", true);
                         panel.SetControlEnabled("Texture2_Color_Scale_Rgb_Value_Curve", false);
                         break;
-                    case MotionType.Physics:
+                    case MotionType.NewtonDynamics:
                         panel.SetControlEnabled("Texture2_Color_Scale_Rgb_Value_Initial", false);
                         panel.SetControlEnabled("Texture2_Color_Scale_Rgb_Value_Curve", false);
                         break;
-                    case MotionType.Curve:
+                    case MotionType.CurveValue:
                         panel.SetControlEnabled("Texture2_Color_Scale_Rgb_Value_Initial", false);
                         panel.SetControlEnabled("Texture2_Color_Scale_Rgb_Value_Curve", true);
                         break;
-                    case MotionType.SpeedCurve:
+                    case MotionType.CurveSpeed:
                         panel.SetControlEnabled("Texture2_Color_Scale_Rgb_Value_Initial", false);
                         panel.SetControlEnabled("Texture2_Color_Scale_Rgb_Value_Curve", false);
                         break;
@@ -309,7 +306,7 @@ namespace Fenvarex.BM.IdeCore
                     // changes only after the new type has been written.
                     SolutionManager.Instance.SetValue(true, "Texture2_Color_Scale_Rgb_MotionType", (MotionType)Combo.TypeConstIndexFromSelectedIndex());
 
-                    Combo.ValueValidate = ValueValidateType.NONE;
+                    Combo.ValueValidate = ValueValidateType.Validate;
                     // Combo.Parent must be a RollupControlGridPanel. Any other parent makes this
                     // cast throw.
                     type_filter((RollupControlGridPanel)Combo.Parent);
@@ -359,7 +356,7 @@ namespace Fenvarex.BM.IdeCore
                     // ColorRGBA.
                     SolutionManager.Instance.SetValue(false, "Texture2_Color_Scale_Rgb_Value_Initial", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
 
-                    Button.ValueValidate = ValueValidateType.NONE;
+                    Button.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -381,7 +378,7 @@ namespace Fenvarex.BM.IdeCore
                     SolutionManager.Instance.SetValue(false, "Texture2_Color_Scale_Rgb_Value_Initial", new ColorRGBA((float)begin.R, (float)begin.G, (float)begin.B, (float)begin.A));
                     SolutionManager.Instance.SetValue(true, "Texture2_Color_Scale_Rgb_Value_Initial", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
 
-                    Button.ValueValidate = ValueValidateType.NONE;
+                    Button.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -403,7 +400,7 @@ namespace Fenvarex.BM.IdeCore
                     DecimalColor color = Button.Color;
                     SolutionManager.Instance.SetValue(false, "Texture2_Color_Scale_Rgb_Value_Range", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
 
-                    Button.ValueValidate = ValueValidateType.NONE;
+                    Button.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -423,7 +420,7 @@ namespace Fenvarex.BM.IdeCore
                     SolutionManager.Instance.SetValue(false, "Texture2_Color_Scale_Rgb_Value_Range", new ColorRGBA((float)begin.R, (float)begin.G, (float)begin.B, (float)begin.A));
                     SolutionManager.Instance.SetValue(true, "Texture2_Color_Scale_Rgb_Value_Range", new ColorRGBA((float)color.R, (float)color.G, (float)color.B, (float)color.A));
 
-                    Button.ValueValidate = ValueValidateType.NONE;
+                    Button.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -442,23 +439,23 @@ namespace Fenvarex.BM.IdeCore
 
             public void ApplyTypeFilter(RollupControlGridPanel panel)
             {
-                // Value enables Initial only, and Curve enables Curve only. Physics and SpeedCurve
+                // Constant enables Initial only, and CurveValue enables Curve only. NewtonDynamics and CurveSpeed
                 // disable both, and unlisted values enable both.
                 switch ((MotionType)Combo.TypeConstIndexFromSelectedIndex())
                 {
-                    case MotionType.Value:
+                    case MotionType.Constant:
                         panel.SetControlEnabled("Texture2_Color_Scale_Alpha_Value_Initial", true);
                         panel.SetControlEnabled("Texture2_Color_Scale_Alpha_Value_Curve", false);
                         break;
-                    case MotionType.Physics:
+                    case MotionType.NewtonDynamics:
                         panel.SetControlEnabled("Texture2_Color_Scale_Alpha_Value_Initial", false);
                         panel.SetControlEnabled("Texture2_Color_Scale_Alpha_Value_Curve", false);
                         break;
-                    case MotionType.Curve:
+                    case MotionType.CurveValue:
                         panel.SetControlEnabled("Texture2_Color_Scale_Alpha_Value_Initial", false);
                         panel.SetControlEnabled("Texture2_Color_Scale_Alpha_Value_Curve", true);
                         break;
-                    case MotionType.SpeedCurve:
+                    case MotionType.CurveSpeed:
                         panel.SetControlEnabled("Texture2_Color_Scale_Alpha_Value_Initial", false);
                         panel.SetControlEnabled("Texture2_Color_Scale_Alpha_Value_Curve", false);
                         break;
@@ -476,7 +473,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(true, "Texture2_Color_Scale_Alpha_MotionType", (MotionType)Combo.TypeConstIndexFromSelectedIndex());
 
-                    Combo.ValueValidate = ValueValidateType.NONE;
+                    Combo.ValueValidate = ValueValidateType.Validate;
                     // This cast requires the combo's parent to be a RollupControlGridPanel.
                     type_filter((RollupControlGridPanel)Combo.Parent);
                     RepaintDetail detail = new RepaintDetail();
@@ -514,7 +511,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(!Edit.InDragging, "Texture2_Color_Scale_Alpha_Value_Initial", (float)Edit.Value);
 
-                    Edit.ValueValidate = ValueValidateType.NONE;
+                    Edit.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -534,7 +531,7 @@ namespace Fenvarex.BM.IdeCore
                         SolutionManager.Instance.SetValue(false, "Texture2_Color_Scale_Alpha_Value_Initial", (float)Edit.DragBeginValue);
                         SolutionManager.Instance.SetValue(true, "Texture2_Color_Scale_Alpha_Value_Initial", (float)Edit.Value);
 
-                        Edit.ValueValidate = ValueValidateType.NONE;
+                        Edit.ValueValidate = ValueValidateType.Validate;
                         RepaintDetail detail = new RepaintDetail();
                         detail.SceneView = true;
                         ApplicationManager.Instance.Repaint(detail);
@@ -555,7 +552,7 @@ namespace Fenvarex.BM.IdeCore
                     // mouse-up writes the start/end pair.
                     SolutionManager.Instance.SetValue(!Edit.InDragging, "Texture2_Color_Scale_Alpha_Value_Range", (float)Edit.Value);
 
-                    Edit.ValueValidate = ValueValidateType.NONE;
+                    Edit.ValueValidate = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -573,7 +570,7 @@ namespace Fenvarex.BM.IdeCore
                         SolutionManager.Instance.SetValue(false, "Texture2_Color_Scale_Alpha_Value_Range", (float)Edit.DragBeginValue);
                         SolutionManager.Instance.SetValue(true, "Texture2_Color_Scale_Alpha_Value_Range", (float)Edit.Value);
 
-                        Edit.ValueValidate = ValueValidateType.NONE;
+                        Edit.ValueValidate = ValueValidateType.Validate;
                         RepaintDetail detail = new RepaintDetail();
                         detail.SceneView = true;
                         ApplicationManager.Instance.Repaint(detail);
@@ -591,13 +588,13 @@ namespace Fenvarex.BM.IdeCore
 
             public void ApplyTypeFilter(RollupControlGridPanel panel)
             {
-                // Value enables Initial and Range. Physics adds both Speed fields and both
-                // Acceleration fields. Curve enables Range and Curve. SpeedCurve enables Value
+                // Constant enables Initial and Range. NewtonDynamics adds both Speed fields and both
+                // Acceleration fields. CurveValue enables Range and Curve. CurveSpeed enables Value
                 // Initial and Range plus Speed Range and Speed Curve. Any other value enables
                 // everything. Value Range is enabled in every case.
                 switch ((MotionType)Combo.TypeConstIndexFromSelectedIndex())
                 {
-                    case MotionType.Value:
+                    case MotionType.Constant:
                         panel.SetControlEnabled("Texture2_Translate_Value_Initial", true);
                         panel.SetControlEnabled("Texture2_Translate_Value_Range", true);
                         panel.SetControlEnabled("Texture2_Translate_Value_Curve", false);
@@ -607,7 +604,7 @@ namespace Fenvarex.BM.IdeCore
                         panel.SetControlEnabled("Texture2_Translate_Acceleration_Initial", false);
                         panel.SetControlEnabled("Texture2_Translate_Acceleration_Range", false);
                         break;
-                    case MotionType.Physics:
+                    case MotionType.NewtonDynamics:
                         panel.SetControlEnabled("Texture2_Translate_Value_Initial", true);
                         panel.SetControlEnabled("Texture2_Translate_Value_Range", true);
                         panel.SetControlEnabled("Texture2_Translate_Value_Curve", false);
@@ -617,7 +614,7 @@ namespace Fenvarex.BM.IdeCore
                         panel.SetControlEnabled("Texture2_Translate_Acceleration_Initial", true);
                         panel.SetControlEnabled("Texture2_Translate_Acceleration_Range", true);
                         break;
-                    case MotionType.Curve:
+                    case MotionType.CurveValue:
                         panel.SetControlEnabled("Texture2_Translate_Value_Initial", false);
                         panel.SetControlEnabled("Texture2_Translate_Value_Range", true);
                         panel.SetControlEnabled("Texture2_Translate_Value_Curve", true);
@@ -627,7 +624,7 @@ namespace Fenvarex.BM.IdeCore
                         panel.SetControlEnabled("Texture2_Translate_Acceleration_Initial", false);
                         panel.SetControlEnabled("Texture2_Translate_Acceleration_Range", false);
                         break;
-                    case MotionType.SpeedCurve:
+                    case MotionType.CurveSpeed:
                         panel.SetControlEnabled("Texture2_Translate_Value_Initial", true);
                         panel.SetControlEnabled("Texture2_Translate_Value_Range", true);
                         panel.SetControlEnabled("Texture2_Translate_Value_Curve", false);
@@ -659,7 +656,7 @@ namespace Fenvarex.BM.IdeCore
                     // the new value.
                     SolutionManager.Instance.SetValue(true, "Texture2_Translate_MotionType", (MotionType)Combo.TypeConstIndexFromSelectedIndex());
 
-                    Combo.ValueValidate = ValueValidateType.NONE;
+                    Combo.ValueValidate = ValueValidateType.Validate;
                     // The combo's parent must be a RollupControlGridPanel, or this cast throws.
                     type_filter((RollupControlGridPanel)Combo.Parent);
                     RepaintDetail detail = new RepaintDetail();
@@ -696,7 +693,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(!Edit.InDragging, "Texture2_Translate_Value_Initial", new Vector3((float)Edit.ValueX, (float)Edit.ValueY, (float)Edit.ValueZ), true, false, false);
 
-                    Edit.ValueValidateX = ValueValidateType.NONE;
+                    Edit.ValueValidateX = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -715,7 +712,7 @@ namespace Fenvarex.BM.IdeCore
                         SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Initial", new Vector3((float)Edit.DragBeginValueX, (float)Edit.ValueY, (float)Edit.ValueZ), true, false, false);
                         SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Initial", new Vector3((float)Edit.ValueX, (float)Edit.ValueY, (float)Edit.ValueZ), true, false, false);
 
-                        Edit.ValueValidateX = ValueValidateType.NONE;
+                        Edit.ValueValidateX = ValueValidateType.Validate;
                         RepaintDetail detail = new RepaintDetail();
                         detail.SceneView = true;
                         ApplicationManager.Instance.Repaint(detail);
@@ -729,7 +726,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(!Edit.InDragging, "Texture2_Translate_Value_Initial", new Vector3((float)Edit.ValueX, (float)Edit.ValueY, (float)Edit.ValueZ), false, true, false);
 
-                    Edit.ValueValidateY = ValueValidateType.NONE;
+                    Edit.ValueValidateY = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -747,7 +744,7 @@ namespace Fenvarex.BM.IdeCore
                         SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Initial", new Vector3((float)Edit.ValueX, (float)Edit.DragBeginValueY, (float)Edit.ValueZ), false, true, false);
                         SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Initial", new Vector3((float)Edit.ValueX, (float)Edit.ValueY, (float)Edit.ValueZ), false, true, false);
 
-                        Edit.ValueValidateY = ValueValidateType.NONE;
+                        Edit.ValueValidateY = ValueValidateType.Validate;
                         RepaintDetail detail = new RepaintDetail();
                         detail.SceneView = true;
                         ApplicationManager.Instance.Repaint(detail);
@@ -761,7 +758,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(!Edit.InDragging, "Texture2_Translate_Value_Initial", new Vector3((float)Edit.ValueX, (float)Edit.ValueY, (float)Edit.ValueZ), false, false, true);
 
-                    Edit.ValueValidateZ = ValueValidateType.NONE;
+                    Edit.ValueValidateZ = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -779,7 +776,7 @@ namespace Fenvarex.BM.IdeCore
                         SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Initial", new Vector3((float)Edit.ValueX, (float)Edit.ValueY, (float)Edit.DragBeginValueZ), false, false, true);
                         SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Initial", new Vector3((float)Edit.ValueX, (float)Edit.ValueY, (float)Edit.ValueZ), false, false, true);
 
-                        Edit.ValueValidateZ = ValueValidateType.NONE;
+                        Edit.ValueValidateZ = ValueValidateType.Validate;
                         RepaintDetail detail = new RepaintDetail();
                         detail.SceneView = true;
                         ApplicationManager.Instance.Repaint(detail);
@@ -800,7 +797,7 @@ namespace Fenvarex.BM.IdeCore
                     // false.
                     SolutionManager.Instance.SetValue(!c.InDragging, "Texture2_Translate_Value_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
 
-                    c.ValueValidateX = ValueValidateType.NONE;
+                    c.ValueValidateX = ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);

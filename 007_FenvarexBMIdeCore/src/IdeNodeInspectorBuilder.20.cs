@@ -30,8 +30,8 @@ namespace Fenvarex.BM.IdeCore
 					// marks X as the changed component.
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
 					// Resets validation for X only, since only that component was edited.
-					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					// Only the scene view is repainted; the timeline is unaffected by this value.
 					ApplicationManager.Instance.Repaint(repaintDetail);
@@ -48,8 +48,8 @@ namespace Fenvarex.BM.IdeCore
 					// drag steps are therefore written with the same flag as the drag-begin write.
 					// The drag-end handler then writes the final value with true.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -66,8 +66,8 @@ namespace Fenvarex.BM.IdeCore
 					// ones.
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -81,8 +81,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// The component flags false/false/true mark Z as the changed axis.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
-					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -98,8 +98,8 @@ namespace Fenvarex.BM.IdeCore
 					// The start state is written before the end state, as in the X and Y handlers.
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
-					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -123,8 +123,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// X change. It is written with flag false mid-drag and true otherwise.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -140,8 +140,8 @@ namespace Fenvarex.BM.IdeCore
 					// follows holds the final value.
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -152,8 +152,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Y change, with the same InDragging rule.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -167,8 +167,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -179,8 +179,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Z change, with the same InDragging rule.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
-					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -194,8 +194,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
-					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -214,8 +214,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// X change, written with flag !InDragging.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -230,8 +230,8 @@ namespace Fenvarex.BM.IdeCore
 					// The start value precedes the end value, so the pair brackets the whole drag.
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -242,8 +242,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Y change, written with flag !InDragging.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -257,8 +257,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -269,8 +269,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Z change, written with flag !InDragging.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
-					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -284,8 +284,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
-					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -304,8 +304,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// X change, written with flag false during a drag.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -320,8 +320,8 @@ namespace Fenvarex.BM.IdeCore
 					// The begin value is written first, then the end value with flag true.
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -332,8 +332,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Y change, written with flag !InDragging.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -347,8 +347,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -359,8 +359,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Z change, written with flag !InDragging.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
-					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -374,8 +374,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
-					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -394,8 +394,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// X change, written with flag !InDragging.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -410,8 +410,8 @@ namespace Fenvarex.BM.IdeCore
 					// The begin value is written first, then the end value with flag true.
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -422,8 +422,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Y change, written with flag !InDragging.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -437,8 +437,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -449,8 +449,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Z change, written with flag !InDragging.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
-					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -464,8 +464,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
 					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
-					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -561,11 +561,11 @@ namespace Fenvarex.BM.IdeCore
 					// The selected index is cast to MotionType and always written with flag true,
 					// since a combo choice is never dragged.
 					SolutionManager.Instance.SetValue(true, "Texture2_Rotate_MotionType", (MotionType)this.c.TypeConstIndexFromSelectedIndex());
-					this.c.ValueValidate = Fenvarex.Control.ValueValidateType.NotValidated;
+					this.c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 					// The combo's parent must be a RollupControlGridPanel, or this cast throws.
 					// The filter is re-run so the enabled fields match the new type.
 					this.type_filter((Fenvarex.Control.RollupControlGridPanel)this.c.Parent);
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					// The timeline is also repainted and forced to rebuild, because the motion
 					// type changes which fields it shows.
@@ -589,7 +589,7 @@ namespace Fenvarex.BM.IdeCore
 				this.type_filter(p);
 			}
 		}
-		private sealed partial class ls
+		private sealed partial class Texture2RotateValueInitialHandlers
 		{
 			/// <summary>
 			/// Editor for Texture2_Rotate_Value_Initial, using the same recording scheme as the
@@ -602,8 +602,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// X change, written with flag false while dragging.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -618,8 +618,8 @@ namespace Fenvarex.BM.IdeCore
 					// The begin value is written first, then the final value with flag true.
 					SolutionManager.Instance.SetValue(false, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
 					SolutionManager.Instance.SetValue(true, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -630,8 +630,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Y change, written with flag !InDragging.
 					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
@@ -645,8 +645,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
-					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.NotValidated;
-					Fenvarex.BM.RepaintDetail repaintDetail = new Fenvarex.BM.RepaintDetail();
+					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}

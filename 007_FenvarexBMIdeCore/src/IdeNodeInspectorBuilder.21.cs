@@ -1,13 +1,10 @@
 namespace Fenvarex.BM.IdeCore
 {
     using System;
-    using MathLib;
     using Plugin;
-    using BM.Program;
     using Control;
     using Vector3 = Fenvarex.Math.Vector3;
     using Enums = BM.Enums;
-    using BM.Struct;
     
     public partial class IdeNodeInspectorBuilder
     {
@@ -32,15 +29,15 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (x)
                 {
-                    edit.ValueValidateX = ValueValidateType.None;
+                    edit.ValueValidateX = ValueValidateType.Validate;
                 }
                 if (y)
                 {
-                    edit.ValueValidateY = ValueValidateType.None;
+                    edit.ValueValidateY = ValueValidateType.Validate;
                 }
                 if (z)
                 {
-                    edit.ValueValidateZ = ValueValidateType.None;
+                    edit.ValueValidateZ = ValueValidateType.Validate;
                 }
             }
 
@@ -327,18 +324,18 @@ namespace Fenvarex.BM.IdeCore
                     case Enums.MotionType.Constant:
                         SetScaleControlsEnabled(panel, true, true, false, false, false, false, false, false);
                         break;
-                    // Physics uses value, speed and acceleration initial and range fields, but no
+                    // NewtonDynamics uses value, speed and acceleration initial and range fields, but no
                     // curve.
-                    case Enums.MotionType.Physics:
+                    case Enums.MotionType.NewtonDynamics:
                         SetScaleControlsEnabled(panel, true, true, false, true, true, false, true, true);
                         break;
-                    // Curve uses only the value curve. Every initial and range field is disabled.
-                    case Enums.MotionType.Curve:
+                    // CurveValue uses only the value curve. Every initial and range field is disabled.
+                    case Enums.MotionType.CurveValue:
                         SetScaleControlsEnabled(panel, false, false, true, false, false, false, false, false);
                         break;
-                    // SpeedCurve keeps the value initial and range fields plus the speed range and
+                    // CurveSpeed keeps the value initial and range fields plus the speed range and
                     // speed curve. Speed initial stays disabled.
-                    case Enums.MotionType.SpeedCurve:
+                    case Enums.MotionType.CurveSpeed:
                         SetScaleControlsEnabled(panel, true, true, false, false, true, true, false, false);
                         break;
                     // Any other motion type enables every scale field rather than hiding any of
@@ -364,7 +361,7 @@ namespace Fenvarex.BM.IdeCore
                 // A motion type change is always recorded as an undo step, since a combo has no
                 // drag phase.
                 SolutionManager.Instance.SetValue(true, "Texture2_Scale_MotionType", (object)motionType);
-                comboBox.ValueValidate = ValueValidateType.None;
+                comboBox.ValueValidate = ValueValidateType.Validate;
                 // The filter runs on the combo's parent, so the combo must be hosted directly in a
                 // RollupControlGridPanel or the cast throws.
                 type_filter((RollupControlGridPanel)comboBox.Parent);
@@ -390,11 +387,11 @@ namespace Fenvarex.BM.IdeCore
 
         private sealed partial class Texture2ScaleValueInitialHandlers
         {
-            public VectorEdit edit;
+            public VectorEdit c;
 
             public void OnXChanged(object sender, EventArgs e)
             {
-                InspectorEditCommit.OnVectorChanged(edit, "Texture2_Scale_Value_Initial", true, false, false);
+                InspectorEditCommit.OnVectorChanged(c, "Texture2_Scale_Value_Initial", true, false, false);
             }
         }
     }

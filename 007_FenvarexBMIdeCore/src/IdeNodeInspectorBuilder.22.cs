@@ -8,7 +8,7 @@ using Fenvarex.BM;
 namespace Fenvarex.BM.IdeCore {
 	public partial class IdeNodeInspectorBuilder {
 
-		private sealed partial class lz {
+		private sealed partial class Texture2ScaleValueInitialHandlers {
 			/// <summary>
 			/// Closes a drag on X as one undoable step. The pre-drag X is first written back with
 			/// false as the first argument, then the final X is written with true. The recorded
@@ -30,7 +30,7 @@ namespace Fenvarex.BM.IdeCore {
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Value_Initial", new Vector3((float)this.c.DragBeginValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Value_Initial", new Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 				// Clears the X validation mark once the value has been stored.
-				this.c.ValueValidateX = ValueValidateType.None;
+				this.c.ValueValidateX = ValueValidateType.Validate;
 				// Repaints only the scene view so the new scale shows at once.
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
@@ -51,7 +51,7 @@ namespace Fenvarex.BM.IdeCore {
 				// The whole vector is passed, but the false, true, false flags name Y as the
 				// changed component.
 				SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Scale_Value_Initial", new Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
-				this.c.ValueValidateY = ValueValidateType.None;
+				this.c.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -67,7 +67,7 @@ namespace Fenvarex.BM.IdeCore {
 				// Only Y is reset to its drag-begin value before the final write.
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Value_Initial", new Vector3((float)this.c.ValueX, (float)this.c.DragBeginValueY, (float)this.c.ValueZ), false, true, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Value_Initial", new Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
-				this.c.ValueValidateY = ValueValidateType.None;
+				this.c.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -84,7 +84,7 @@ namespace Fenvarex.BM.IdeCore {
 				// The false, false, true flags select Z. Every other handler in this file keeps
 				// the same flag order of X, Y, Z.
 				SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Scale_Value_Initial", new Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
-				this.c.ValueValidateZ = ValueValidateType.None;
+				this.c.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -103,7 +103,7 @@ namespace Fenvarex.BM.IdeCore {
 				// are not rolled back.
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Value_Initial", new Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.DragBeginValueZ), false, false, true);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Value_Initial", new Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
-				this.c.ValueValidateZ = ValueValidateType.None;
+				this.c.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -131,7 +131,7 @@ namespace Fenvarex.BM.IdeCore {
 				// With !InDragging as the first argument, every mouse-move update during a drag is
 				// stored but not recorded separately.
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Value_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
-				this.vectorEdit.ValueValidateX = ValueValidateType.None;
+				this.vectorEdit.ValueValidateX = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -150,7 +150,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Value_Range", new Vector3((float)this.vectorEdit.DragBeginValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Value_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
-				this.vectorEdit.ValueValidateX = ValueValidateType.None;
+				this.vectorEdit.ValueValidateX = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -164,7 +164,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Value_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, true, false);
-				this.vectorEdit.ValueValidateY = ValueValidateType.None;
+				this.vectorEdit.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -179,7 +179,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Value_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.DragBeginValueY, (float)this.vectorEdit.ValueZ), false, true, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Value_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, true, false);
-				this.vectorEdit.ValueValidateY = ValueValidateType.None;
+				this.vectorEdit.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -193,7 +193,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Value_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, false, true);
-				this.vectorEdit.ValueValidateZ = ValueValidateType.None;
+				this.vectorEdit.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -208,7 +208,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Value_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.DragBeginValueZ), false, false, true);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Value_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, false, true);
-				this.vectorEdit.ValueValidateZ = ValueValidateType.None;
+				this.vectorEdit.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -234,7 +234,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Speed_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
-				this.vectorEdit.ValueValidateX = ValueValidateType.None;
+				this.vectorEdit.ValueValidateX = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -251,7 +251,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Speed_Initial", new Vector3((float)this.vectorEdit.DragBeginValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Speed_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
-				this.vectorEdit.ValueValidateX = ValueValidateType.None;
+				this.vectorEdit.ValueValidateX = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -265,7 +265,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Speed_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, true, false);
-				this.vectorEdit.ValueValidateY = ValueValidateType.None;
+				this.vectorEdit.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -280,7 +280,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Speed_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.DragBeginValueY, (float)this.vectorEdit.ValueZ), false, true, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Speed_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, true, false);
-				this.vectorEdit.ValueValidateY = ValueValidateType.None;
+				this.vectorEdit.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -294,7 +294,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Speed_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, false, true);
-				this.vectorEdit.ValueValidateZ = ValueValidateType.None;
+				this.vectorEdit.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -309,7 +309,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Speed_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.DragBeginValueZ), false, false, true);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Speed_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, false, true);
-				this.vectorEdit.ValueValidateZ = ValueValidateType.None;
+				this.vectorEdit.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -334,7 +334,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Speed_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
-				this.vectorEdit.ValueValidateX = ValueValidateType.None;
+				this.vectorEdit.ValueValidateX = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -350,7 +350,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Speed_Range", new Vector3((float)this.vectorEdit.DragBeginValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Speed_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
-				this.vectorEdit.ValueValidateX = ValueValidateType.None;
+				this.vectorEdit.ValueValidateX = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -364,7 +364,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Speed_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, true, false);
-				this.vectorEdit.ValueValidateY = ValueValidateType.None;
+				this.vectorEdit.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -379,7 +379,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Speed_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.DragBeginValueY, (float)this.vectorEdit.ValueZ), false, true, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Speed_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, true, false);
-				this.vectorEdit.ValueValidateY = ValueValidateType.None;
+				this.vectorEdit.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -393,7 +393,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Speed_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, false, true);
-				this.vectorEdit.ValueValidateZ = ValueValidateType.None;
+				this.vectorEdit.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -408,7 +408,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Speed_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.DragBeginValueZ), false, false, true);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Speed_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, false, true);
-				this.vectorEdit.ValueValidateZ = ValueValidateType.None;
+				this.vectorEdit.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -433,7 +433,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Acceleration_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
-				this.vectorEdit.ValueValidateX = ValueValidateType.None;
+				this.vectorEdit.ValueValidateX = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -449,7 +449,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Acceleration_Initial", new Vector3((float)this.vectorEdit.DragBeginValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Acceleration_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
-				this.vectorEdit.ValueValidateX = ValueValidateType.None;
+				this.vectorEdit.ValueValidateX = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -463,7 +463,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Acceleration_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, true, false);
-				this.vectorEdit.ValueValidateY = ValueValidateType.None;
+				this.vectorEdit.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -478,7 +478,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Acceleration_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.DragBeginValueY, (float)this.vectorEdit.ValueZ), false, true, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Acceleration_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, true, false);
-				this.vectorEdit.ValueValidateY = ValueValidateType.None;
+				this.vectorEdit.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -492,7 +492,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Acceleration_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, false, true);
-				this.vectorEdit.ValueValidateZ = ValueValidateType.None;
+				this.vectorEdit.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -507,7 +507,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Acceleration_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.DragBeginValueZ), false, false, true);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Acceleration_Initial", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, false, true);
-				this.vectorEdit.ValueValidateZ = ValueValidateType.None;
+				this.vectorEdit.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -529,7 +529,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Acceleration_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
-				this.vectorEdit.ValueValidateX = ValueValidateType.None;
+				this.vectorEdit.ValueValidateX = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -545,7 +545,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Acceleration_Range", new Vector3((float)this.vectorEdit.DragBeginValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Acceleration_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), true, false, false);
-				this.vectorEdit.ValueValidateX = ValueValidateType.None;
+				this.vectorEdit.ValueValidateX = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -559,7 +559,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Acceleration_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, true, false);
-				this.vectorEdit.ValueValidateY = ValueValidateType.None;
+				this.vectorEdit.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -574,7 +574,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Acceleration_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.DragBeginValueY, (float)this.vectorEdit.ValueZ), false, true, false);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Acceleration_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, true, false);
-				this.vectorEdit.ValueValidateY = ValueValidateType.None;
+				this.vectorEdit.ValueValidateY = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -588,7 +588,7 @@ namespace Fenvarex.BM.IdeCore {
 					return;
 				}
 				SolutionManager.Instance.SetValue(!this.vectorEdit.InDragging, "Texture2_Scale_Acceleration_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, false, true);
-				this.vectorEdit.ValueValidateZ = ValueValidateType.None;
+				this.vectorEdit.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});
@@ -603,7 +603,7 @@ namespace Fenvarex.BM.IdeCore {
 				}
 				SolutionManager.Instance.SetValue(false, "Texture2_Scale_Acceleration_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.DragBeginValueZ), false, false, true);
 				SolutionManager.Instance.SetValue(true, "Texture2_Scale_Acceleration_Range", new Vector3((float)this.vectorEdit.ValueX, (float)this.vectorEdit.ValueY, (float)this.vectorEdit.ValueZ), false, false, true);
-				this.vectorEdit.ValueValidateZ = ValueValidateType.None;
+				this.vectorEdit.ValueValidateZ = ValueValidateType.Validate;
 				ApplicationManager.Instance.Repaint(new RepaintDetail {
 					SceneView = true
 				});

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Fenvarex.BM.Node;
-using Fenvarex.BM.Prmrecord;
 using Fenvarex.Control;
 using Fenvarex.Math;
 using Fenvarex.BM.Enums;
@@ -21,7 +19,7 @@ namespace Fenvarex.BM.IdeCore
             // match on the enum value, not on the position of the item in the list.
             switch ((Fenvarex.BM.Enums.TransformType)c.TypeConstIndexFromSelectedIndex())
                 {
-                    case Fenvarex.BM.Enums.TransformType.Size:
+                    case Fenvarex.BM.Enums.TransformType.Constant:
                     {
                         panel.SetControlEnabled("Deformation_Size_Value", true);
                         panel.SetControlEnabled("Deformation_Size_Curve", false);
@@ -38,7 +36,7 @@ namespace Fenvarex.BM.IdeCore
                         break;
                     }
 
-                    case Fenvarex.BM.Enums.TransformType.SizeCurve:
+                    case Fenvarex.BM.Enums.TransformType.Curve:
                     {
                         panel.SetControlEnabled("Deformation_Size_Value", false);
                         panel.SetControlEnabled("Deformation_Size_Curve", true);
@@ -110,7 +108,7 @@ namespace Fenvarex.BM.IdeCore
                     // The type is stored with a leading true, unlike drag writes. A type change is
                     // always a single committed step.
                     SolutionManager.Instance.SetValue(true, "Deformation_Basic_TransformType", (Fenvarex.BM.Enums.TransformType)c.TypeConstIndexFromSelectedIndex());
-                    c.ValueValidate = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     // The filter is applied to the panel that owns this combo box, so the enabled
                     // fields follow the new type at once.
                     type_filter.Invoke((Fenvarex.Control.RollupControlGridPanel)c.Parent);
@@ -159,7 +157,7 @@ namespace Fenvarex.BM.IdeCore
                     // For example, 0.5 with a Range of 200 stores 100. Of the three trailing
                     // flags, only the one for the X axis is true.
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -179,7 +177,7 @@ namespace Fenvarex.BM.IdeCore
                     // the old value instead.
                     SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -193,7 +191,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -209,7 +207,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -223,7 +221,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -239,7 +237,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -262,7 +260,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -278,7 +276,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -292,7 +290,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -307,7 +305,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -321,7 +319,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -336,7 +334,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -359,7 +357,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -375,7 +373,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -389,7 +387,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -404,7 +402,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -418,7 +416,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -433,7 +431,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -455,7 +453,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -471,7 +469,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -485,7 +483,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -500,7 +498,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -514,7 +512,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -529,7 +527,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -551,7 +549,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -566,7 +564,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -580,7 +578,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -595,7 +593,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -609,7 +607,7 @@ namespace Fenvarex.BM.IdeCore
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -624,7 +622,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.NoValidate;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
                     ApplicationManager.Instance.Repaint(repaintConfig);
@@ -632,9 +630,435 @@ namespace Fenvarex.BM.IdeCore
             }
         }
 
+        /// <summary>
+        /// Right-top vertex range (Deformation_VertexRightTop_Range), scaled by Range like the
+        /// left-top range.
+        /// </summary>
         private sealed partial class ml {
             public Fenvarex.Control.VectorEdit c;
             public ml() {}
+
+            public void OnValueXChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+            public void OnValueYChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+            public void OnValueZChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
         }
-    }
+    
+
+        /// <summary>
+        /// Handlers for "Deformation_Smoothing_LimitAngle".
+        /// </summary>
+        private sealed class DeformationSmoothingLimitAngleHandler
+        {
+            public NumberEdit c;
+
+            public void OnValueChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Smoothing_LimitAngle", (float)c.Value);
+                    c.ValueValidate = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_Smoothing_LimitAngle", (float)c.DragBeginValue);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Smoothing_LimitAngle", (float)c.Value);
+                    c.ValueValidate = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Deformation_VertexLeftBottom_Value".
+        /// </summary>
+        private sealed class DeformationVertexLeftBottomValueHandler
+        {
+            public VectorEdit c;
+
+            public void OnValueXChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueXDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueYChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueYDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueZChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueZDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Deformation_VertexLeftBottom_Range".
+        /// </summary>
+        private sealed class DeformationVertexLeftBottomRangeHandler
+        {
+            public VectorEdit c;
+
+            public void OnValueXChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueXDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueYChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueYDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueZChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueZDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Deformation_VertexRightBottom_Value".
+        /// </summary>
+        private sealed class DeformationVertexRightBottomValueHandler
+        {
+            public VectorEdit c;
+
+            public void OnValueXChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueXDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueYChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueYDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueZChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueZDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Deformation_VertexRightBottom_Range".
+        /// </summary>
+        private sealed class DeformationVertexRightBottomRangeHandler
+        {
+            public VectorEdit c;
+
+            public void OnValueXChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueXDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    c.ValueValidateX = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueYChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueYDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueZChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnValueZDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Deformation_Vertex_Value".
+        /// </summary>
+        private sealed class DeformationVertexValueHandler
+        {
+            public NumberEdit c;
+
+            public void OnValueChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Vertex_Value", (float)c.Value);
+                    c.ValueValidate = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnDragEnd(object sender, MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+                {
+                    SolutionManager.Instance.SetValue(false, "Deformation_Vertex_Value", (float)c.DragBeginValue);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Vertex_Value", (float)c.Value);
+                    c.ValueValidate = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Detail_Basic_NullType".
+        /// </summary>
+        private sealed class DetailBasicNullTypeHandler
+        {
+            public Fenvarex.Control.ComboBox c;
+
+            public void OnSelectedIndexChanged(object sender, EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Detail_Basic_NullType", (Fenvarex.BM.Enums.NullType)c.TypeConstIndexFromSelectedIndex());
+                    c.ValueValidate = ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+                }
+            }
+        }
+}
 }

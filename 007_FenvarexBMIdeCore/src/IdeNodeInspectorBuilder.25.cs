@@ -1,14 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Fenvarex.BM;
-using Fenvarex.BM.Domain;
 using Fenvarex.BM.Enums;
-using Fenvarex.BM.IdeFramework;
 using Fenvarex.Control;
-using Fenvarex.Core;
-using Fenvarex.Geom;
 using Fenvarex.Math;
-using Fenvarex.Texgen;
 using ComboBox = Fenvarex.Control.ComboBox;
 using CheckBox = Fenvarex.Control.CheckBox;
 using Vector3 = Fenvarex.Math.Vector3;
@@ -19,6 +14,9 @@ namespace Fenvarex.BM.IdeCore
 	{
 		private sealed partial class QuadTypeHandler
 		{
+			public ComboBox c;
+			public Action<RollupControlGridPanel> type_filter;
+
 			public void ApplyTypeFilter(RollupControlGridPanel panel)
 			{
 				// Facing type is only editable for Polygon and for values not listed here. Every
@@ -28,19 +26,19 @@ namespace Fenvarex.BM.IdeCore
 					case QuadType.Billboard:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
-					case QuadType.YBillboard:
+					case QuadType.Facing:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
 					case QuadType.Polygon:
 						panel.SetControlEnabled("Detail_Basic_FacingType", true);
 						break;
-					case QuadType.DirectionalBillboard:
+					case QuadType.Directional:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
-					case QuadType.StretchBillboard:
+					case QuadType.Polyline:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
-					case QuadType.ScreenBillboard:
+					case QuadType.DirectionalPolyline:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
 					default:
@@ -61,7 +59,7 @@ namespace Fenvarex.BM.IdeCore
 					// The true first argument records this change as an undo step. A combo
 					// selection is a single discrete edit.
 					SolutionManager.Instance.SetValue(true, "Detail_Basic_QuadType", (QuadType)c.TypeConstIndexFromSelectedIndex());
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					// The control must sit directly in a RollupControlGridPanel, or this cast
 					// throws. The filter runs after the value is stored so the panel matches the
 					// new type.
@@ -109,19 +107,19 @@ namespace Fenvarex.BM.IdeCore
 					case ModelType.Billboard:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
-					case ModelType.YBillboard:
+					case ModelType.Facing:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
-					case ModelType.Polygon:
+					case ModelType.Standard:
 						panel.SetControlEnabled("Detail_Basic_FacingType", true);
 						break;
 					case ModelType.Directional:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
-					case ModelType.Stretch:
+					case ModelType.Polyline:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
-					case ModelType.Screen:
+					case ModelType.DirectionalPolyline:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
 					default:
@@ -136,7 +134,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(true, "Detail_Basic_ModelType", (ModelType)c.TypeConstIndexFromSelectedIndex());
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					type_filter((RollupControlGridPanel)c.Parent);
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -171,7 +169,7 @@ namespace Fenvarex.BM.IdeCore
 					case StripeType.Billboard:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
-					case StripeType.YBillboard:
+					case StripeType.Facing:
 						panel.SetControlEnabled("Detail_Basic_FacingType", false);
 						break;
 					case StripeType.Polygon:
@@ -189,7 +187,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(true, "Detail_Basic_StripeType", (StripeType)c.TypeConstIndexFromSelectedIndex());
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					type_filter((RollupControlGridPanel)c.Parent);
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -220,7 +218,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(true, "Detail_Basic_FacingType", (FacingType)c.TypeConstIndexFromSelectedIndex());
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -240,7 +238,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(true, "Detail_Soft_EnableSoft", c.Checked);
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -263,7 +261,7 @@ namespace Fenvarex.BM.IdeCore
 					// During a drag, InDragging is true, so each intermediate value is stored
 					// without an undo entry. Typed edits are recorded directly.
 					SolutionManager.Instance.SetValue(!c.InDragging, "Detail_Soft_Threshold", (float)c.Value);
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -281,7 +279,7 @@ namespace Fenvarex.BM.IdeCore
 					// e.g. 0.2 to 0.8, rather than the last small move.
 					SolutionManager.Instance.SetValue(false, "Detail_Soft_Threshold", (float)c.DragBeginValue);
 					SolutionManager.Instance.SetValue(true, "Detail_Soft_Threshold", (float)c.Value);
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -331,9 +329,9 @@ namespace Fenvarex.BM.IdeCore
 						panel.SetControlEnabled("Goal_Term_End", true);
 						panel.SetControlEnabled("Goal_Position_Initial", true);
 						break;
-					// A sphere sector is limited both horizontally and vertically, so all four
+					// A cube is limited both horizontally and vertically, so all four
 					// angles apply.
-					case FieldGoalShapeType.SphereSector:
+					case FieldGoalShapeType.Cube:
 						panel.SetControlEnabled("Goal_Basic_ModelName", false);
 						panel.SetControlEnabled("Goal_Area_Inside", true);
 						panel.SetControlEnabled("Goal_Area_Outside", true);
@@ -346,9 +344,9 @@ namespace Fenvarex.BM.IdeCore
 						panel.SetControlEnabled("Goal_Term_End", true);
 						panel.SetControlEnabled("Goal_Position_Initial", true);
 						break;
-					// A cylinder sector is limited only around the horizontal plane. The vertical
+					// A cylinder is limited only around the horizontal plane. The vertical
 					// angles stay off.
-					case FieldGoalShapeType.CylinderSector:
+					case FieldGoalShapeType.Cylinder:
 						panel.SetControlEnabled("Goal_Basic_ModelName", false);
 						panel.SetControlEnabled("Goal_Area_Inside", true);
 						panel.SetControlEnabled("Goal_Area_Outside", true);
@@ -399,7 +397,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(true, "Goal_Basic_FieldGoalShapeType", (FieldGoalShapeType)c.TypeConstIndexFromSelectedIndex());
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					type_filter((RollupControlGridPanel)c.Parent);
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -434,7 +432,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(true, "Goal_Basic_ModelName", c.Text);
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -451,7 +449,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Area_Inside", (float)c.Value);
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -464,7 +462,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Goal_Area_Inside", (float)c.DragBeginValue);
 					SolutionManager.Instance.SetValue(true, "Goal_Area_Inside", (float)c.Value);
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -490,7 +488,7 @@ namespace Fenvarex.BM.IdeCore
 					// All three components are sent, but only the flagged one is marked as
 					// changed.
 					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Area_Outside", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -506,7 +504,7 @@ namespace Fenvarex.BM.IdeCore
 					// their current values, so the undo step covers just that axis.
 					SolutionManager.Instance.SetValue(false, "Goal_Area_Outside", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
 					SolutionManager.Instance.SetValue(true, "Goal_Area_Outside", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -519,7 +517,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					float range = (float)ApplicationManager.Instance.Range;
 					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Area_Outside", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -532,7 +530,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Goal_Area_Outside", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Goal_Area_Outside", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -545,7 +543,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					float range = (float)ApplicationManager.Instance.Range;
 					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Area_Outside", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -558,7 +556,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Goal_Area_Outside", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
 					SolutionManager.Instance.SetValue(true, "Goal_Area_Outside", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -581,7 +579,7 @@ namespace Fenvarex.BM.IdeCore
 					// Range scaling as for the outer area: with Range 2, a shown 1.5 stores 3.
 					float range = (float)ApplicationManager.Instance.Range;
 					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Area_Scale", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -595,7 +593,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Goal_Area_Scale", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
 					SolutionManager.Instance.SetValue(true, "Goal_Area_Scale", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-					c.ValueValidateX = ValueValidateType.Valid;
+					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -608,7 +606,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					float range = (float)ApplicationManager.Instance.Range;
 					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Area_Scale", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -621,7 +619,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Goal_Area_Scale", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Goal_Area_Scale", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
-					c.ValueValidateY = ValueValidateType.Valid;
+					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -634,7 +632,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					float range = (float)ApplicationManager.Instance.Range;
 					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Area_Scale", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -647,7 +645,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Goal_Area_Scale", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
 					SolutionManager.Instance.SetValue(true, "Goal_Area_Scale", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
-					c.ValueValidateZ = ValueValidateType.Valid;
+					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -659,7 +657,7 @@ namespace Fenvarex.BM.IdeCore
 		/// Horizontal start angle, used by both sector shapes. Drag handling follows the
 		/// single-step undo pattern.
 		/// </summary>
-		private sealed class HorizontalStartAngleHandler
+		private sealed class GoalHorizontalAreaStartAngleHandler
 		{
 			public NumberEdit c;
 
@@ -668,7 +666,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_HorizontalArea_StartAngle", (float)c.Value);
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -683,7 +681,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Goal_HorizontalArea_StartAngle", (float)c.DragBeginValue);
 					SolutionManager.Instance.SetValue(true, "Goal_HorizontalArea_StartAngle", (float)c.Value);
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -694,7 +692,7 @@ namespace Fenvarex.BM.IdeCore
 		/// <summary>
 		/// Horizontal end angle, with the same drag and undo handling as the start angle.
 		/// </summary>
-		private sealed class HorizontalEndAngleHandler
+		private sealed class GoalHorizontalAreaEndAngleHandler
 		{
 			public NumberEdit c;
 
@@ -703,7 +701,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_HorizontalArea_EndAngle", (float)c.Value);
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -716,7 +714,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Goal_HorizontalArea_EndAngle", (float)c.DragBeginValue);
 					SolutionManager.Instance.SetValue(true, "Goal_HorizontalArea_EndAngle", (float)c.Value);
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -724,7 +722,7 @@ namespace Fenvarex.BM.IdeCore
 			}
 		}
 
-		private sealed partial class VerticalStartAngleHandler
+		private sealed class GoalVerticalAreaStartAngleHandler
 		{
 			public NumberEdit c;
 
@@ -735,12 +733,347 @@ namespace Fenvarex.BM.IdeCore
 					// Unrecorded while dragging. The drag-end handler records the whole drag as
 					// one step.
 					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_VerticalArea_StartAngle", (float)c.Value);
-					c.ValueValidate = ValueValidateType.Valid;
+					c.ValueValidate = ValueValidateType.Validate;
+					RepaintDetail detail = new RepaintDetail();
+					detail.SceneView = true;
+					ApplicationManager.Instance.Repaint(detail);
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Goal_VerticalArea_StartAngle", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Goal_VerticalArea_StartAngle", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
 				}
 			}
 		}
-	}
+	
+
+		/// <summary>
+		/// Handlers for "Goal_VerticalArea_EndAngle".
+		/// </summary>
+		private sealed class GoalVerticalAreaEndAngleHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_VerticalArea_EndAngle", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Goal_VerticalArea_EndAngle", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Goal_VerticalArea_EndAngle", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Goal_Term_Start".
+		/// </summary>
+		private sealed class GoalTermStartHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Term_Start", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Goal_Term_Start", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Goal_Term_Start", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Goal_Term_End".
+		/// </summary>
+		private sealed class GoalTermEndHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Term_End", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Goal_Term_End", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Goal_Term_End", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Goal_Position_Initial".
+		/// </summary>
+		private sealed class GoalPositionInitialHandler
+		{
+			public VectorEdit c;
+
+			public void OnValueXChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueXDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Falloff_EnableFalloff".
+		/// </summary>
+		private sealed class FalloffEnableFalloffHandler
+		{
+			public Fenvarex.Control.CheckBox c;
+
+			public void OnCheckedChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(true, "Falloff_EnableFalloff", ((System.Windows.Forms.CheckBox)c).Checked);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Falloff_Rate_Value_Initial".
+		/// </summary>
+		private sealed class FalloffRateValueInitialHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Falloff_Rate_Value_Initial", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Falloff_Rate_Value_Initial", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Falloff_Rate_Value_Initial", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Falloff_Begin_Rgb_Value_Initial".
+		/// </summary>
+		private sealed class FalloffBeginRgbValueInitialHandler
+		{
+			public CustomColorSelectButton c;
+
+			public void OnColorChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(false, "Falloff_Begin_Rgb_Value_Initial", new Fenvarex.Util.ColorRGBA((float)c.Color.R, (float)c.Color.G, (float)c.Color.B, (float)c.Color.A));
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnColorCommitted(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(false, "Falloff_Begin_Rgb_Value_Initial", new Fenvarex.Util.ColorRGBA((float)c.PopupBeginColor.R, (float)c.PopupBeginColor.G, (float)c.PopupBeginColor.B, (float)c.PopupBeginColor.A));
+					SolutionManager.Instance.SetValue(true, "Falloff_Begin_Rgb_Value_Initial", new Fenvarex.Util.ColorRGBA((float)c.Color.R, (float)c.Color.G, (float)c.Color.B, (float)c.Color.A));
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Falloff_Begin_Alpha_Value_Initial".
+		/// </summary>
+		private sealed class FalloffBeginAlphaValueInitialHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Falloff_Begin_Alpha_Value_Initial", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Falloff_Begin_Alpha_Value_Initial", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Falloff_Begin_Alpha_Value_Initial", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Falloff_End_Rgb_Value_Initial".
+		/// </summary>
+		private sealed class FalloffEndRgbValueInitialHandler
+		{
+			public CustomColorSelectButton c;
+
+			public void OnColorChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(false, "Falloff_End_Rgb_Value_Initial", new Fenvarex.Util.ColorRGBA((float)c.Color.R, (float)c.Color.G, (float)c.Color.B, (float)c.Color.A));
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnColorCommitted(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(false, "Falloff_End_Rgb_Value_Initial", new Fenvarex.Util.ColorRGBA((float)c.PopupBeginColor.R, (float)c.PopupBeginColor.G, (float)c.PopupBeginColor.B, (float)c.PopupBeginColor.A));
+					SolutionManager.Instance.SetValue(true, "Falloff_End_Rgb_Value_Initial", new Fenvarex.Util.ColorRGBA((float)c.Color.R, (float)c.Color.G, (float)c.Color.B, (float)c.Color.A));
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Falloff_End_Alpha_Value_Initial".
+		/// </summary>
+		private sealed class FalloffEndAlphaValueInitialHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Falloff_End_Alpha_Value_Initial", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Falloff_End_Alpha_Value_Initial", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Falloff_End_Alpha_Value_Initial", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+}
 }

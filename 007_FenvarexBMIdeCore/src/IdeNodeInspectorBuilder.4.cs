@@ -4,6 +4,8 @@ namespace Fenvarex.BM.IdeCore
     {
         private sealed partial class dz
         {
+            public Fenvarex.Control.VectorEdit c;
+
             /// <summary>
             /// Runs when the X component changes, either by typing or at each step of a drag. The
             /// InRefreshInspectorContainer guard skips changes raised while the inspector is
@@ -18,7 +20,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "GenerateShape_Area_Slope", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
                     // The validation mark on this component is cleared after a successful store.
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -41,7 +43,7 @@ namespace Fenvarex.BM.IdeCore
                     // the drag-begin value as the current value.
                     SolutionManager.Instance.SetValue(false, "GenerateShape_Area_Slope", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "GenerateShape_Area_Slope", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -56,7 +58,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "GenerateShape_Area_Slope", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -72,7 +74,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "GenerateShape_Area_Slope", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "GenerateShape_Area_Slope", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
-                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -87,7 +89,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "GenerateShape_Area_Slope", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -103,7 +105,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "GenerateShape_Area_Slope", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "GenerateShape_Area_Slope", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
-                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -125,7 +127,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     // Steps of a drag are stored with false. A typed change is stored with true.
                     SolutionManager.Instance.SetValue(!edit.InDragging, "GenerateShape_Area_Scale", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -143,7 +145,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "GenerateShape_Area_Scale", new Fenvarex.Math.Vector3((float)edit.DragBeginValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "GenerateShape_Area_Scale", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -155,7 +157,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "GenerateShape_Area_Scale", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -168,7 +170,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "GenerateShape_Area_Scale", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.DragBeginValueY, (float)edit.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "GenerateShape_Area_Scale", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -180,7 +182,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "GenerateShape_Area_Scale", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -193,7 +195,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "GenerateShape_Area_Scale", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "GenerateShape_Area_Scale", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -215,7 +217,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     // Stored with false while dragging, and with true otherwise.
                     SolutionManager.Instance.SetValue(!edit.InDragging, "GenerateShape_HorizontalArea_StartAngle", (float)edit.Value);
-                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -232,7 +234,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "GenerateShape_HorizontalArea_StartAngle", (float)edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "GenerateShape_HorizontalArea_StartAngle", (float)edit.Value);
-                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -252,7 +254,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "GenerateShape_HorizontalArea_EndAngle", (float)edit.Value);
-                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -265,7 +267,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "GenerateShape_HorizontalArea_EndAngle", (float)edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "GenerateShape_HorizontalArea_EndAngle", (float)edit.Value);
-                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -285,7 +287,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "GenerateShape_VerticalArea_StartAngle", (float)edit.Value);
-                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -298,7 +300,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "GenerateShape_VerticalArea_StartAngle", (float)edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "GenerateShape_VerticalArea_StartAngle", (float)edit.Value);
-                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -318,7 +320,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "GenerateShape_VerticalArea_EndAngle", (float)edit.Value);
-                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -331,7 +333,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "GenerateShape_VerticalArea_EndAngle", (float)edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "GenerateShape_VerticalArea_EndAngle", (float)edit.Value);
-                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -360,7 +362,7 @@ namespace Fenvarex.BM.IdeCore
                 // the switch depends on that mapping and not on the order of items in the list.
                 switch ((Fenvarex.BM.Enums.TranslateType)combo.TypeConstIndexFromSelectedIndex())
                 {
-                    case Fenvarex.BM.Enums.TranslateType.Value:
+                    case Fenvarex.BM.Enums.TranslateType.Constant:
                         panel.SetControlEnabled("Translate_Value_Initial", true);
                         panel.SetControlEnabled("Translate_Value_Range", true);
                         panel.SetControlEnabled("Translate_Value_Curve", false);
@@ -370,7 +372,7 @@ namespace Fenvarex.BM.IdeCore
                         panel.SetControlEnabled("Translate_Acceleration_Initial", false);
                         panel.SetControlEnabled("Translate_Acceleration_Range", false);
                         break;
-                    case Fenvarex.BM.Enums.TranslateType.Accelerate:
+                    case Fenvarex.BM.Enums.TranslateType.NewtonDynamics:
                         panel.SetControlEnabled("Translate_Value_Initial", true);
                         panel.SetControlEnabled("Translate_Value_Range", true);
                         panel.SetControlEnabled("Translate_Value_Curve", false);
@@ -380,7 +382,7 @@ namespace Fenvarex.BM.IdeCore
                         panel.SetControlEnabled("Translate_Acceleration_Initial", true);
                         panel.SetControlEnabled("Translate_Acceleration_Range", true);
                         break;
-                    case Fenvarex.BM.Enums.TranslateType.ValueCurve:
+                    case Fenvarex.BM.Enums.TranslateType.CurveValue:
                         panel.SetControlEnabled("Translate_Value_Initial", false);
                         panel.SetControlEnabled("Translate_Value_Range", true);
                         panel.SetControlEnabled("Translate_Value_Curve", true);
@@ -390,7 +392,7 @@ namespace Fenvarex.BM.IdeCore
                         panel.SetControlEnabled("Translate_Acceleration_Initial", false);
                         panel.SetControlEnabled("Translate_Acceleration_Range", false);
                         break;
-                    case Fenvarex.BM.Enums.TranslateType.SpeedCurve:
+                    case Fenvarex.BM.Enums.TranslateType.CurveSpeed:
                         panel.SetControlEnabled("Translate_Value_Initial", true);
                         panel.SetControlEnabled("Translate_Value_Range", true);
                         panel.SetControlEnabled("Translate_Value_Curve", false);
@@ -429,7 +431,7 @@ namespace Fenvarex.BM.IdeCore
                     // The stored value is the enum constant, not the list index, so reordering the
                     // combo items does not change saved data.
                     SolutionManager.Instance.SetValue(true, "Translate_Basic_TranslateType", (Fenvarex.BM.Enums.TranslateType)combo.TypeConstIndexFromSelectedIndex());
-                    combo.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+                    combo.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     // The combo's parent is cast to RollupControlGridPanel. If the combo is placed
                     // in any other container, this cast throws InvalidCastException.
                     type_filter.Invoke((Fenvarex.Control.RollupControlGridPanel)combo.Parent);
@@ -473,7 +475,7 @@ namespace Fenvarex.BM.IdeCore
                     // All three components are scaled, not only X. For example, with Range 2 and
                     // an edit of (1.5, 0, -1), the stored vector is (3, 0, -2).
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
-                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -490,7 +492,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.DragBeginValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -505,7 +507,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
-                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -518,7 +520,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.DragBeginValueY, (float)edit.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -533,7 +535,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
-                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -546,7 +548,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -569,7 +571,7 @@ namespace Fenvarex.BM.IdeCore
                     // For example, with Range 0.5 and an edit of (4, 2, 0), the stored vector is
                     // (2, 1, 0).
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
-                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -585,7 +587,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.DragBeginValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -600,7 +602,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
-                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -613,7 +615,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.DragBeginValueY, (float)edit.ValueZ), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
-                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -628,7 +630,7 @@ namespace Fenvarex.BM.IdeCore
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!edit.InDragging, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
-                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -641,7 +643,7 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.DragBeginValueZ), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
-                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+                    edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -660,7 +662,7 @@ namespace Fenvarex.BM.IdeCore
                     // The speed vector is scaled by Range before storing, the same way as the
                     // value vectors. For example, Range 10 and an X of 0.3 store 3 for X.
                     SolutionManager.Instance.SetValue(!c.InDragging, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
@@ -677,12 +679,612 @@ namespace Fenvarex.BM.IdeCore
                 {
                     SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+                    c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+                    RepaintDetail detail = new RepaintDetail();
+                    detail.SceneView = true;
+                    ApplicationManager.Instance.Repaint(detail);
+                }
+            }
+
+            public void OnValueYChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+                    RepaintDetail detail = new RepaintDetail();
+                    detail.SceneView = true;
+                    ApplicationManager.Instance.Repaint(detail);
+                }
+            }
+
+            public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+                {
+                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+                    RepaintDetail detail = new RepaintDetail();
+                    detail.SceneView = true;
+                    ApplicationManager.Instance.Repaint(detail);
+                }
+            }
+
+            public void OnValueZChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
+                    RepaintDetail detail = new RepaintDetail();
+                    detail.SceneView = true;
+                    ApplicationManager.Instance.Repaint(detail);
+                }
+            }
+
+            public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+                {
+                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
                     ApplicationManager.Instance.Repaint(detail);
                 }
             }
         }
-    }
+    
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_ActiveStart".
+        /// </summary>
+        private sealed class BasicBasicActiveStartHandler
+        {
+            public Fenvarex.Control.NumberEdit c;
+
+            public void OnValueChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Basic_Basic_ActiveStart", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (int)c.DragBeginValue != (int)c.Value)
+                {
+                    SolutionManager.Instance.SetValue(false, "Basic_Basic_ActiveStart", (int)c.DragBeginValue);
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_ActiveStart", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_ActiveStartRange".
+        /// </summary>
+        private sealed class BasicBasicActiveStartRangeHandler
+        {
+            public Fenvarex.Control.NumberEdit c;
+
+            public void OnValueChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Basic_Basic_ActiveStartRange", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (int)c.DragBeginValue != (int)c.Value)
+                {
+                    SolutionManager.Instance.SetValue(false, "Basic_Basic_ActiveStartRange", (int)c.DragBeginValue);
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_ActiveStartRange", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_RootLife".
+        /// </summary>
+        private sealed class BasicBasicRootLifeHandler
+        {
+            public Fenvarex.Control.NumberEdit c;
+
+            public void OnValueChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Basic_Basic_RootLife", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (int)c.DragBeginValue != (int)c.Value)
+                {
+                    SolutionManager.Instance.SetValue(false, "Basic_Basic_RootLife", (int)c.DragBeginValue);
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_RootLife", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_Life".
+        /// </summary>
+        private sealed class BasicBasicLifeHandler
+        {
+            public Fenvarex.Control.NumberEdit c;
+
+            public void OnValueChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Basic_Basic_Life", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (int)c.DragBeginValue != (int)c.Value)
+                {
+                    SolutionManager.Instance.SetValue(false, "Basic_Basic_Life", (int)c.DragBeginValue);
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_Life", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_LifeRange".
+        /// </summary>
+        private sealed class BasicBasicLifeRangeHandler
+        {
+            public Fenvarex.Control.NumberEdit c;
+
+            public void OnValueChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Basic_Basic_LifeRange", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (int)c.DragBeginValue != (int)c.Value)
+                {
+                    SolutionManager.Instance.SetValue(false, "Basic_Basic_LifeRange", (int)c.DragBeginValue);
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_LifeRange", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_LifeEndlessRepeat".
+        /// </summary>
+        private sealed class BasicBasicLifeEndlessRepeatHandler
+        {
+            public Fenvarex.Control.CheckBox c;
+
+            public void OnCheckedChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_LifeEndlessRepeat", ((System.Windows.Forms.CheckBox)c).Checked);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_ExpirationType".
+        /// </summary>
+        private sealed class BasicBasicExpirationTypeHandler
+        {
+            public Fenvarex.Control.ComboBox c;
+
+            public void OnSelectedIndexChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_ExpirationType", (Fenvarex.BM.Enums.ExpirationType)c.TypeConstIndexFromSelectedIndex());
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_SortPriority".
+        /// </summary>
+        private sealed class BasicBasicSortPriorityHandler
+        {
+            public Fenvarex.Control.NumberEdit c;
+
+            public void OnValueChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Basic_Basic_SortPriority", (float)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+                {
+                    SolutionManager.Instance.SetValue(false, "Basic_Basic_SortPriority", (float)c.DragBeginValue);
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_SortPriority", (float)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_ZSort".
+        /// </summary>
+        private sealed class BasicBasicZSortHandler
+        {
+            public Fenvarex.Control.CheckBox c;
+
+            public void OnCheckedChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_ZSort", ((System.Windows.Forms.CheckBox)c).Checked);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_AdvancedFrame".
+        /// </summary>
+        private sealed class BasicBasicAdvancedFrameHandler
+        {
+            public Fenvarex.Control.NumberEdit c;
+
+            public void OnValueChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Basic_Basic_AdvancedFrame", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (int)c.DragBeginValue != (int)c.Value)
+                {
+                    SolutionManager.Instance.SetValue(false, "Basic_Basic_AdvancedFrame", (int)c.DragBeginValue);
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_AdvancedFrame", (int)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_WholeZSort".
+        /// </summary>
+        private sealed class BasicBasicWholeZSortHandler
+        {
+            public Fenvarex.Control.CheckBox c;
+
+            public void OnCheckedChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_WholeZSort", ((System.Windows.Forms.CheckBox)c).Checked);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_PrioritySort".
+        /// </summary>
+        private sealed class BasicBasicPrioritySortHandler
+        {
+            public Fenvarex.Control.CheckBox c;
+
+            public void OnCheckedChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_PrioritySort", ((System.Windows.Forms.CheckBox)c).Checked);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_Version1_5".
+        /// </summary>
+        private sealed class BasicBasicVersion15Handler
+        {
+            public Fenvarex.Control.CheckBox c;
+
+            public void OnCheckedChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_Version1_5", ((System.Windows.Forms.CheckBox)c).Checked);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_Version1_6".
+        /// </summary>
+        private sealed class BasicBasicVersion16Handler
+        {
+            public Fenvarex.Control.CheckBox c;
+
+            public void OnCheckedChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_Version1_6", ((System.Windows.Forms.CheckBox)c).Checked);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_Basic_ReferenceNodeName".
+        /// </summary>
+        private sealed class BasicBasicReferenceNodeNameHandler
+        {
+            public Fenvarex.Control.TextBox c;
+
+            public void OnTextChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_Basic_ReferenceNodeName", c.Text);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_ParentNodeInfluence_TranslateParentNodeInfluenceType".
+        /// </summary>
+        private sealed class BasicParentNodeInfluenceTranslateParentNodeInfluenceTypeHandler
+        {
+            public Fenvarex.Control.ComboBox c;
+
+            public void OnSelectedIndexChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_ParentNodeInfluence_TranslateParentNodeInfluenceType", (Fenvarex.BM.Enums.TranslateParentNodeInfluenceType)c.TypeConstIndexFromSelectedIndex());
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_ParentNodeInfluence_RotateParentNodeInfluenceType".
+        /// </summary>
+        private sealed class BasicParentNodeInfluenceRotateParentNodeInfluenceTypeHandler
+        {
+            public Fenvarex.Control.ComboBox c;
+
+            public void OnSelectedIndexChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_ParentNodeInfluence_RotateParentNodeInfluenceType", (Fenvarex.BM.Enums.RotateParentNodeInfluenceType)c.TypeConstIndexFromSelectedIndex());
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_ParentNodeInfluence_ScaleParentNodeInfluenceType".
+        /// </summary>
+        private sealed class BasicParentNodeInfluenceScaleParentNodeInfluenceTypeHandler
+        {
+            public Fenvarex.Control.ComboBox c;
+
+            public void OnSelectedIndexChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_ParentNodeInfluence_ScaleParentNodeInfluenceType", (Fenvarex.BM.Enums.ScaleParentNodeInfluenceType)c.TypeConstIndexFromSelectedIndex());
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_ParentNodeInfluence_MatrixParentNodeInfluenceType".
+        /// </summary>
+        private sealed class BasicParentNodeInfluenceMatrixParentNodeInfluenceTypeHandler
+        {
+            public Fenvarex.Control.ComboBox c;
+
+            public void OnSelectedIndexChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_ParentNodeInfluence_MatrixParentNodeInfluenceType", (Fenvarex.BM.Enums.MatrixParentNodeInfluenceType)c.TypeConstIndexFromSelectedIndex());
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_ParentNodeInfluence_FieldTranslateParentNodeInfluenceType".
+        /// </summary>
+        private sealed class BasicParentNodeInfluenceFieldTranslateParentNodeInfluenceTypeHandler
+        {
+            public Fenvarex.Control.ComboBox c;
+
+            public void OnSelectedIndexChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_ParentNodeInfluence_FieldTranslateParentNodeInfluenceType", (Fenvarex.BM.Enums.TranslateFieldParentNodeInfluenceType)c.TypeConstIndexFromSelectedIndex());
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_ParentNodeInfluence_FieldRotateParentNodeInfluenceType".
+        /// </summary>
+        private sealed class BasicParentNodeInfluenceFieldRotateParentNodeInfluenceTypeHandler
+        {
+            public Fenvarex.Control.ComboBox c;
+
+            public void OnSelectedIndexChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_ParentNodeInfluence_FieldRotateParentNodeInfluenceType", (Fenvarex.BM.Enums.RotateFieldParentNodeInfluenceType)c.TypeConstIndexFromSelectedIndex());
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_ParentNodeInfluence_FieldScaleParentNodeInfluenceType".
+        /// </summary>
+        private sealed class BasicParentNodeInfluenceFieldScaleParentNodeInfluenceTypeHandler
+        {
+            public Fenvarex.Control.ComboBox c;
+
+            public void OnSelectedIndexChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_ParentNodeInfluence_FieldScaleParentNodeInfluenceType", (Fenvarex.BM.Enums.ScaleFieldParentNodeInfluenceType)c.TypeConstIndexFromSelectedIndex());
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_ParentNodeInfluence_AlphaParentNodeInfluenceType".
+        /// </summary>
+        private sealed class BasicParentNodeInfluenceAlphaParentNodeInfluenceTypeHandler
+        {
+            public Fenvarex.Control.ComboBox c;
+
+            public void OnSelectedIndexChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(true, "Basic_ParentNodeInfluence_AlphaParentNodeInfluenceType", (Fenvarex.BM.Enums.AlphaParentNodeInfluenceType)c.TypeConstIndexFromSelectedIndex());
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_ParentNodeInfluence_ParentAlphaRate".
+        /// </summary>
+        private sealed class BasicParentNodeInfluenceParentAlphaRateHandler
+        {
+            public Fenvarex.Control.NumberEdit c;
+
+            public void OnValueChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Basic_ParentNodeInfluence_ParentAlphaRate", (float)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+                {
+                    SolutionManager.Instance.SetValue(false, "Basic_ParentNodeInfluence_ParentAlphaRate", (float)c.DragBeginValue);
+                    SolutionManager.Instance.SetValue(true, "Basic_ParentNodeInfluence_ParentAlphaRate", (float)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handlers for "Basic_ParentNodeInfluence_ParentColorRate".
+        /// </summary>
+        private sealed class BasicParentNodeInfluenceParentColorRateHandler
+        {
+            public Fenvarex.Control.NumberEdit c;
+
+            public void OnValueChanged(object sender, System.EventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+                {
+                    SolutionManager.Instance.SetValue(!c.InDragging, "Basic_ParentNodeInfluence_ParentColorRate", (float)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+
+            public void OnDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
+            {
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+                {
+                    SolutionManager.Instance.SetValue(false, "Basic_ParentNodeInfluence_ParentColorRate", (float)c.DragBeginValue);
+                    SolutionManager.Instance.SetValue(true, "Basic_ParentNodeInfluence_ParentColorRate", (float)c.Value);
+                    c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
+                    ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+                }
+            }
+        }
+}
 }

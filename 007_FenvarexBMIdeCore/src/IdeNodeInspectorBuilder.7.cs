@@ -1,14 +1,7 @@
 using Fenvarex.Control;
-using Fenvarex.IO;
-using Fenvarex.IO.LZF;
-using Fenvarex.Localization;
 using Fenvarex.Math;
-using Fenvarex.Node;
-using Fenvarex.Texgen;
-using Fenvarex.Command;
 using Fenvarex.BM;
 using Fenvarex.BM.Enums;
-using Fenvarex.BM.Extension;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -21,6 +14,8 @@ namespace Fenvarex.BM.IdeCore
 	{
 		private sealed partial class ff
 		{
+			public VectorEdit c;
+
 			public void OnValueXChanged(object sender, EventArgs e)
 			{
 				// Skip writing while the inspector is filling its own controls from the project.
@@ -718,5 +713,424 @@ namespace Fenvarex.BM.IdeCore
 				}
 			}
 		}
-	}
+	
+
+		/// <summary>
+		/// Handlers for "Rotate_Basic_RotateType".
+		/// </summary>
+		private sealed class RotateBasicRotateTypeHandler
+		{
+			public Fenvarex.Control.ComboBox c;
+
+			public void OnSelectedIndexChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(true, "Rotate_Basic_RotateType", (Fenvarex.BM.Enums.RotateType)c.TypeConstIndexFromSelectedIndex());
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true, TimelineViewForceRebuild = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Rotate_Value_Initial".
+		/// </summary>
+		private sealed class RotateValueInitialHandler
+		{
+			public VectorEdit c;
+
+			public void OnValueXChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueXDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Rotate_Value_InitialX".
+		/// </summary>
+		private sealed class RotateValueInitialXHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Value_InitialX", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Value_InitialX", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Rotate_Value_InitialX", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Rotate_Value_Range".
+		/// </summary>
+		private sealed class RotateValueRangeHandler
+		{
+			public VectorEdit c;
+
+			public void OnValueXChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueXDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Value_Range", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Rotate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Rotate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Rotate_Value_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Rotate_Value_RangeX".
+		/// </summary>
+		private sealed class RotateValueRangeXHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Value_RangeX", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Value_RangeX", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Rotate_Value_RangeX", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Rotate_Speed_Initial".
+		/// </summary>
+		private sealed class RotateSpeedInitialHandler
+		{
+			public VectorEdit c;
+
+			public void OnValueXChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueXDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Rotate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Rotate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Rotate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Rotate_Speed_InitialX".
+		/// </summary>
+		private sealed class RotateSpeedInitialXHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Speed_InitialX", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Speed_InitialX", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Rotate_Speed_InitialX", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Rotate_Speed_Range".
+		/// </summary>
+		private sealed class RotateSpeedRangeHandler
+		{
+			public VectorEdit c;
+
+			public void OnValueXChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueXDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Speed_Range", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Rotate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					c.ValueValidateX = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueYDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Rotate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					c.ValueValidateY = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnValueZDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Rotate_Speed_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					c.ValueValidateZ = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Handlers for "Rotate_Speed_RangeX".
+		/// </summary>
+		private sealed class RotateSpeedRangeXHandler
+		{
+			public NumberEdit c;
+
+			public void OnValueChanged(object sender, EventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
+				{
+					SolutionManager.Instance.SetValue(!c.InDragging, "Rotate_Speed_RangeX", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+
+			public void OnDragEnd(object sender, MouseEventArgs e)
+			{
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValue != (float)c.Value)
+				{
+					SolutionManager.Instance.SetValue(false, "Rotate_Speed_RangeX", (float)c.DragBeginValue);
+					SolutionManager.Instance.SetValue(true, "Rotate_Speed_RangeX", (float)c.Value);
+					c.ValueValidate = ValueValidateType.Validate;
+					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
+				}
+			}
+		}
+}
 }

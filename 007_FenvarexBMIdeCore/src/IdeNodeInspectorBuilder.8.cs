@@ -1,13 +1,7 @@
 namespace Fenvarex.BM.IdeCore
 {
 	using System;
-	using Fenvarex.BM.Common;
-	using Fenvarex.BM.IdePlugin;
-	using Fenvarex.Common.BMWeather;
-	using Fenvarex.ComponentUtility;
 	using Fenvarex.Control;
-	using Fenvarex.Core;
-	using Fenvarex.DataContainer;
 	using System.Windows.Forms;
 
 	public partial class IdeNodeInspectorBuilder
@@ -37,7 +31,7 @@ namespace Fenvarex.BM.IdeCore
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Value_RangeX", (object)(float)editor.Value);
 					// The value has just been written to the project, so any validation mark on
 					// the box is cleared.
-					editor.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					// Only the scene view is redrawn, so the preview follows every live step.
@@ -61,7 +55,7 @@ namespace Fenvarex.BM.IdeCore
 					// live step.
 					SolutionManager.Instance.SetValue(false, "Scale_Value_RangeX", (object)(float)editor.DragBeginValue);
 					SolutionManager.Instance.SetValue(true, "Scale_Value_RangeX", (object)(float)editor.Value);
-					editor.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -94,7 +88,7 @@ namespace Fenvarex.BM.IdeCore
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
 					// Only the X box's validation mark is cleared, because Y and Z were not edited
 					// here.
-					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -114,7 +108,7 @@ namespace Fenvarex.BM.IdeCore
 					// from start to end on X alone.
 					SolutionManager.Instance.SetValue(false, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
 					SolutionManager.Instance.SetValue(true, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
-					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -129,7 +123,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
-					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -145,7 +139,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.DragBeginValueY, (float)editor.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, true, false);
-					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -160,7 +154,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
-					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -176,7 +170,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.DragBeginValueZ), false, false, true);
 					SolutionManager.Instance.SetValue(true, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, false, true);
-					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -202,7 +196,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// Recorded only when the change does not come from a drag in progress.
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Speed_InitialX", (object)(float)editor.Value);
-					editor.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -217,7 +211,7 @@ namespace Fenvarex.BM.IdeCore
 					// records a single start-to-end change.
 					SolutionManager.Instance.SetValue(false, "Scale_Speed_InitialX", (object)(float)editor.DragBeginValue);
 					SolutionManager.Instance.SetValue(true, "Scale_Speed_InitialX", (object)(float)editor.Value);
-					editor.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -244,7 +238,7 @@ namespace Fenvarex.BM.IdeCore
 					// Components are scaled by ApplicationManager.Instance.Range before they are
 					// stored, and the change is tagged as an X edit.
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
-					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -259,7 +253,7 @@ namespace Fenvarex.BM.IdeCore
 					// vector is recorded. This order keeps the drag to one undo entry.
 					SolutionManager.Instance.SetValue(false, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
 					SolutionManager.Instance.SetValue(true, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
-					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -271,7 +265,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
-					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -284,7 +278,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.DragBeginValueY, (float)editor.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, true, false);
-					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -296,7 +290,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
-					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -309,7 +303,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.DragBeginValueZ), false, false, true);
 					SolutionManager.Instance.SetValue(true, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, false, true);
-					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -333,7 +327,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Speed_RangeX", (object)(float)editor.Value);
-					editor.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -348,7 +342,7 @@ namespace Fenvarex.BM.IdeCore
 					// is recorded.
 					SolutionManager.Instance.SetValue(false, "Scale_Speed_RangeX", (object)(float)editor.DragBeginValue);
 					SolutionManager.Instance.SetValue(true, "Scale_Speed_RangeX", (object)(float)editor.Value);
-					editor.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -375,7 +369,7 @@ namespace Fenvarex.BM.IdeCore
 					// Scaled by ApplicationManager.Instance.Range, and recorded only when the user
 					// is not dragging.
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
-					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -390,7 +384,7 @@ namespace Fenvarex.BM.IdeCore
 					// as one change.
 					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
 					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
-					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -402,7 +396,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
-					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -415,7 +409,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.DragBeginValueY, (float)editor.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, true, false);
-					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -427,7 +421,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
-					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -440,7 +434,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.DragBeginValueZ), false, false, true);
 					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, false, true);
-					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -464,7 +458,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Acceleration_InitialX", (object)(float)editor.Value);
-					editor.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -479,7 +473,7 @@ namespace Fenvarex.BM.IdeCore
 					// a single undo entry.
 					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_InitialX", (object)(float)editor.DragBeginValue);
 					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_InitialX", (object)(float)editor.Value);
-					editor.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -506,7 +500,7 @@ namespace Fenvarex.BM.IdeCore
 					// Scaled by ApplicationManager.Instance.Range, and tagged as an X edit by the
 					// flags.
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
-					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -521,7 +515,7 @@ namespace Fenvarex.BM.IdeCore
 					// vector.
 					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
 					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
-					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -533,7 +527,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
-					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -546,7 +540,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.DragBeginValueY, (float)editor.ValueZ), false, true, false);
 					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, true, false);
-					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -558,7 +552,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
-					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -571,7 +565,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.DragBeginValueZ), false, false, true);
 					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, false, true);
-					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -595,7 +589,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					SolutionManager.Instance.SetValue(!editor.InDragging, "Scale_Acceleration_RangeX", (object)(float)editor.Value);
-					editor.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -610,7 +604,7 @@ namespace Fenvarex.BM.IdeCore
 					// undoable change.
 					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_RangeX", (object)(float)editor.DragBeginValue);
 					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_RangeX", (object)(float)editor.Value);
-					editor.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+					editor.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
 					ApplicationManager.Instance.Repaint(detail);
@@ -625,7 +619,7 @@ namespace Fenvarex.BM.IdeCore
 			/// RollupControlGridPanel. Both fields are assigned by the caller, and the constructor
 			/// leaves them null.
 			/// </summary>
-			public Fenvarex.Control.ComboBox comboBox;
+			public Fenvarex.Control.ComboBox c;
 
 			public System.Action<Fenvarex.Control.RollupControlGridPanel> type_filter;
 

@@ -7,7 +7,7 @@ namespace Fenvarex.BM.IdeCore {
     using Fenvarex.Control;
 
     public partial class IdeNodeInspectorBuilder {
-        private sealed partial class fz {
+        private sealed partial class ComboFilterState {
             /// <summary>
             /// Enables only the inspector rows that fit the chosen shape. Every case sets all
             /// eleven rows, so the result never depends on what was enabled before. Term_Start and
@@ -123,7 +123,7 @@ namespace Fenvarex.BM.IdeCore {
                     // straight to FieldGoalShapeType, so the case numbers in ApplyShapeTypeFilter
                     // and the enum's values must stay in step.
                     SolutionManager.Instance.SetValue(true, "Field_Basic_FieldGoalShapeType", (Fenvarex.BM.Enums.FieldGoalShapeType) this.c.TypeConstIndexFromSelectedIndex());
-                    this.c.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.c.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     // The parent must be a RollupControlGridPanel; any other parent makes this
                     // cast throw InvalidCastException.
                     this.type_filter((RollupControlGridPanel) this.c.Parent);
@@ -158,7 +158,7 @@ namespace Fenvarex.BM.IdeCore {
                     // written as it stands, empty text included.
                     SolutionManager.Instance.SetValue(true, "Field_Basic_ModelName", this.selectBox.Text);
                     // Set only after the value has been written to the project.
-                    this.selectBox.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.selectBox.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     // Only the scene view is repainted here; the timeline is left as it is.
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -180,7 +180,7 @@ namespace Fenvarex.BM.IdeCore {
                     SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Inside", (float) this.edit.Value);
                     // Set only after SetValue has run, and skipped along with the write during an
                     // inspector refresh.
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -197,7 +197,7 @@ namespace Fenvarex.BM.IdeCore {
                     SolutionManager.Instance.SetValue(false, "Field_Area_Inside", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_Area_Inside", (float) this.edit.Value);
                     // Repaint only after both writes, so the scene shows the final value.
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -217,8 +217,8 @@ namespace Fenvarex.BM.IdeCore {
                     // is stored, not only the edited one; with Range 10, an entry of 0.5 stores 5.
                     // The trailing flags select X as the edited component; the Y and Z handlers
                     // set their own position instead.
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * ApplicationManager.Instance.Range)), true, false, false);
-                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Definition;
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
+                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -233,7 +233,7 @@ namespace Fenvarex.BM.IdeCore {
                     // Same recorded-after-unrecorded pair as the single-value handlers, with the X
                     // flag set as in OnValueXChanged.
                     SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
-                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -245,8 +245,8 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * ApplicationManager.Instance.Range)), false, true, false);
-                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Definition;
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
+                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -258,7 +258,7 @@ namespace Fenvarex.BM.IdeCore {
                     // Only Y takes its drag start value; X and Z stay current.
                     SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.DragBeginValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
-                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -270,8 +270,8 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * ApplicationManager.Instance.Range)), false, false, true);
-                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Definition;
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
+                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -283,7 +283,7 @@ namespace Fenvarex.BM.IdeCore {
                     // Only Z takes its drag start value; X and Y stay current.
                     SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.DragBeginValueZ)), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, false, true);
-                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -301,7 +301,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     // Slope components are stored as entered, with no Range factor.
                     SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
-                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -315,7 +315,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_Area_Slope", new Vector3((float) ((float) this.edit.DragBeginValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
-                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -325,7 +325,7 @@ namespace Fenvarex.BM.IdeCore {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
-                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -339,7 +339,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.DragBeginValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
-                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -349,7 +349,7 @@ namespace Fenvarex.BM.IdeCore {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, false, true);
-                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -363,7 +363,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.DragBeginValueZ)), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, false, true);
-                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -378,8 +378,8 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     // Scale components are multiplied by Range like Outside; with Range 2, an
                     // entry of 1.5 stores 3.
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * ApplicationManager.Instance.Range)), true, false, false);
-                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Definition;
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
+                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -394,7 +394,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.DragBeginValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
                     SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
-                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -403,8 +403,8 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * ApplicationManager.Instance.Range)), false, true, false);
-                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Definition;
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
+                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -415,7 +415,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.DragBeginValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
                     SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
-                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -424,8 +424,8 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * ApplicationManager.Instance.Range)), false, false, true);
-                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Definition;
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
+                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -436,7 +436,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.DragBeginValueZ)), false, false, true);
                     SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, false, true);
-                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -454,7 +454,7 @@ namespace Fenvarex.BM.IdeCore {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_HorizontalArea_StartAngle", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -468,7 +468,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_HorizontalArea_StartAngle", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_HorizontalArea_StartAngle", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -482,7 +482,7 @@ namespace Fenvarex.BM.IdeCore {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_HorizontalArea_EndAngle", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -493,7 +493,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_HorizontalArea_EndAngle", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_HorizontalArea_EndAngle", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -507,7 +507,7 @@ namespace Fenvarex.BM.IdeCore {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_VerticalArea_StartAngle", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -518,7 +518,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_VerticalArea_StartAngle", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_VerticalArea_StartAngle", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -532,7 +532,7 @@ namespace Fenvarex.BM.IdeCore {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_VerticalArea_EndAngle", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -543,7 +543,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_VerticalArea_EndAngle", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_VerticalArea_EndAngle", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -557,7 +557,7 @@ namespace Fenvarex.BM.IdeCore {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Term_Start", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -572,7 +572,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_Term_Start", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_Term_Start", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -586,7 +586,7 @@ namespace Fenvarex.BM.IdeCore {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Term_End", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -597,7 +597,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     SolutionManager.Instance.SetValue(false, "Field_Term_End", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_Term_End", (float) this.edit.Value);
-                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Definition;
+                    this.edit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
             }
@@ -610,6 +610,16 @@ namespace Fenvarex.BM.IdeCore {
             /// NullReferenceException when invoked.
             /// </summary>
             public Action<RollupControlGridPanel> type_filter;
+
+            public void ApplyTypeFilter(RollupControlGridPanel p)
+            {
+                this.type_filter(p);
+            }
+
+            public void ReapplyTypeFilter(RollupControlGridPanel p)
+            {
+                this.type_filter(p);
+            }
         }
     }
 }

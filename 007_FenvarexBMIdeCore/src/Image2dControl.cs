@@ -6,6 +6,7 @@ using Fenvarex.BM.IDEParam;
 using Fenvarex.BM.Plugin;
 using Fenvarex.BM.Plugin.Preview;
 using Fenvarex.BM.Plugin.RenderDevice;
+using DepthTestType = Fenvarex.BM.Plugin.RenderDevice.DepthTestType;
 using Fenvarex.ImageLoader;
 
 namespace Fenvarex.BM.IdeCore
@@ -308,38 +309,38 @@ namespace Fenvarex.BM.IdeCore
 					{
 						// Unknown blend types fall back to the same setting as none.
 						default:
-						case BlendType.none:
-							r.SetBlendOperation(BlendOp.ZERO, BlendOp.ONE);
+						case BlendType.Non:
+							r.SetBlendOperation(BlendOp.Zero, BlendOp.One);
 							break;
 
-						case BlendType.alpha:
-							r.SetBlendOperation(BlendOp.INVERSESRCALPHA, BlendOp.SRCALPHA);
+						case BlendType.Semitrans:
+							r.SetBlendOperation(BlendOp.InvSrcAlpha, BlendOp.SrcAlpha);
 							break;
 
-						case BlendType.add_alpha:
-							r.SetBlendOperation(BlendOp.ONE, BlendOp.SRCALPHA);
+						case BlendType.SemiAdd:
+							r.SetBlendOperation(BlendOp.One, BlendOp.SrcAlpha);
 							break;
 
-						case BlendType.sub_alpha:
-							r.SetBlendOperation(BlendOp.INVERSESRCALPHA, BlendOp.ZERO);
+						case BlendType.SemiSub:
+							r.SetBlendOperation(BlendOp.InvSrcAlpha, BlendOp.Zero);
 							break;
 
-						case BlendType.add:
-							r.SetBlendOperation(BlendOp.ONE, BlendOp.ONE);
+						case BlendType.Add:
+							r.SetBlendOperation(BlendOp.One, BlendOp.One);
 							break;
 
-						case BlendType.sub:
-							r.SetBlendOperation(BlendOp.INVERSESRCCOLOR, BlendOp.ZERO);
+						case BlendType.Sub:
+							r.SetBlendOperation(BlendOp.InvSrcColor, BlendOp.Zero);
 							break;
 
-						case BlendType.multiply:
-							r.SetBlendOperation(BlendOp.INVERSESRCCOLOR, BlendOp.INVERSEDESTCOLOR);
+						case BlendType.Reverse:
+							r.SetBlendOperation(BlendOp.InvSrcColor, BlendOp.InvDstColor);
 							break;
 					}
 
 					// Each layer is drawn flat without depth testing, using a projection sized to
 					// its own image.
-					r.SetDepthTestType(DepthTestType.NoUse);
+					r.SetDepthTestType(DepthTestType.Always);
 					r.Set2DViewMatrix(0, 0, 0);
 					r.Set2DProjectionMatrix(image.ImageWidth, image.ImageHeight, true, false);
 					image.Draw();

@@ -32,7 +32,7 @@ namespace Fenvarex.BM.IdeCore
         public override bool DoExecute()
         {
             bool success = true;
-            if (ApplicationManager.Instance.SaveType == Constant.SaveType.COMPOSE_OPACITY)
+            if ((Constant.SaveType)ApplicationManager.Instance.SaveType == Constant.SaveType.COMPOSE_OPACITY)
             {
                 if (formatType != 0)
                 {
@@ -120,17 +120,17 @@ namespace Fenvarex.BM.IdeCore
             // The table's extension replaces the one in filePath, e.g. "shot.jpg" saved as PNG
             // becomes "shot.png". Frame mode inserts the index first, giving "shot007.png".
             string path = Path.ChangeExtension(this.filePath, null);
-            if (ApplicationManager.Instance.SaveType == Constant.SaveType.TARGET)
+            if ((Constant.SaveType)ApplicationManager.Instance.SaveType == Constant.SaveType.TARGET)
             {
                 string str2 = isNumFnm ? (path + index) : path;
                 this.view.Draw();
                 SavePicture(str2, this.formatType);
             }
-            else if (ApplicationManager.Instance.SaveType == Constant.SaveType.COLOR_ALPHA)
+            else if ((Constant.SaveType)ApplicationManager.Instance.SaveType == Constant.SaveType.COLOR_ALPHA)
             {
                 return;
             }
-            else if (ApplicationManager.Instance.SaveType == Constant.SaveType.COMPOSE_OPACITY)
+            else if ((Constant.SaveType)ApplicationManager.Instance.SaveType == Constant.SaveType.COMPOSE_OPACITY)
             {
                 return;
             }

@@ -294,7 +294,7 @@ namespace Fenvarex.BM.IdeCore {
             DragBegin.IsPushS       = (Win32.GetAsyncKeyState(83) & 0x8000) == 0x8000;
             // Modifiers are captured at the press, so pressing Alt mid-drag does not switch to
             // wheel emulation until the next press.
-            DragBegin.ModifierKeys  = Control.ModifierKeys;
+            DragBegin.ModifierKeys  = System.Windows.Forms.Control.ModifierKeys;
 
             // Seeding the previous position with the press point makes the first emulated wheel
             // step relative to where the press happened.

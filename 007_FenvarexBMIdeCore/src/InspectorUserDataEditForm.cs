@@ -248,13 +248,16 @@ namespace Fenvarex.BM.IdeCore
                     ValueZ   = (decimal)ude.VectorValue.z_,          
                 };
 
-                (control as Fenvarex.Control.VectorEdit).ValueChanged += (param0, param1) =>
+                EventHandler vector_changed = (param0, param1) =>
                 {
                     // Any change rewrites all three components from the control.
                     userdata_list_[(int)(control as System.Windows.Forms.Control).Tag].VectorValue.x_ = (float)(control as Fenvarex.Control.VectorEdit).ValueX;
                     userdata_list_[(int)(control as System.Windows.Forms.Control).Tag].VectorValue.y_ = (float)(control as Fenvarex.Control.VectorEdit).ValueY;
                     userdata_list_[(int)(control as System.Windows.Forms.Control).Tag].VectorValue.z_ = (float)(control as Fenvarex.Control.VectorEdit).ValueZ;
                 };
+                (control as Fenvarex.Control.VectorEdit).ValueXChanged += vector_changed;
+                (control as Fenvarex.Control.VectorEdit).ValueYChanged += vector_changed;
+                (control as Fenvarex.Control.VectorEdit).ValueZChanged += vector_changed;
 
                 break;
 

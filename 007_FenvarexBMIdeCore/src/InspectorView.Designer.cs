@@ -114,7 +114,7 @@ namespace Fenvarex.BM.IdeCore
             this.ContainerPanel.HScrollValue = 0;
             this.ContainerPanel.IsHorizonLayout = false;
             this.ContainerPanel.IsShowAllGroups = false;
-            this.ContainerPanel.LayoutType = Fenvarex.Control.LayoutType.Column;
+            this.ContainerPanel.LayoutType = Fenvarex.Control.LayoutType.ToRight;
             this.ContainerPanel.Name = "ContainerPanel";
             this.ContainerPanel.VScrollValue = 0;
             // 

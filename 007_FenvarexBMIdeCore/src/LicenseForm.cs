@@ -37,7 +37,7 @@ namespace Fenvarex.BM.IdeCore
             // and the user fields come from whale.uii.
             if (whale.uii.use_fs)
             {
-                whale.SendCommandToFLS(OperationType.OT_REQUEST_INFORMATION);
+                whale.SendCommandToFLS(OperationType.COMPARISON);
                 Information info = whale.Information;
 
                 // Only a 25-character serial is shown, as three X groups plus its characters from
@@ -56,7 +56,7 @@ namespace Fenvarex.BM.IdeCore
             }
             else
             {
-                whale.SendCommandToMLS(OperationType.OT_REQUEST_INFORMATION);
+                whale.SendCommandToMLS(OperationType.COMPARISON);
 
                 if (whale.uii.is_trial)
                 {

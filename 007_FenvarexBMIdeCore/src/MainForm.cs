@@ -104,7 +104,7 @@ public class GUIControlPluginParameter : IGUIControlPluginParameter
 
         // Notifies the managers when the application is activated or deactivated.
         [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             // WM_ACTIVATEAPP is sent when the application as a whole gains or loses focus. A zero
             // wParam means it is being deactivated.
@@ -226,15 +226,16 @@ public class GUIControlPluginParameter : IGUIControlPluginParameter
         #region event
         /// <summary>
         /// Runs at the first idle after start-up, once the message loop is running and the window
-        /// exists, and then unhooks itself so the check happens only once.
+        /// exists. It unhooks itself first, so the check happens only once even when a message box
+        /// shown by the check runs its own message loop (and raises Idle again).
         /// </summary>
         void OnIdle(object sender, EventArgs e)
         {
-            // 環境チェック
-            ApplicationManager.Instance.CheckEnvironment();
-
             // 対話中に行う処理は一度のみ
             Application.Idle -= new EventHandler(OnIdle);
+
+            // 環境チェック
+            ApplicationManager.Instance.CheckEnvironment();
         }
         #endregion
 
@@ -322,7 +323,7 @@ public class GUIControlPluginParameter : IGUIControlPluginParameter
         /////////////////////////////////////////////////////////////////////////////
         // ProcessCmdKey
         /////////////////////////////////////////////////////////////////////////////
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Application shortcuts take priority over menu and control keys. A key the shortcut
             // manager handles never reaches base processing.
@@ -1133,6 +1134,7 @@ public class GUIControlPluginParameter : IGUIControlPluginParameter
             this.DockPanel.ActiveAutoHideContent = null;
             this.DockPanel.DocumentStyle = DocumentStyle.DockingWindow;
             this.DockPanel.Name = "DockPanel";
+            this.DockPanel.Theme = new WeifenLuo.WinFormsUI.Docking.PlainDockTheme();
             // 
             // SolutionOpenFileDialog
             // 
@@ -1555,6 +1557,7 @@ public class GUIControlPluginParameter : IGUIControlPluginParameter
             // 
             resources.ApplyResources(this.MainMenu_View_Debug, "MainMenu_View_Debug");
             this.MainMenu_View_Debug.Name = "MainMenu_View_Debug";
+            this.MainMenu_View_Debug.Click += new EventHandler(this.MainMenu_View_Debug_Click);
             // 
             // StatusStrip
             // 

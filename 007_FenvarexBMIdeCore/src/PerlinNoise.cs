@@ -20,8 +20,8 @@ namespace Fenvarex.BM.IdeCore {
 			}
 			// Shifts the sum around 0.5; an octave count of zero returns exactly 0.5.
 			total += 0.5;
-			total = Math.Max(total, 0.0);
-			total = Math.Min(total, 1.0);
+			total = System.Math.Max(total, 0.0);
+			total = System.Math.Min(total, 1.0);
 			return total;
 		}
 		private static double Noise(int x, int y, int rand_seed) {
@@ -44,7 +44,7 @@ namespace Fenvarex.BM.IdeCore {
 		private static double Interpolate(double a, double b, double x) {
 			// Cosine blend: x = 0 gives a, x = 1 gives b, and x = 0.5 gives the midpoint.
 			double ft = x * 3.1415927;
-			double f = (1.0 - Math.Cos(ft)) * 0.5;
+			double f = (1.0 - System.Math.Cos(ft)) * 0.5;
 			return a * (1.0 - f) + b * f;
 		}
 		private static double InterpolatedNoise(float x, float y, int rand_seed) {

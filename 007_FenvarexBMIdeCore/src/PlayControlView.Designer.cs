@@ -217,7 +217,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.CurrentFrameEdit.ValueValidate = global::Fenvarex.Control.ValueValidateType.Integer;
+            this.CurrentFrameEdit.ValueValidate = global::Fenvarex.Control.ValueValidateType.Validate;
             this.CurrentFrameEdit.ValueChanged += new System.EventHandler(this.CurrentFrameEdit_ValueChanged);
             // 
             // flowLayoutPanel3
@@ -267,7 +267,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.StartFrameEdit.ValueValidate = global::Fenvarex.Control.ValueValidateType.Integer;
+            this.StartFrameEdit.ValueValidate = global::Fenvarex.Control.ValueValidateType.Validate;
             this.StartFrameEdit.ValueChanged += new System.EventHandler(this.StartFrameEdit_ValueChanged);
             // 
             // label2
@@ -296,7 +296,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.EndFrameEdit.ValueValidate = global::Fenvarex.Control.ValueValidateType.Integer;
+            this.EndFrameEdit.ValueValidate = global::Fenvarex.Control.ValueValidateType.Validate;
             this.EndFrameEdit.ValueChanged += new System.EventHandler(this.EndFrameEdit_ValueChanged);
             // 
             // label4
@@ -335,7 +335,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0});
             this.FrameSlider.Name = "FrameSlider";
-            this.FrameSlider.Orientation = global::Fenvarex.Control.Slider.OrientationType.Horz;
+            this.FrameSlider.Orientation = global::Fenvarex.Control.Slider.OrientationType.Horizonal;
             this.FrameSlider.Position = new decimal(new int[] {
             0,
             0,

@@ -236,7 +236,7 @@ namespace Fenvarex.BM.IdeCore
             label3.TextAlign = (flowLayoutPanel4.Height < 30 ? ContentAlignment.MiddleLeft : ContentAlignment.BottomLeft);
             label4.TextAlign = (flowLayoutPanel5.Height < 30 ? ContentAlignment.MiddleLeft : ContentAlignment.BottomLeft);
 
-            FrameSlider.Orientation = (FrameSlider.Height < FrameSlider.Width ? Fenvarex.Control.Slider.OrientationType.Horz : Fenvarex.Control.Slider.OrientationType.Vert);
+            FrameSlider.Orientation = (FrameSlider.Height < FrameSlider.Width ? Fenvarex.Control.Slider.OrientationType.Horizonal : Fenvarex.Control.Slider.OrientationType.Vertical);
         }
 
 

@@ -116,7 +116,7 @@ namespace Fenvarex.BM.IdeCore
             {
                 // Clamped to 0 through EndFrame-1 so the range always spans at least one frame;
                 // the solution is written even when the value is unchanged.
-                int new_value = Math.Min(Math.Max(value, 0), EndFrame - 1);
+                int new_value = System.Math.Min(System.Math.Max(value, 0), EndFrame - 1);
                 if(new_value != StartFrame_)
                 {
                     StartFrame_ = new_value;
@@ -139,7 +139,7 @@ namespace Fenvarex.BM.IdeCore
             set
             {
                 // Kept at least one past StartFrame, so start and end never meet.
-                int new_value = Math.Max(value, StartFrame + 1);
+                int new_value = System.Math.Max(value, StartFrame + 1);
                 if(new_value != EndFrame_)
                 {
                     EndFrame_ = new_value;
@@ -184,7 +184,7 @@ namespace Fenvarex.BM.IdeCore
                 }
                 else
                 {
-                    CurrentFrame_ = Math.Min(EndFrame, Math.Max(StartFrame, CurrentFrame_));
+                    CurrentFrame_ = System.Math.Min(EndFrame, System.Math.Max(StartFrame, CurrentFrame_));
                 }
                 // Counts every arrival at the start frame, including rollovers and explicit seeks.
                 if (CurrentFrame_ == StartFrame_)

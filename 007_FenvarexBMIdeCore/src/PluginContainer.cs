@@ -48,5 +48,38 @@ namespace Fenvarex.BM.IdeCore
        }
       return default(pluginType);
      }
+    /// <summary>
+    /// Creates the plugins of this kind found in each DLL of the folder and keeps those whose
+    /// Initialize returns true; the others are disposed.
+    /// </summary>
+    public void LoadPlugins(string folder)
+     {
+      if(!System.IO.Directory.Exists(folder))
+       {
+        return;
+       }
+      foreach(string dll in System.IO.Directory.GetFiles(folder,"*.dll"))
+       {
+        foreach(pluginType pi in PluginUtility.LoadAndCreateInstance<pluginType>(dll))
+         {
+          if(pi.Initialize())
+           {
+            m_container.Add(pi);
+           }
+          else
+           {
+            pi.Dispose();
+           }
+         }
+       }
+     }
+    public void Dispose()
+     {
+      foreach(pluginType pi in m_container)
+       {
+        pi.Dispose();
+       }
+      m_container.Clear();
+     }
    }
 }

@@ -1,6 +1,5 @@
 using Fenvarex.BM.IdeCore.Resources;
 using Fenvarex.Control;
-using Fenvarex.Param;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Threading;

@@ -574,7 +574,7 @@ namespace Fenvarex.BM.IdeCore
             this.LightDiffuseColorSelectButton.ThreeStateOnClickTwoState = false;
             this.LightDiffuseColorSelectButton.UseDifferentValueReset = true;
             this.LightDiffuseColorSelectButton.UseVisualStyleBackColor = false;
-            this.LightDiffuseColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.LightDiffuseColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.LightDiffuseColorSelectButton.ViewArrow = true;
             this.LightDiffuseColorSelectButton.ViewBarPicker = true;
             this.LightDiffuseColorSelectButton.ViewCirclePicker = true;
@@ -599,7 +599,7 @@ namespace Fenvarex.BM.IdeCore
             this.LightAmbientColorSelectButton.ThreeStateOnClickTwoState = false;
             this.LightAmbientColorSelectButton.UseDifferentValueReset = true;
             this.LightAmbientColorSelectButton.UseVisualStyleBackColor = false;
-            this.LightAmbientColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.LightAmbientColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.LightAmbientColorSelectButton.ViewArrow = true;
             this.LightAmbientColorSelectButton.ViewBarPicker = true;
             this.LightAmbientColorSelectButton.ViewCirclePicker = true;
@@ -624,7 +624,7 @@ namespace Fenvarex.BM.IdeCore
             this.BackColorSelectButton.ThreeStateOnClickTwoState = false;
             this.BackColorSelectButton.UseDifferentValueReset = true;
             this.BackColorSelectButton.UseVisualStyleBackColor = false;
-            this.BackColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.BackColorSelectButton.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.BackColorSelectButton.ViewArrow = true;
             this.BackColorSelectButton.ViewBarPicker = true;
             this.BackColorSelectButton.ViewCirclePicker = true;

@@ -1,19 +1,15 @@
 using Fenvarex.BM.Plugin.RenderDevice;
 using Fenvarex.BM.Plugin.SceneView;
-using Fenvarex.BM.Plugin.TreeView;
 using Fenvarex.Control;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Fenvarex.BM.IdeCore.Property;
 using Fenvarex.Math;
 using Fenvarex.Util;
 using LA = Fenvarex.BM.IdeCore.ApplicationManager;
-using Fenvarex.BM.IdeCore.Languages;
 using Fenvarex.BM.IdeCore.Resources;
 using System.Diagnostics;
-using Fenvarex.BM.Utility;
 
 namespace Fenvarex.BM.IdeCore
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
 
-using Fenvarex.BM.NodeEdit.System;
 using Fenvarex.BM.Plugin.RenderDevice;
 using Fenvarex.BM.IdeCore.Properties;
 using Fenvarex.Math;
@@ -155,7 +154,7 @@ namespace Fenvarex.BM.IdeCore
         Image2D image = null;
         if ( !dict_.TryGetValue( key, out image ) )
         {
-          image = new Image2D( (Bitmap)Resources.ResourceManager.GetObject( name, Resources.Culture ), is_linear, 0.0f );
+          image = new Image2D( (Bitmap)Properties.Resources.ResourceManager.GetObject( name, Properties.Resources.Culture ), is_linear, 0.0f );
           dict_[ key ] = image;
           return image;
         }

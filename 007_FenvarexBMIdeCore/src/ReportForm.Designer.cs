@@ -105,7 +105,7 @@ namespace Fenvarex.BM.IdeCore
 			this.textHeader.ResName = null;
 			this.textHeader.ResValue = "";
 			this.textHeader.UseDifferentValueReset = true;
-			this.textHeader.ValueValidate = Fenvarex.Control.ValueValidateType.Disable;
+			this.textHeader.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
 			// 
 			// label2
 			// 

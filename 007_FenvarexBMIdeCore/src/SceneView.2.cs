@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using Fenvarex.Control;
-using Fenvarex.IO;
 using Fenvarex.Math;
 
 namespace Fenvarex.BM.IdeCore

@@ -29,6 +29,10 @@ namespace Fenvarex.BM.IdeCore {
 			this.FitButton = new System.Windows.Forms.ToolStripButton();
 			this.BackColorSelectButton = new Fenvarex.BM.IdeCore.SceneViewColorButton();
 			this.CameraComboBox = new System.Windows.Forms.ToolStripComboBox();
+			this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
+			this.CaptureImageButton = new System.Windows.Forms.ToolStripButton();
+			this.CaptureImagesButton = new System.Windows.Forms.ToolStripButton();
+			this.CaptureVideoButton = new System.Windows.Forms.ToolStripButton();
 			this.ImageSaveFileDialog = new System.Windows.Forms.SaveFileDialog();
 			this.VideoSaveFileDialog = new System.Windows.Forms.SaveFileDialog();
 			this.ViewPanelBase = new System.Windows.Forms.Panel();
@@ -55,10 +59,34 @@ namespace Fenvarex.BM.IdeCore {
 				this.toolStripSeparator4,
 				this.FitButton,
 				this.BackColorSelectButton,
-				this.CameraComboBox});
+				this.CameraComboBox,
+				this.toolStripSeparator6,
+				this.CaptureImageButton,
+				this.CaptureImagesButton,
+				this.CaptureVideoButton});
 			resources.ApplyResources(this.TopToolStrip, "TopToolStrip");
 			this.TopToolStrip.Name = "TopToolStrip";
 			this.TopToolStrip.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
+			// 
+			// CaptureImageButton, CaptureImagesButton, CaptureVideoButton: one image, a numbered
+			// image sequence, or a GIF/AVI movie of the view.
+			// 
+			this.toolStripSeparator6.Name = "toolStripSeparator6";
+			this.CaptureImageButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.CaptureImageButton.Image = global::Fenvarex.BM.IdeCore.Properties.Resources.scene_capture;
+			this.CaptureImageButton.Name = "CaptureImageButton";
+			this.CaptureImageButton.ToolTipText = "Capture image";
+			this.CaptureImageButton.Click += new System.EventHandler(this.CaptureImageButton_Click);
+			this.CaptureImagesButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.CaptureImagesButton.Name = "CaptureImagesButton";
+			this.CaptureImagesButton.Text = "Images";
+			this.CaptureImagesButton.ToolTipText = "Capture numbered images";
+			this.CaptureImagesButton.Click += new System.EventHandler(this.CaptureImagesButton_Click);
+			this.CaptureVideoButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.CaptureVideoButton.Name = "CaptureVideoButton";
+			this.CaptureVideoButton.Text = "Video";
+			this.CaptureVideoButton.ToolTipText = "Capture GIF or AVI";
+			this.CaptureVideoButton.Click += new System.EventHandler(this.CaptureVideoButton_Click);
 			// 
 			// DrawModeList
 			// 
@@ -255,6 +283,10 @@ namespace Fenvarex.BM.IdeCore {
 		private System.Windows.Forms.Panel ViewPanelBase;
 		private System.Windows.Forms.ToolStripButton FitButton;
 		private System.Windows.Forms.ToolStripComboBox CameraComboBox;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+		private System.Windows.Forms.ToolStripButton CaptureImageButton;
+		private System.Windows.Forms.ToolStripButton CaptureImagesButton;
+		private System.Windows.Forms.ToolStripButton CaptureVideoButton;
 		private SceneViewColorButton LightAmbientColorSelectButton;
 		private SceneViewColorButton LightDiffuseColorSelectButton;
 		public Fenvarex.Control.PaintPanel ViewPanel;

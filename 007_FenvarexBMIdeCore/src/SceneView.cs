@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Fenvarex.BM.Plugin.RenderDevice;
-using Fenvarex.Dialog;
 using Fenvarex.Math;
 using Fenvarex.Util;
 using Resources=Fenvarex.BM.IdeCore.Resources;

@@ -153,8 +153,8 @@ namespace Fenvarex.BM.IdeCore
 			Matrix44 ret = new Matrix44();
 
 			bool ortho = ApplicationManager.Instance.IsOrtho;
-			float near = ApplicationManager.Instance.NearClip;
-			float far = ApplicationManager.Instance.FarClip;
+			float near = (float)ApplicationManager.Instance.NearClip;
+			float far = (float)ApplicationManager.Instance.FarClip;
 
 			if ( ortho == true )
 			{
@@ -168,7 +168,7 @@ namespace Fenvarex.BM.IdeCore
 				// Uses float division. A height of 0 yields an infinite or NaN aspect rather than
 				// an exception.
 				float aspect = (float)width / (float)height;
-				float fovy = ApplicationManager.Instance.FovY;
+				float fovy = (float)ApplicationManager.Instance.FovY;
 				ret.perspectivefov_r( fovy, aspect, near, far );
 			}
 

@@ -115,7 +115,7 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (child is IDEParam.ObjectNode)
                 {
-                    if (child.UberParam.Basic_Meta_NodeType == Enums.NodeType.basic_instancing &&
+                    if (child.UberParam.Basic_Meta_NodeType == Enums.NodeType.ObjectReference &&
                         child.UberParam.Basic_Basic_ReferenceNodeName.Length > 0)
                     {
                         if (!referenceSolutions.Exists(rf => rf.Filename == child.UberParam.Basic_Basic_ReferenceNodeName))

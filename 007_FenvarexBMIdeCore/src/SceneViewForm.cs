@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Fenvarex.Control;
-using Fenvarex.IO;
 using Fenvarex.Math;
-using Fenvarex.Plugin;
 
 namespace Fenvarex.BM.IdeCore
 {
@@ -141,7 +139,7 @@ namespace Fenvarex.BM.IdeCore
 				// Any stored value other than "Solid" restores Wireframe.
 				view_.DrawMode = data == "Solid" ?
 					SceneViewEffectObject.DrawModeType.Solid :
-					SceneViewEffectObject.DrawModeType.Wireframe;
+					SceneViewEffectObject.DrawModeType.Line;
 			}
 			
 			//---Gridを表示するか

@@ -5,22 +5,6 @@ using Fenvarex.Math;
 namespace Fenvarex.BM.IdeCore
 {
 	/// <summary>
-	/// シーンビューにプラグイン独自の情報を描画するインターフェイス
-	/// </summary>
-	public interface ISceneViewRenderer
-	{
-		/// <summary>
-		/// カメラオブジェクトの取得
-		/// </summary>
-		SceneViewCameraObject CameraObject { get; }
-
-		/// <summary>
-		/// 制御有効/無効フラグ
-		/// </summary>
-		bool IsValid();
-	}
-
-	/// <summary>
 	/// シーンビューＲＥＮＤＥＲＥＲ
 	/// </summary>
 	public class SceneViewRenderer : RendererBase, ISceneViewRenderer
@@ -100,7 +84,7 @@ namespace Fenvarex.BM.IdeCore
 			PluginManager.Instance.Lock();
 			// The plugin is looked up by exact name while the plugin manager is locked. The lock
 			// is released before the plugin is used.
-			m_plugin = PluginManager.Instance.SceneViewPlugins.Find( "DefaultSceneViewPlugin_v1_8_Dx9" );
+			m_plugin = PluginManager.Instance.SceneViewPlugins.Find( "DefaultSceneViewPlugin_v1_9_Dx9" );
 			PluginManager.Instance.Unlock();
 
 			m_panel = panel;

@@ -5,21 +5,14 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using Fenvarex.IO;
 using Fenvarex.Math;
 using Fenvarex.Util;
-using Fenvarex.DebugUtil;
 using Fenvarex.Control;
 using Fenvarex.ImageLoader;
 using Fenvarex.BM.IDEParam;
-using Fenvarex.BM.IDEParam.edit_node;
 using Fenvarex.BM.Plugin;
 using Fenvarex.BM.Plugin.RenderDevice;
-using Fenvarex.BM.Plugin.ControlDevice;
 using Fenvarex.BM.IdeCore.control;
-using Fenvarex.BM.IdeCore.view.menu;
-using Fenvarex.BM.IdeCore.Localization;
-using Fenvarex.BM.IdeCore.fileSystem.database;
 using Fenvarex.BM.IdeCore.cmd.run;
 
 namespace Fenvarex.BM.IdeCore
@@ -171,7 +164,7 @@ namespace Fenvarex.BM.IdeCore
 			if( device.SetRenderTargetWindow( ViewPanel.Handle.ToInt64() ) ) {
 				device.Clear( 48, 48, 48, 255 );
 				device.DrawBegin();
-				device.SetDepthTestType( DepthTestType.None );
+				device.SetDepthTestType( DepthTestType.Always );
 				device.Set2DViewMatrix( Scroll.x_, Scroll.y_, 0.0f );
 				device.Set2DProjectionMatrix( Zoom, Zoom, true, true );
 			

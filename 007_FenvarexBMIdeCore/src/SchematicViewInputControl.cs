@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Fenvarex.Collection;
 using Fenvarex.BM.IdeCore;
 using Fenvarex.BM.IDEParam;
 using Fenvarex.Math;

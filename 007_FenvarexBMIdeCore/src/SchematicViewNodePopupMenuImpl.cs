@@ -65,8 +65,8 @@ namespace Fenvarex.BM.IdeCore
 
         public static void PopupMenu(ContextMenuStrip cms, EffectEmitter node)
         {
-			// Emitters of type MPT get no field entries.
-			if(node.EmitterType != Enums.EmitterType.MPT){
+			// Emitters of type MassParticle get no field entries.
+			if(node.EmitterType != Enums.EmitterType.MassParticle){
 				AddEffectField(cms, node);
 				AddSeparator(cms);
 			}
@@ -109,19 +109,19 @@ namespace Fenvarex.BM.IdeCore
 
         public static void AddImage2d(ContextMenuStrip cms, GroupNodeBase node)
         {
-            cms.Items.Add(Image2dNodeAdd(node, SchematicViewString.AddImageBackGround, new Image2dNode(ApplicationManager.Instance.DefualtNode.UberParam), Enums.Image2dType.BG));
+            cms.Items.Add(Image2dNodeAdd(node, SchematicViewString.AddImageBackGround, new Image2dNode(ApplicationManager.Instance.DefualtNode.UberParam), Enums.Image2dType.BackGround));
         }
 
         public static void AddEffectPrimitive(ContextMenuStrip cms, GroupNodeBase node)
         {
             // Each entry builds its own emitter with the given type. The null argument is not
             // read.
-            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddQuad, null, Enums.EmitterType.SPLIT));
-            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddParticle, null, Enums.EmitterType.LOCUS));
-            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddSimpleParticle, null, Enums.EmitterType.SIMPLELOCUS));
-            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddMassParticle, null, Enums.EmitterType.MPT));
-            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddModel, null, Enums.EmitterType.MODEL));
-            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddStripe, null, Enums.EmitterType.STRIPE));
+            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddQuad, null, Enums.EmitterType.Quad));
+            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddParticle, null, Enums.EmitterType.Particle));
+            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddSimpleParticle, null, Enums.EmitterType.SimpleParticle));
+            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddMassParticle, null, Enums.EmitterType.MassParticle));
+            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddModel, null, Enums.EmitterType.Model));
+            cms.Items.Add(EffectEmitterNodeAdd(node, SchematicViewString.AddStripe, null, Enums.EmitterType.Stripe));
         }
 
         public static void AddEffectNull(ContextMenuStrip cms, GroupNodeBase node)
@@ -131,18 +131,18 @@ namespace Fenvarex.BM.IdeCore
 
         public static void AddObject(ContextMenuStrip cms, GroupNodeBase node)
         {
-            cms.Items.Add(ObjectNodeAdd(node, SchematicViewString.AddReference, new ObjectNode(ApplicationManager.Instance.DefualtNode.UberParam), Enums.ObjectType.PART));
+            cms.Items.Add(ObjectNodeAdd(node, SchematicViewString.AddReference, new ObjectNode(ApplicationManager.Instance.DefualtNode.UberParam), Enums.ObjectType.Reference));
         }
 
         public static void AddEffectField(ContextMenuStrip cms, GroupNodeBase node)
         {
-            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddGravity, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.GR));
-            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddWind, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.WD));
-            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddVortexField, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.VO));
-            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddRadialField, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.RA));
-            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddDecelerationField, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.DC));
-            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddCollisionField, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.CL));
-            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddGoalField, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.GL));
+            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddGravity, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.Gravity));
+            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddWind, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.Wind));
+            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddVortexField, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.Vortex));
+            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddRadialField, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.Radialpower));
+            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddDecelerationField, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.Deceleration));
+            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddCollisionField, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.Collision));
+            cms.Items.Add(EffectFieldNodeAdd(node, SchematicViewString.AddGoalField, new EffectField(ApplicationManager.Instance.DefualtNode.UberParam), Enums.FieldType.Goal));
         }
         #endregion
         #region 共通
@@ -231,7 +231,7 @@ namespace Fenvarex.BM.IdeCore
                     if (ee != null) child_node.Name = ee.EmitterType.ToString(); 
                     else if (ef != null) child_node.Name = ef.FieldType.ToString();
                     else if (ei != null) child_node.Name = ei.Image2dType.ToString();
-                    run.Node.Add(node, child_node);
+                    cmd.run.Node.Add(node, child_node);
                 }
                 ApplicationManager.Instance.RepaintAll();
             };
@@ -248,7 +248,7 @@ namespace Fenvarex.BM.IdeCore
             {
                 using (new RebuildEffect())
                 {
-                    run.Node.Copy(node);
+                    cmd.run.Node.Copy(node);
                 }
                 ApplicationManager.Instance.RepaintAll();
             };
@@ -269,7 +269,7 @@ namespace Fenvarex.BM.IdeCore
                 {
 					// The partial save flag is set only for the duration of this one save call.
 					SolutionManager.Instance.Solution.SetPartialSave(true);
-                    run.SolutionManager.Save(d.FileName);
+                    cmd.run.SolutionManager.Save(d.FileName);
 					SolutionManager.Instance.Solution.SetPartialSave(false);
                 }
             };
@@ -283,7 +283,7 @@ namespace Fenvarex.BM.IdeCore
             {
                 using (new RebuildEffect())
                 {
-                    run.Node.Remove(node);
+                    cmd.run.Node.Remove(node);
                 }
                 ApplicationManager.Instance.RepaintAll();
             };
@@ -298,7 +298,7 @@ namespace Fenvarex.BM.IdeCore
             item.Checked = !node.IsExpand;
             item.Click += delegate(object sender, EventArgs e)
             {
-                run.Node.SetExpand(node, !node.IsExpand);
+                cmd.run.Node.SetExpand(node, !node.IsExpand);
                 ApplicationManager.Instance.RepaintAll();
             };
             return item;
@@ -320,10 +320,10 @@ namespace Fenvarex.BM.IdeCore
                     {
                         foreach (var n in SolutionManager.Instance.SelectedNode)
                         {
-                            if (n.IsDisconnectFromParent) run.Node.DisconnectFromParent_NoRebuildEffect(n);
+                            if (n.IsDisconnectFromParent) cmd.run.Node.DisconnectFromParent_NoRebuildEffect(n);
                         }
                     }
-                    else run.Node.DisconnectFromParent_NoRebuildEffect(node);
+                    else cmd.run.Node.DisconnectFromParent_NoRebuildEffect(node);
                 }
             };
             return item;
@@ -334,7 +334,7 @@ namespace Fenvarex.BM.IdeCore
             var item = new ToolStripMenuItem(SchematicViewString.ConnectSelectedEffect);
             item.Click += delegate(object sender,EventArgs e)
             {
-                run.Node.Connect(node);
+                cmd.run.Node.Connect(node);
             };
             return item;
         }

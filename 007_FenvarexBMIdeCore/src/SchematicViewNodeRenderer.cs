@@ -1,5 +1,4 @@
 using Fenvarex.BM.IDEParam;
-using Fenvarex.BM.Parameter;
 using Fenvarex.Math;
 using Fenvarex.Util;
 using System.Windows.Forms;

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Fenvarex.BM.IDEParam;
 using Fenvarex.Control;
-using Fenvarex.Game;
 using Fenvarex.Math;
-using Fenvarex.Render;
-using Fenvarex.BM.Parameter;
 using Fenvarex.Util;
 
 namespace Fenvarex.BM.IdeCore
@@ -148,7 +145,7 @@ namespace Fenvarex.BM.IdeCore
 			// アイコン
 			if (info.IconName != null)
 			{
-				Image2D image2d = SchematicViewRenderer.PictureHolder.Instance.Picture(this, info.IconName);
+				Image2D image2d = SchematicViewRenderer.PictureHolder.Instance.Picture(this, info.IconName, true, false);
 				// Scale the picture so its width equals the node height.
 				float scale = NodeBase.Height / image2d.ImageWidth;
 				info.Matrix.set_scale(scale, scale, 1);

@@ -194,7 +194,7 @@ namespace Fenvarex.BM.IdeCore
             this.FogColorEdit.ThreeStateOnClickTwoState = false;
             this.FogColorEdit.UseDifferentValueReset = true;
             this.FogColorEdit.UseVisualStyleBackColor = false;
-            this.FogColorEdit.ValueValidate = Fenvarex.Control.ValueValidateType.常に他の値より大きくなるようにする;
+            this.FogColorEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.FogColorEdit.ViewArrow = true;
             this.FogColorEdit.ViewBarPicker = true;
             this.FogColorEdit.ViewCirclePicker = true;
@@ -233,7 +233,7 @@ namespace Fenvarex.BM.IdeCore
             0,
             0,
             0});
-            this.FogEndEdit.ValueValidate = Fenvarex.Control.ValueValidateType.常に他の値より大きくなるようにする;
+            this.FogEndEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             // 
             // label8
             // 
@@ -272,7 +272,7 @@ namespace Fenvarex.BM.IdeCore
             0,
             0,
             0});
-            this.FogStartEdit.ValueValidate = Fenvarex.Control.ValueValidateType.常に他の値より大きくなるようにする;
+            this.FogStartEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             // 
             // label7
             // 

@@ -2,7 +2,6 @@ using System;
 
 using System.Drawing;
 using System.Windows.Forms;
-using GLib;
 using Fenvarex.Control;
 
 namespace Fenvarex.BM.IdeCore
@@ -47,7 +46,7 @@ namespace Fenvarex.BM.IdeCore
             }
             this.OnlinemanualUrlString = onlinemanual_url_string;
 
-            // View size, grid cell size and subdivision come from ApplicationManager, not from the
+            // View size, grid cell size, subdivision and save type come from ApplicationManager, not from the
             // constructor arguments.
             this.ViewSize = ApplicationManager.Instance.ViewSize;
             // Written in the same "WxH" form that UpdateViewSize parses.
@@ -58,6 +57,8 @@ namespace Fenvarex.BM.IdeCore
 
             this.Subdivision = ApplicationManager.Instance.Subdivision;
             this.SubdivisionTextBox.Text = "" + Subdivision;
+
+            this.SaveType = ApplicationManager.Instance.SaveType;
         }
 
         public new ApplicationSetting.Setting.LanguageType Language

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Fenvarex.BM.IdeCore.cmd.run;
-using Fenvarex.LibraryWrapper;
-using Fenvarex.Param;
 using Fenvarex.Util;
-using Fenvarex.Util.MathEx;
 namespace Fenvarex.BM.IdeCore
 {
   /// <summary>
@@ -205,35 +202,35 @@ namespace Fenvarex.BM.IdeCore
       {
        global_dict_.Add(Keys.Home,() => 
        {
-        PlayManager.MoveStartFrame();
+        cmd.run.PlayManager.MoveStartFrame();
        });
       }
 
       {
        global_dict_.Add(Keys.End,() => 
        {
-        PlayManager.MoveEndFrame();
+        cmd.run.PlayManager.MoveEndFrame();
        });
       }
 
       {
        global_dict_.Add(Keys.Left,() => 
        {
-        PlayManager.StepBack();
+        cmd.run.PlayManager.StepBack();
        });
       }
 
       {
        global_dict_.Add(Keys.Right,() => 
        {
-        PlayManager.StepForward();
+        cmd.run.PlayManager.StepForward();
        });
       }
 
       {
        global_dict_.Add(Keys.Up,() => 
        {
-        PlayManager.PlayCurrent();
+        cmd.run.PlayManager.PlayCurrent();
        });
       }
 
@@ -241,14 +238,14 @@ namespace Fenvarex.BM.IdeCore
        // Shift+Up is its own entry; it does not fall back to the plain Up binding.
        global_dict_.Add(Keys.Up|Keys.Shift,() => 
        {
-        PlayManager.PlayBegin();
+        cmd.run.PlayManager.PlayBegin();
        });
       }
 
       {
        global_dict_.Add(Keys.Down,() => 
        {
-        PlayManager.Stop();
+        cmd.run.PlayManager.Stop();
        });
       }
      }

@@ -394,7 +394,7 @@ namespace Fenvarex.BM.IdeCore
 			{
 				// A null result signals a failed parse; the current solution is kept untouched in
 				// that case.
-				var	solution	= NodeBase.LoadFromFile<Solution>( filename, null );
+				var	solution	= NodeBase.LoadFromFile<Solution>( filename, null ) as Solution;
 				if( solution != null )
 				{
 					Solution		= solution;
@@ -681,7 +681,7 @@ namespace Fenvarex.BM.IdeCore
 					}
 					
 					// モデル
-					if( n.UberParam.Basic_Meta_NodeType == Fenvarex.BM.Enums.NodeType.Mesh && !string.IsNullOrEmpty( n.UberParam.Model_Basic_ModelName ) )
+					if( n.UberParam.Basic_Meta_NodeType == Fenvarex.BM.Enums.NodeType.EmitterModel && !string.IsNullOrEmpty( n.UberParam.Model_Basic_ModelName ) )
 					{
 						var modelFilePath = Path.Combine( targetFolder, n.UberParam.Model_Basic_ModelRelativePath );
 						AddExportItem( assetList, modelFilePath, n.UberParam.Model_Basic_ModelName, AssetItem.FileType.Model );
@@ -696,7 +696,7 @@ namespace Fenvarex.BM.IdeCore
 					}
 
 					// 生成モデル
-					if( n.UberParam.GenerateShape_Basic_GenerateShapeType == Fenvarex.BM.Enums.GenerateShapeType.GenerateModelMesh && !string.IsNullOrEmpty( n.UberParam.GenerateShape_Basic_ModelName ) )
+					if( n.UberParam.GenerateShape_Basic_GenerateShapeType == Fenvarex.BM.Enums.GenerateShapeType.Model && !string.IsNullOrEmpty( n.UberParam.GenerateShape_Basic_ModelName ) )
 					{
 						var gen_modelFilePath = Path.Combine( targetFolder, n.UberParam.GenerateShape_Basic_ModelRelativePath );
 						AddExportItem( assetList, gen_modelFilePath, n.UberParam.GenerateShape_Basic_ModelName, AssetItem.FileType.Model );
@@ -709,7 +709,7 @@ namespace Fenvarex.BM.IdeCore
 					}
 					
 					// 衝突判定フィールド
-					if( n.UberParam.Basic_Meta_NodeType == Fenvarex.BM.Enums.NodeType.Field && !string.IsNullOrEmpty( n.UberParam.Field_Basic_ModelName ) )
+					if( n.UberParam.Basic_Meta_NodeType == Fenvarex.BM.Enums.NodeType.FieldCollision && !string.IsNullOrEmpty( n.UberParam.Field_Basic_ModelName ) )
 					{
 						var fieldModelFilePath = Path.Combine( targetFolder, n.UberParam.Field_Basic_ModelRelativePath );
 						AddExportItem( assetList, fieldModelFilePath, n.UberParam.Field_Basic_ModelName, AssetItem.FileType.Model );
@@ -722,7 +722,7 @@ namespace Fenvarex.BM.IdeCore
 					}
 					
 					// 衝突判定球
-					if( n.UberParam.Basic_Meta_NodeType == Fenvarex.BM.Enums.NodeType.Goal && !string.IsNullOrEmpty( n.UberParam.Goal_Basic_ModelName ) )
+					if( n.UberParam.Basic_Meta_NodeType == Fenvarex.BM.Enums.NodeType.FieldGoal && !string.IsNullOrEmpty( n.UberParam.Goal_Basic_ModelName ) )
 					{
 						var goalModelFilePath = Path.Combine( targetFolder, n.UberParam.Goal_Basic_ModelRelativePath );
 						AddExportItem( assetList, goalModelFilePath, n.UberParam.Goal_Basic_ModelName, AssetItem.FileType.Model );

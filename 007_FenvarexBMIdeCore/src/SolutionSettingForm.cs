@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Fenvarex.IO;
-using Fenvarex.Plugin.EmptyObject;
 
 namespace Fenvarex.BM.IdeCore
 {

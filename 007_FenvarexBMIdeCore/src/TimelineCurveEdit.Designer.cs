@@ -153,7 +153,7 @@ namespace Fenvarex.BM.IdeCore
             0,
             0,
             0});
-      this.Element0SlopeLNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Small;
+      this.Element0SlopeLNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
       this.Element0SlopeLNumberEdit.ValueChanged += new System.EventHandler(this.Element0SlopeLNumberEdit_ValueChanged);
       // 
       // Element0SlopeRNumberEdit
@@ -190,7 +190,7 @@ namespace Fenvarex.BM.IdeCore
             0,
             0,
             0});
-      this.Element0SlopeRNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Small;
+      this.Element0SlopeRNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
       this.Element0SlopeRNumberEdit.ValueChanged += new System.EventHandler(this.Element0SlopeRNumberEdit_ValueChanged);
       // 
       // Element0SlopeRLabel
@@ -270,7 +270,7 @@ namespace Fenvarex.BM.IdeCore
             0,
             0,
             0});
-      this.Element2SlopeLNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Small;
+      this.Element2SlopeLNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
       this.Element2SlopeLNumberEdit.ValueChanged += new System.EventHandler(this.Element2SlopeLNumberEdit_ValueChanged);
       // 
       // Element2SlopeRNumberEdit
@@ -307,7 +307,7 @@ namespace Fenvarex.BM.IdeCore
             0,
             0,
             0});
-      this.Element2SlopeRNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Small;
+      this.Element2SlopeRNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
       this.Element2SlopeRNumberEdit.ValueChanged += new System.EventHandler(this.Element2SlopeRNumberEdit_ValueChanged);
       // 
       // Element2SlopeRLabel
@@ -387,7 +387,7 @@ namespace Fenvarex.BM.IdeCore
             0,
             0,
             0});
-      this.Element1SlopeLNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Small;
+      this.Element1SlopeLNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
       this.Element1SlopeLNumberEdit.ValueChanged += new System.EventHandler(this.Element1SlopeLNumberEdit_ValueChanged);
       // 
       // Element1SlopeRNumberEdit
@@ -424,7 +424,7 @@ namespace Fenvarex.BM.IdeCore
             0,
             0,
             0});
-      this.Element1SlopeRNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Small;
+      this.Element1SlopeRNumberEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
       this.Element1SlopeRNumberEdit.ValueChanged += new System.EventHandler(this.Element1SlopeRNumberEdit_ValueChanged);
       // 
       // Element1SlopeRLabel
@@ -492,7 +492,7 @@ namespace Fenvarex.BM.IdeCore
             0,
             0,
             0});
-      this.Keyframe.ValueValidate = Fenvarex.Control.ValueValidateType.Small;
+      this.Keyframe.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
       this.Keyframe.ValueChanged += new System.EventHandler(this.Keyframe_ValueChanged);
       // 
       // KeyframeLabel
@@ -571,9 +571,9 @@ namespace Fenvarex.BM.IdeCore
       this.Vector3Edit.TextX = "0.000";
       this.Vector3Edit.TextY = "0.000";
       this.Vector3Edit.TextZ = "0.000";
-      this.Vector3Edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Small;
-      this.Vector3Edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Small;
-      this.Vector3Edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Small;
+      this.Vector3Edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
+      this.Vector3Edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
+      this.Vector3Edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
       this.Vector3Edit.ValueX = new decimal(new int[] {
             0,
             0,
@@ -628,7 +628,7 @@ namespace Fenvarex.BM.IdeCore
             0,
             0,
             0});
-      this.FloatEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Small;
+      this.FloatEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
       this.FloatEdit.ValueChanged += new System.EventHandler(this.FloatEdit_ValueChanged);
       // 
       // ColorEdit
@@ -663,7 +663,7 @@ namespace Fenvarex.BM.IdeCore
       this.ColorEdit.ThreeStateOnClickTwoState = false;
       this.ColorEdit.UseDifferentValueReset = true;
       this.ColorEdit.UseVisualStyleBackColor = false;
-      this.ColorEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Small;
+      this.ColorEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
       this.ColorEdit.ViewArrow = true;
       this.ColorEdit.ViewBarPicker = true;
       this.ColorEdit.ViewCirclePicker = true;

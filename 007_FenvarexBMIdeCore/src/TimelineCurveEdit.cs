@@ -52,7 +52,7 @@ namespace Fenvarex.BM.IdeCore
         // Combo box items must line up with KeyframeType values, because the SelectedIndex
         // handlers cast the index straight to KeyframeType. Items follow Enum.GetValues order, so
         // leaving out Burnout keeps index and value equal only for the values that come before it.
-        if (element != KeyframeType.Burnout)
+        if (element != KeyframeType.MAX)
         {
           string name = System.Enum.GetName(type, element);
 
@@ -62,7 +62,7 @@ namespace Fenvarex.BM.IdeCore
           // and every later index shifts by one.
           foreach (Fenvarex.BM.Enums.EnumAttribute value in attr)
           {
-            combobox.Items.Add(Fenvarex.BM.IdeCore.Resources.LocalizationManager.Instance.SelectString(value.Caption));
+            combobox.Items.Add(Fenvarex.BM.IdeCore.LocalizationManager.Instance.SelectString(value.Caption));
             break;
           }
         }
@@ -199,11 +199,11 @@ namespace Fenvarex.BM.IdeCore
       switch (type)
       {
         case Fenvarex.BM.Enums.KeyframeType.Linear:
-        case Fenvarex.BM.Enums.KeyframeType.Step:
+        case Fenvarex.BM.Enums.KeyframeType.Constant:
           EnabledSlopeControl(elment_id, false, false, false, false);
           break;
         case Fenvarex.BM.Enums.KeyframeType.Spline:
-        case Fenvarex.BM.Enums.KeyframeType.Hermite:
+        case Fenvarex.BM.Enums.KeyframeType.BreakSpline:
           EnabledSlopeControl(elment_id, true, true, true, true);
           break;
       }
@@ -401,7 +401,7 @@ namespace Fenvarex.BM.IdeCore
           FloatEdit.Value = (decimal)object_.Value();
           // Int curves show whole numbers with step 1. All other curves show three decimals with
           // step 0.01.
-          if (object_.NumberType == NumberType.Int)
+          if (object_.NumberType == NumberType.Integer)
           {
             FloatEdit.DecimalPlaces = 0;
             FloatEdit.Increment = 1;
@@ -419,7 +419,7 @@ namespace Fenvarex.BM.IdeCore
           Vector3Edit.MaximumY = (decimal)object_.MaxValue(1);
           Vector3Edit.ValueX = (decimal)object_.Value(0);
           Vector3Edit.ValueY = (decimal)object_.Value(1);
-          if (object_.NumberType == NumberType.Int)
+          if (object_.NumberType == NumberType.Integer)
           {
             Vector3Edit.DecimalPlaces = 0;
             Vector3Edit.Increment = 1;
@@ -440,7 +440,7 @@ namespace Fenvarex.BM.IdeCore
           Vector3Edit.ValueX = (decimal)object_.Value(0);
           Vector3Edit.ValueY = (decimal)object_.Value(1);
           Vector3Edit.ValueZ = (decimal)object_.Value(2);
-          if (object_.NumberType == NumberType.Int)
+          if (object_.NumberType == NumberType.Integer)
           {
             Vector3Edit.DecimalPlaces = 0;
             Vector3Edit.Increment = 1;
@@ -463,7 +463,7 @@ namespace Fenvarex.BM.IdeCore
       // values they showed.
       if (0 <= element_id)
       {
-        if (type == KeyframeType.Spline || type == KeyframeType.Hermite)
+        if (type == KeyframeType.Spline || type == KeyframeType.BreakSpline)
         {
           switch (element_id)
           {

@@ -4,14 +4,11 @@ using System.Reflection;
 
 using Fenvarex.Math;
 using Fenvarex.BM.Enums;
-using Fenvarex.BM.Renderer;
 using Fenvarex.BM.IDEParam;
 using Fenvarex.BM.IdeCore;
 using Fenvarex.Util;
 using Fenvarex.BM.IdeCore.Resources;
-using Fenvarex.BM.IdePlugin;
-using Fenvarex.BM.IdeTexgen;
-using Fenvarex.Util.Const;
+using static Fenvarex.Util.Const;
 
 namespace Fenvarex.BM.IdeCore
 {
@@ -201,7 +198,7 @@ namespace Fenvarex.BM.IdeCore
 				
 				for(int v=0;v<value.Count;v++)
 				{
-					if(pre_kf.ElementKeyframeType[v] == KeyframeType.Slope)
+					if(pre_kf.ElementKeyframeType[v] == KeyframeType.Spline)
 					{
 						// A slope is stored as the angle of the chord from the previous key. For
 						// example, a previous key at frame 10 with value 0 and a new key at frame
@@ -219,7 +216,7 @@ namespace Fenvarex.BM.IdeCore
 						}
 					}
 					else
-					if(pre_kf.ElementKeyframeType[v] == KeyframeType.Caliper)
+					if(pre_kf.ElementKeyframeType[v] == KeyframeType.BreakSpline)
 				   	{
 						double dx = System.Math.Abs(kf.Frame-pre_kf.Frame);
 						if(dx!=0)
@@ -269,7 +266,7 @@ namespace Fenvarex.BM.IdeCore
 				
 				for(int v=0;v<value.Count;v++)
 				{
-					if(pre_kf.ElementKeyframeType[v] == KeyframeType.Slope)
+					if(pre_kf.ElementKeyframeType[v] == KeyframeType.Spline)
 					{
 						double dx = System.Math.Abs(kf.Frame-pre_kf.Frame);
 						if(dx!=0)
@@ -280,7 +277,7 @@ namespace Fenvarex.BM.IdeCore
 						}
 					}
 					else
-					if(pre_kf.ElementKeyframeType[v] == KeyframeType.Caliper)
+					if(pre_kf.ElementKeyframeType[v] == KeyframeType.BreakSpline)
 				   	{
 						double dx = System.Math.Abs(kf.Frame-pre_kf.Frame);
 						if(dx!=0)
@@ -650,7 +647,7 @@ namespace Fenvarex.BM.IdeCore
 					if(_v[e]>max[e]){_v[e]=max[e];}
 				}
 			}
-			if(type == NumberType.Int)
+			if(type == NumberType.Integer)
 			{
 				for(int e=0;e<e_count;e++)
 				{
@@ -744,7 +741,7 @@ namespace Fenvarex.BM.IdeCore
 						kl[keyframe_array_id].ElementSlopeL[_detail.ParamIdDetail.ElementIndex] = slope_rad_l;
 						// In a Slope key the two handles stay locked together, so dragging one
 						// also sets the other.
-						if(kl[keyframe_array_id].ElementKeyframeType[_detail.ParamIdDetail.ElementIndex]==KeyframeType.Slope)
+						if(kl[keyframe_array_id].ElementKeyframeType[_detail.ParamIdDetail.ElementIndex]==KeyframeType.Spline)
 						{
 							kl[keyframe_array_id].ElementSlopeR[_detail.ParamIdDetail.ElementIndex] = slope_rad_l;
 						}
@@ -758,7 +755,7 @@ namespace Fenvarex.BM.IdeCore
 							_detail.ParamIdDetail.MouseX-move_diff_x,_detail.ParamIdDetail.MouseY-move_diff_y,
 							_detail.ParamIdDetail.DrawH);
 						kl[keyframe_array_id].ElementSlopeR[_detail.ParamIdDetail.ElementIndex] = slope_rad_r;
-						if(kl[keyframe_array_id].ElementKeyframeType[_detail.ParamIdDetail.ElementIndex]==KeyframeType.Slope)
+						if(kl[keyframe_array_id].ElementKeyframeType[_detail.ParamIdDetail.ElementIndex]==KeyframeType.Spline)
 						{
 							kl[keyframe_array_id].ElementSlopeL[_detail.ParamIdDetail.ElementIndex] = slope_rad_r;
 						}
@@ -772,7 +769,7 @@ namespace Fenvarex.BM.IdeCore
 						// turns it back with Tan.
 						float slope_rad=(float)System.Math.Tan(System.Math.Atan(slope_rad_l)+rotate_offset);
 						kl[keyframe_array_id].ElementSlopeL[_detail.ParamIdDetail.ElementIndex] = slope_rad;
-						if(kl[keyframe_array_id].ElementKeyframeType[_detail.ParamIdDetail.ElementIndex]==KeyframeType.Slope)
+						if(kl[keyframe_array_id].ElementKeyframeType[_detail.ParamIdDetail.ElementIndex]==KeyframeType.Spline)
 						{
 							kl[keyframe_array_id].ElementSlopeR[_detail.ParamIdDetail.ElementIndex] = slope_rad;
 						}
@@ -784,7 +781,7 @@ namespace Fenvarex.BM.IdeCore
 						float slope_rad_r = kl[keyframe_array_id].ElementSlopeR[_detail.ParamIdDetail.ElementIndex];
 						float slope_rad=(float)System.Math.Tan(System.Math.Atan(slope_rad_r)+rotate_offset);
 						kl[keyframe_array_id].ElementSlopeR[_detail.ParamIdDetail.ElementIndex] = slope_rad;
-						if(kl[keyframe_array_id].ElementKeyframeType[_detail.ParamIdDetail.ElementIndex]==KeyframeType.Slope)
+						if(kl[keyframe_array_id].ElementKeyframeType[_detail.ParamIdDetail.ElementIndex]==KeyframeType.Spline)
 						{
 							kl[keyframe_array_id].ElementSlopeL[_detail.ParamIdDetail.ElementIndex] = slope_rad;
 						}
@@ -834,8 +831,8 @@ namespace Fenvarex.BM.IdeCore
 					DrawValue(_str[i],val[i],Const.Size.TimelineViewFrameBoxHeight*pos++);
 					// The handle rows appear only for handled types, and each row moves the next
 					// line down one frame row height.
-					if(	CurveParam.KeyFrameArray[index].ElementKeyframeType[i]==KeyframeType.Slope ||
-						CurveParam.KeyFrameArray[index].ElementKeyframeType[i]==KeyframeType.Caliper)
+					if(	CurveParam.KeyFrameArray[index].ElementKeyframeType[i]==KeyframeType.Spline ||
+						CurveParam.KeyFrameArray[index].ElementKeyframeType[i]==KeyframeType.BreakSpline)
 					{
 						DrawValue(TimelineString.SlopeLeft,CurveParam.KeyFrameArray[index].ElementSlopeL[i],Const.Size.TimelineViewFrameBoxHeight*pos++);
 						DrawValue(TimelineString.SlopeRight,CurveParam.KeyFrameArray[index].ElementSlopeR[i],Const.Size.TimelineViewFrameBoxHeight*pos++);

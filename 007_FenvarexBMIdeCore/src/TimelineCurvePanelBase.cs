@@ -196,7 +196,7 @@ namespace Fenvarex.BM.IdeCore
         {
             get
             {
-                return SrcParamAddAttr.CurveKindType == CurveKindType.Keyframe;
+                return SrcParamAddAttr.CurveKindType == CurveKindType.Continuance;
             }
         }
 
@@ -210,7 +210,7 @@ namespace Fenvarex.BM.IdeCore
             {
                 // Expanding is done inside a DataNode edit, so the change goes through the data
                 // node rather than being set directly.
-                Parent.DataNode.Edit( (it)=>
+                cmd.run.Node.Edit(Parent.DataNode, (it)=>
                 {
                     CurveParam.TimelineIsExpanded = value;
                 });
@@ -225,7 +225,7 @@ namespace Fenvarex.BM.IdeCore
             }
             set
             {
-                Parent.DataNode.Edit( (it)=>
+                cmd.run.Node.Edit(Parent.DataNode, (it)=>
                 {
                     CurveParam.TimelinePanelHeight = value;
                 } );
@@ -630,7 +630,7 @@ namespace Fenvarex.BM.IdeCore
             // from the same frame_list, so the index used below refers to this snapshot.
             if ((mouse_y > ExpandedPanelHeight - Const.Size.TimelineView_ViewResizeGripHeight) && (mouse_y < ExpandedPanelHeight))
             {
-                Parent.DataNode.Edit( (n)=>
+                cmd.run.Node.Edit(Parent.DataNode, (n)=>
                 {
                     BeginDragging();
                     ParamBottomDragDetail detail = new ParamBottomDragDetail();
@@ -640,7 +640,7 @@ namespace Fenvarex.BM.IdeCore
             }
             else if (keyframe_index != -1)
             {
-                Parent.DataNode.Edit( (n)=>
+                cmd.run.Node.Edit(Parent.DataNode, (n)=>
                 {
                     ClickLeftParam(mouse_x, mouse_y, keyframe_index);
                 } );
@@ -648,7 +648,7 @@ namespace Fenvarex.BM.IdeCore
             }
             else if (life_keyframe_index != -1)
             {
-                Parent.DataNode.Edit( (n)=>
+                cmd.run.Node.Edit(Parent.DataNode, (n)=>
                 {
                     BeginDragging();
                     AddKeyframeDragDetail(life_keyframe_index, mouse_x, frame_list[life_keyframe_index].Frame);
@@ -1034,7 +1034,7 @@ namespace Fenvarex.BM.IdeCore
                 ToolStripMenuItem item_add = new ToolStripMenuItem(Resources.TimelineString.Add);
                 item_add.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                 {
-                    Parent.DataNode.Edit( (n)=>
+                    cmd.run.Node.Edit(Parent.DataNode, (n)=>
                     {
                         AddKeyframe(rate);
                     } );
@@ -1048,9 +1048,9 @@ namespace Fenvarex.BM.IdeCore
                 item_add_const.Image = Properties.Resources.timeline_constant_icon;
                 item_add_const.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                 {
-                    Parent.DataNode.Edit( (n)=>
+                    cmd.run.Node.Edit(Parent.DataNode, (n)=>
                     {
-                        AddKeyframe(rate, KeyframeType.ConstantKeyframe);
+                        AddKeyframe(rate, KeyframeType.Constant);
                     } );
                     BeginDragging();
                     RepaintTimeline();
@@ -1061,9 +1061,9 @@ namespace Fenvarex.BM.IdeCore
                 item_add_linear.Image = Properties.Resources.timeline_linear_icon;
                 item_add_linear.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                 {
-                    Parent.DataNode.Edit( (n)=>
+                    cmd.run.Node.Edit(Parent.DataNode, (n)=>
                     {
-                        AddKeyframe(rate, KeyframeType.LinearKeyframe);
+                        AddKeyframe(rate, KeyframeType.Linear);
                     } );
                     BeginDragging();
                     RepaintTimeline();
@@ -1074,9 +1074,9 @@ namespace Fenvarex.BM.IdeCore
                 item_add_spline.Image = Properties.Resources.timeline_spline_icon;
                 item_add_spline.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                 {
-                    Parent.DataNode.Edit( (n)=>
+                    cmd.run.Node.Edit(Parent.DataNode, (n)=>
                     {
-                        AddKeyframe(rate, KeyframeType.SplineKeyframe);
+                        AddKeyframe(rate, KeyframeType.Spline);
                     } );
                     BeginDragging();
                     RepaintTimeline();
@@ -1087,9 +1087,9 @@ namespace Fenvarex.BM.IdeCore
                 item_add_breakspline.Image = Properties.Resources.timeline_breakspline_icon;
                 item_add_breakspline.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                 {
-                    Parent.DataNode.Edit( (n)=>
+                    cmd.run.Node.Edit(Parent.DataNode, (n)=>
                     {
-                        AddKeyframe(rate, KeyframeType.BreakSplineKeyframe);
+                        AddKeyframe(rate, KeyframeType.BreakSpline);
                     } );
                     BeginDragging();
                     RepaintTimeline();
@@ -1102,7 +1102,7 @@ namespace Fenvarex.BM.IdeCore
                 ToolStripMenuItem item_copy = new ToolStripMenuItem(Resources.TimelineString.Copy);
                 item_copy.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                 {
-                    Parent.DataNode.Edit( (n)=>
+                    cmd.run.Node.Edit(Parent.DataNode, (n)=>
                     {
                         CopyCurve(keyframe_id, element_id);
                     } );
@@ -1112,7 +1112,7 @@ namespace Fenvarex.BM.IdeCore
                 ToolStripMenuItem item_paste = new ToolStripMenuItem(Resources.TimelineString.Paste);
                 item_paste.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                 {
-                    Parent.DataNode.Edit( (n)=>
+                    cmd.run.Node.Edit(Parent.DataNode, (n)=>
                     {
                         PasteCurve(keyframe_id, element_id);
                     } );
@@ -1122,7 +1122,7 @@ namespace Fenvarex.BM.IdeCore
                 ToolStripMenuItem item_merge = new ToolStripMenuItem(Resources.TimelineString.Merge);
                 item_merge.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                 {
-                    Parent.DataNode.Edit((n) =>
+                    cmd.run.Node.Edit(Parent.DataNode, (n) =>
                     {
                         MergeCurve(keyframe_id, element_id);
                     });
@@ -1134,7 +1134,7 @@ namespace Fenvarex.BM.IdeCore
                 ToolStripMenuItem item_edit = new ToolStripMenuItem(Resources.TimelineString.Edit);
                 item_edit.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                 {
-                    Parent.DataNode.Edit( (n)=>
+                    cmd.run.Node.Edit(Parent.DataNode, (n)=>
                     {
                         EditKeyframe(keyframe_id);
                     } );
@@ -1146,7 +1146,7 @@ namespace Fenvarex.BM.IdeCore
                 ToolStripMenuItem item_select = new ToolStripMenuItem(Resources.TimelineString.SelectCurve);
                 item_select.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                 {
-                    Parent.DataNode.Edit( (n)=>
+                    cmd.run.Node.Edit(Parent.DataNode, (n)=>
                     {
                         SelectCurve(keyframe_id, element_id);
                     } );
@@ -1158,7 +1158,7 @@ namespace Fenvarex.BM.IdeCore
                 ToolStripMenuItem item_delete = new ToolStripMenuItem(Resources.TimelineString.Delete);
                 item_delete.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                 {
-                    Parent.DataNode.Edit((n)=>
+                    cmd.run.Node.Edit(Parent.DataNode, (n)=>
                     {
                         // 削除ハンドルを評価させる
                         DeleteKeyframeDragDetail();
@@ -1173,7 +1173,7 @@ namespace Fenvarex.BM.IdeCore
                     ToolStripMenuItem item_edit_custom_color = new ToolStripMenuItem(Resources.TimelineString.OpenCustomEditForm);
                     item_edit_custom_color.Click += new System.EventHandler(delegate (object sender, EventArgs e)
                     {
-                        Parent.DataNode.Edit((n) =>
+                        cmd.run.Node.Edit(Parent.DataNode, (n) =>
                         {
                             SetCustomColor(keyframe_id);
                         });
@@ -1191,10 +1191,10 @@ namespace Fenvarex.BM.IdeCore
                     // The type items stay visible but are disabled unless the curve kind is
                     // Keyframe. Their check marks still show the current type.
                     bool is_continuous = IsNeedDrawCurve;
-                    SetKeyframeMenuItem(cms, keyframe_id, KeyframeType.ConstantKeyframe, is_continuous, element_id);
-                    SetKeyframeMenuItem(cms, keyframe_id, KeyframeType.LinearKeyframe, is_continuous, element_id);
-                    SetKeyframeMenuItem(cms, keyframe_id, KeyframeType.SplineKeyframe, is_continuous, element_id);
-                    SetKeyframeMenuItem(cms, keyframe_id, KeyframeType.BreakSplineKeyframe, is_continuous, element_id);
+                    SetKeyframeMenuItem(cms, keyframe_id, KeyframeType.Constant, is_continuous, element_id);
+                    SetKeyframeMenuItem(cms, keyframe_id, KeyframeType.Linear, is_continuous, element_id);
+                    SetKeyframeMenuItem(cms, keyframe_id, KeyframeType.Spline, is_continuous, element_id);
+                    SetKeyframeMenuItem(cms, keyframe_id, KeyframeType.BreakSpline, is_continuous, element_id);
                 }
             }
             return cms;
@@ -1205,19 +1205,19 @@ namespace Fenvarex.BM.IdeCore
             ToolStripMenuItem item_ = null;
             switch (type)
             {
-                case KeyframeType.ConstantKeyframe:
+                case KeyframeType.Constant:
                     item_ = new ToolStripMenuItem(Resources.TimelineString.Constant);
                     item_.Image = Properties.Resources.timeline_constant_icon;
                     break;
-                case KeyframeType.LinearKeyframe:
+                case KeyframeType.Linear:
                     item_ = new ToolStripMenuItem(Resources.TimelineString.Linear);
                     item_.Image = Properties.Resources.timeline_linear_icon;
                     break;
-                case KeyframeType.SplineKeyframe:
+                case KeyframeType.Spline:
                     item_ = new ToolStripMenuItem(Resources.TimelineString.Spline);
                     item_.Image = Properties.Resources.timeline_spline_icon;
                     break;
-                case KeyframeType.BreakSplineKeyframe:
+                case KeyframeType.BreakSpline:
                     item_ = new ToolStripMenuItem(Resources.TimelineString.BreakSpline);
                     item_.Image = Properties.Resources.timeline_breakspline_icon;
                     break;
@@ -1232,7 +1232,7 @@ namespace Fenvarex.BM.IdeCore
                 // Renumbering happens before the edit, so keyframe_id still refers to the same
                 // key.
                 BeginDragging();
-                Parent.DataNode.Edit( (n)=>
+                cmd.run.Node.Edit(Parent.DataNode, (n)=>
                 {
                     SetKeyframeType(element_id, keyframe_id, type);
                     SetKeyframeTypeSelectedObject(type);
@@ -1525,8 +1525,8 @@ namespace Fenvarex.BM.IdeCore
                 {
                     get
                     {
-                        return KeyframeType == KeyframeType.SplineKeyframe ||
-                               KeyframeType == KeyframeType.BreakSplineKeyframe;
+                        return KeyframeType == KeyframeType.Spline ||
+                               KeyframeType == KeyframeType.BreakSpline;
                     }
                 }
             }

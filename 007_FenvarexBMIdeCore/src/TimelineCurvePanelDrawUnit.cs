@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Fenvarex.BM.Plugin.RenderDevice;
 using Fenvarex.BM;
-using Fenvarex.BM.Param;
 using Fenvarex.Util;
 using Fenvarex.Math;
 using Fenvarex.BM.Enums;
@@ -158,9 +157,9 @@ namespace Fenvarex.BM.IdeCore
                             kfn += 2;
                         }
                         break;
-                    case KeyframeType.Step:
+                    case KeyframeType.BreakSpline:
                         {
-                            // Step segments are sampled like splines, so they take the full
+                            // Break-spline segments are sampled like splines, so they take the full
                             // resolution.
                             kfn += KeyFrameValueResolution;
                         }
@@ -225,7 +224,7 @@ namespace Fenvarex.BM.IdeCore
                             l[index++].Set(dx, dy, Const.Depth.TimelineViewParam, curve_color);
                         }
                         break;
-                    case KeyframeType.Step:
+                    case KeyframeType.BreakSpline:
                     case KeyframeType.Spline:
                         {
                             //キーフレーム間200分

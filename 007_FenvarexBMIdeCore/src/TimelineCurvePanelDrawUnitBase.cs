@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using Fenvarex.BM.Plugin.RenderDevice;
-using Fenvarex.Util.Const;
+using static Fenvarex.Util.Const;
 using Const = Fenvarex.Util.Const;
 
 namespace Fenvarex.BM.IdeCore {
 	using Math = System.Math;
 
 	public abstract class TimelineCurvePanelDrawUnitBase {
-		protected const int			CurveLineDivision	= 200;
+		protected const int			KeyFrameValueResolution	= 200;
 		protected const float		DefaultHeight		= 8f;
 		protected const float		PanelSpaceRateY		= 0.9f;
 

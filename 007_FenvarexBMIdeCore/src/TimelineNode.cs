@@ -4,7 +4,6 @@ using System.Linq;
 
 using Fenvarex.BM.IDEParam;
 using Fenvarex.BM.Plugin.RenderDevice;
-using Fenvarex.BM.PluginProjectOperation;
 using Fenvarex.Math;
 using Fenvarex.Util;
 
@@ -178,7 +177,7 @@ namespace Fenvarex.BM.IdeCore
 			FrameWidthUnit = Const.Size.TimelineViewFrameBoxWidth;
 
 			{
-				ColorRGBA cfill = (DataNode is EffectProject) ? Const.Color.TimelineLifeBarFill_Project : (DataNode.UberParam.Basic_Meta_NodeType == Enums.NodeType.Parent) ? Const.Color.TimelineLifeBarFill_Parent : Const.Color.TimelineLifeBarFill_Child;
+				ColorRGBA cfill = (DataNode is EffectProject) ? Const.Color.TimelineLifeBarFill_Project : (DataNode.UberParam.Basic_Meta_NodeType == Enums.NodeType.ControlNull) ? Const.Color.TimelineLifeBarFill_Parent : Const.Color.TimelineLifeBarFill_Child;
 				ColorRGBA moveBarColor = new ColorRGBA(cfill.r_ * 1.75f, cfill.g_ * 1.75f, cfill.b_ * 1.75f, cfill.a_);
 				lifeBar = new TimelineLifeBar(
 					 moveBarColor,

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Fenvarex.BM.Plugin.RenderDevice;
 using Fenvarex.Util;
-using Fenvarex.BM.Param;
 using Fenvarex.BM;
 using Fenvarex.Math;
 using Fenvarex.BM.Enums;

@@ -33,7 +33,7 @@ namespace Fenvarex.BM.IdeCore
             0,
             65536});
             this.Slider.Name = "Slider";
-            this.Slider.Orientation = Fenvarex.Control.Slider.OrientationType.Horizontal;
+            this.Slider.Orientation = Fenvarex.Control.Slider.OrientationType.Horizonal;
             this.Slider.Position = new decimal(new int[] {
             690262601,
             -1542810889,

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Fenvarex.BM.IDEParam;
 using Fenvarex.BM.Enums;
 using Fenvarex.Math;
-using Fenvarex.UndoManager;
 using Fenvarex.Util;
-using Fenvarex.IO;
 
 using System.Linq.Expressions;
 using Fenvarex.BM.IdeCore.Resources;
@@ -538,7 +536,7 @@ namespace Fenvarex.BM.IdeCore
                     if (p.Detail is TimelineCurvePanelBase.KeyframeValueDragDetail)
                     {
                         TimelineCurvePanelBase.KeyframeValueDragDetail detail = (TimelineCurvePanelBase.KeyframeValueDragDetail)p.Detail;
-                        if (detail.ParamIdDetail.Type == TimelineCurvePanelBase.ParamIdDetail.ObjectType.Base)
+                        if (detail.ParamIdDetail.Type == TimelineCurvePanelBase.ParamIdDetail.ObjectType.Value)
                         {
                             // isFind guarantees that rotate_detail is SlopeL or SlopeR, so one of
                             // the two ifs below always replaces this initial value.

@@ -3,17 +3,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Fenvarex.Attributes;
 using Fenvarex.BM.Enums;
 using Fenvarex.BM.IdeCore.Resources;
 using Fenvarex.BM.IDEParam;
 using Fenvarex.BM.Plugin;
 using Fenvarex.BM.Plugin.RenderDevice;
+using DepthTestType = Fenvarex.BM.Plugin.RenderDevice.DepthTestType;
 using Fenvarex.Control;
 using Fenvarex.Math;
-using Fenvarex.MathPolygon;
 using Fenvarex.Util;
-using ML.IMG;
 
 namespace Fenvarex.BM.IdeCore
 {
@@ -275,6 +273,9 @@ namespace Fenvarex.BM.IdeCore
 
 		private void SetHeaderColumnWidth(bool is_repaint)
 		{
+			// Mono raises ColumnWidthChanged already while InitializeComponent sizes the columns,
+			// before the renderer exists; the constructor applies the widths once it does.
+			if(renderer_ == null) return;
 			renderer_.TagWidth = Header.Columns[0].Width - 1; //ヘッダーの色とビューの色が微妙に違ったため - 1
 			renderer_.ValueWidth = Header.Columns[1].Width - 1; //ヘッダーの色とビューの色が微妙に違ったため - 1
 
@@ -754,7 +755,7 @@ namespace Fenvarex.BM.IdeCore
 				SelectedBox box = input_.GetSelectedBox();
 
 				RenderDeviceInterface rdi = RenderDeviceInterfaceManager.Interface;
-				rdi.SetDepthTestType(DepthTestType.None);//深度テストオフにしないと重なってるキーフレームにだけテストが通らない。
+				rdi.SetDepthTestType(DepthTestType.Always);//深度テストオフにしないと重なってるキーフレームにだけテストが通らない。
 				this.renderer_.DrawSelectBox(box.StartX, box.StartY, 0, box.ScaleX, box.ScaleY);
 			}
 		}

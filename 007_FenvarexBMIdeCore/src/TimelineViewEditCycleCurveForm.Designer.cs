@@ -194,7 +194,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.SlopeLXEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.SlopeLXEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.SlopeLXEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // SlopeRXEdit
@@ -231,7 +231,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.SlopeRXEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.SlopeRXEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.SlopeRXEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // Element0SlopeRLabel
@@ -289,7 +289,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.CenterXEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.CenterXEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.CenterXEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // OscillationWidthXEdit
@@ -326,7 +326,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.OscillationWidthXEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.OscillationWidthXEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.OscillationWidthXEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // YGGroupBox
@@ -401,7 +401,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.SlopeLYEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.SlopeLYEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.SlopeLYEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // SlopeRYEdit
@@ -438,7 +438,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.SlopeRYEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.SlopeRYEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.SlopeRYEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // label14
@@ -480,7 +480,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.CenterYEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.CenterYEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.CenterYEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // label9
@@ -527,7 +527,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.OscillationWidthYEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.OscillationWidthYEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.OscillationWidthYEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // ZBGroupBox
@@ -602,7 +602,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.SlopeLZEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.SlopeLZEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.SlopeLZEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // SlopeRZEdit
@@ -639,7 +639,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.SlopeRZEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.SlopeRZEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.SlopeRZEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // label16
@@ -681,7 +681,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.CenterZEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.CenterZEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.CenterZEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // label7
@@ -728,7 +728,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.OscillationWidthZEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.OscillationWidthZEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.OscillationWidthZEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // contextMenuStrip1
@@ -780,7 +780,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.EndKeyframeEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.EndKeyframeEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.EndKeyframeEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // StartKeyframeEdit
@@ -812,7 +812,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.StartKeyframeEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.StartKeyframeEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.StartKeyframeEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // CycleWidthEdit
@@ -844,7 +844,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.CycleWidthEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.CycleWidthEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.CycleWidthEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // CycleEdit
@@ -875,7 +875,7 @@ namespace Fenvarex.BM.IdeCore {
             0,
             0,
             0});
-            this.CycleEdit.ValueValidate = Fenvarex.Control.ValueValidateType.None;
+            this.CycleEdit.ValueValidate = Fenvarex.Control.ValueValidateType.Validate;
             this.CycleEdit.ValueChanged += new System.EventHandler(this.ValueChanged);
             // 
             // TimelineViewEditCycleCurveForm

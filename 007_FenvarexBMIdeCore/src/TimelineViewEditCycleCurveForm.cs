@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Fenvarex.BM.Enums;
 using Fenvarex.BM.IDEParam;
-using Fenvarex.BM.MELTANIACommon;
 using Fenvarex.BM.IdeCore.cmd.run;
 
 namespace Fenvarex.BM.IdeCore {

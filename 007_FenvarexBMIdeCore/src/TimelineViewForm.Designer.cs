@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using System.Drawing;
 using Fenvarex.BM.IDEParam;
-using Fenvarex.UndoManager;
 using Fenvarex.Util;
-using Fenvarex.IO;
 using Fenvarex.BM.IdeCore.Resources;
 
 namespace Fenvarex.BM.IdeCore

@@ -1,9 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using Fenvarex.BM.NodeEdit.System;
 using Fenvarex.BM.Plugin.RenderDevice;
-using Fenvarex.BM.ElementAPI;
 using Fenvarex.BM.IdeCore.Properties;
 using Fenvarex.BM.Enums;
 using Fenvarex.Math;
@@ -39,6 +37,13 @@ namespace Fenvarex.BM.IdeCore
       BreakSpline,
       Trigger,
       Max,
+    };
+
+    public enum KeyframeXyzType
+    {
+      xr,
+      gy,
+      bz,
     };
 
     private TimelineView parent_;
@@ -187,19 +192,19 @@ namespace Fenvarex.BM.IdeCore
       rectangle_ = new DeviceObjectLine();
       rectangle_.Create( rectangle_points, 0 );
 
-      keyframe_ = new Image2D( Resources.timeline_keyframe, true, Util.Const.Depth.TimelineViewParamKeyFrame );
-      selected_keyframe_ = new Image2D( Resources.timeline_selectedkeyframe, true, Util.Const.Depth.TimelineViewParamKeyFrame );
-      keyframe_handlehead_ = new Image2D( Resources.timeline_keyframe_handlehead, true, Util.Const.Depth.TimelineViewParamKeyFrame );
+      keyframe_ = new Image2D( Properties.Resources.timeline_keyframe, true, Util.Const.Depth.TimelineViewParamKeyFrame );
+      selected_keyframe_ = new Image2D( Properties.Resources.timeline_selectedkeyframe, true, Util.Const.Depth.TimelineViewParamKeyFrame );
+      keyframe_handlehead_ = new Image2D( Properties.Resources.timeline_keyframe_handlehead, true, Util.Const.Depth.TimelineViewParamKeyFrame );
 
-      keyframe_point_[ 0 ] = new Image2D( Resources.timeline_keyframe_r, true, Util.Const.Depth.TimelineViewParamKeyFrame );
-      keyframe_point_[ 1 ] = new Image2D( Resources.timeline_keyframe_g, true, Util.Const.Depth.TimelineViewParamKeyFrame );
-      keyframe_point_[ 2 ] = new Image2D( Resources.timeline_keyframe_b, true, Util.Const.Depth.TimelineViewParamKeyFrame );
-      keyframe_point_[ 3 ] = new Image2D( Resources.timeline_keyframe_w, true, Util.Const.Depth.TimelineViewParamKeyFrame );
+      keyframe_point_[ 0 ] = new Image2D( Properties.Resources.timeline_keyframe_r, true, Util.Const.Depth.TimelineViewParamKeyFrame );
+      keyframe_point_[ 1 ] = new Image2D( Properties.Resources.timeline_keyframe_g, true, Util.Const.Depth.TimelineViewParamKeyFrame );
+      keyframe_point_[ 2 ] = new Image2D( Properties.Resources.timeline_keyframe_b, true, Util.Const.Depth.TimelineViewParamKeyFrame );
+      keyframe_point_[ 3 ] = new Image2D( Properties.Resources.timeline_keyframe_w, true, Util.Const.Depth.TimelineViewParamKeyFrame );
 
-      selected_keyframe_point_[ 0 ] = new Image2D( Resources.timeline_selectedkeyframe_r, true, Util.Const.Depth.TimelineViewParamKeyFrame );
-      selected_keyframe_point_[ 1 ] = new Image2D( Resources.timeline_selectedkeyframe_g, true, Util.Const.Depth.TimelineViewParamKeyFrame );
-      selected_keyframe_point_[ 2 ] = new Image2D( Resources.timeline_selectedkeyframe_b, true, Util.Const.Depth.TimelineViewParamKeyFrame );
-      selected_keyframe_point_[ 3 ] = new Image2D( Resources.timeline_selectedkeyframe_w, true, Util.Const.Depth.TimelineViewParamKeyFrame );
+      selected_keyframe_point_[ 0 ] = new Image2D( Properties.Resources.timeline_selectedkeyframe_r, true, Util.Const.Depth.TimelineViewParamKeyFrame );
+      selected_keyframe_point_[ 1 ] = new Image2D( Properties.Resources.timeline_selectedkeyframe_g, true, Util.Const.Depth.TimelineViewParamKeyFrame );
+      selected_keyframe_point_[ 2 ] = new Image2D( Properties.Resources.timeline_selectedkeyframe_b, true, Util.Const.Depth.TimelineViewParamKeyFrame );
+      selected_keyframe_point_[ 3 ] = new Image2D( Properties.Resources.timeline_selectedkeyframe_w, true, Util.Const.Depth.TimelineViewParamKeyFrame );
     }
 
     private void InitializeNumberImage()

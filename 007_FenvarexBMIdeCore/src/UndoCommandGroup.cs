@@ -1,5 +1,4 @@
 using Fenvarex.BM.IdeCore.cmd;
-using Fenvarex.Panda;
 using System;
 using System.Collections.Generic;
 

@@ -18,8 +18,8 @@ namespace Fenvarex.BM.IdeCore.cmd
         public void OnAdd(bool is_dirty)
         {
             this.is_dirty_ = Fenvarex.BM.IdeCore.SolutionManager.Instance.IsDirty;
-            this.solution_filename_ = Fenvarex.Util.Copy.DeepCopyClone(SolutionManager.Instance.Filename);
-            SolutionManager.Instance.IsDirty = is_dirty;
+            this.solution_filename_ = Fenvarex.Util.Copy.DeepCopyClone(Fenvarex.BM.IdeCore.SolutionManager.Instance.Filename);
+            Fenvarex.BM.IdeCore.SolutionManager.Instance.IsDirty = is_dirty;
         }
         /// <summary>
         /// Swapping, rather than only restoring, keeps the overwritten values so that a following
@@ -27,10 +27,10 @@ namespace Fenvarex.BM.IdeCore.cmd
         /// </summary>
         public void OnUndo()
         {
-            bool tmp_is_dirty = SolutionManager.Instance.IsDirty;
-            string tmp_solution_filename = Fenvarex.Util.Copy.DeepCopyClone(SolutionManager.Instance.Filename);
-            SolutionManager.Instance.IsDirty = this.is_dirty_;
-            SolutionManager.Instance.Filename = this.solution_filename_;
+            bool tmp_is_dirty = Fenvarex.BM.IdeCore.SolutionManager.Instance.IsDirty;
+            string tmp_solution_filename = Fenvarex.Util.Copy.DeepCopyClone(Fenvarex.BM.IdeCore.SolutionManager.Instance.Filename);
+            Fenvarex.BM.IdeCore.SolutionManager.Instance.IsDirty = this.is_dirty_;
+            Fenvarex.BM.IdeCore.SolutionManager.Instance.Filename = this.solution_filename_;
             this.is_dirty_ = tmp_is_dirty;
             this.solution_filename_ = tmp_solution_filename;
         }

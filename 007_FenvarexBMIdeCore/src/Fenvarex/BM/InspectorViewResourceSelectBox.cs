@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Web;
-using Fenvarex.IO;
+using Fenvarex.BM.IdeCore;
 using Fenvarex.BM.Enums;
 using Fenvarex.Control;
 
@@ -63,7 +63,7 @@ namespace Fenvarex.BM
         public InspectorViewResourceSelectBox()
         {
             this.InitializeComponent();
-            this.ResourceType = ResourceType.TextureFile;
+            this.ResourceType = ResourceType.Texture;
 
             // Without AllowDrop, OnDragEnter and OnDragDrop are never raised.
             this.AllowDrop = true;
@@ -152,7 +152,7 @@ namespace Fenvarex.BM
             this.NameTextBox.Size = new Size(131, 18);
             this.NameTextBox.TabIndex = 0;
             this.NameTextBox.UseDifferentValueReset = true;
-            this.NameTextBox.ValueValidate = ValueValidateType.None;
+            this.NameTextBox.ValueValidate = ValueValidateType.Validate;
             // 
             // FileopenButton
             // 

@@ -43,7 +43,7 @@ namespace Fenvarex.BM.IdeCore.cmd.Node
                 this.dst_.LocalPosition.y_ = src_.LocalPosition.y_;
                 // Given a sequential name that is checked against every node in the solution, so
                 // it does not take an existing name.
-                this.dst_.SetSequentialNumberName(SolutionManager.Instance.AllNode);
+                this.dst_.SetSequentialNumberName(Fenvarex.BM.IdeCore.SolutionManager.Instance.AllNode);
 
                 // Clears selection on the copy and all of its descendants, so the clone does not
                 // show up alongside the source as selected.

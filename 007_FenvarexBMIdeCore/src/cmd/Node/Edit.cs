@@ -41,7 +41,7 @@ namespace Fenvarex.BM.IdeCore.cmd.Node
                 // After state is restored, post-load processing is rerun and parent links are
                 // rebuilt from the solution root down, since the restored data may not carry them.
                 n.OnPostLoading();
-                (SolutionManager.Instance.Solution as Fenvarex.BM.IDEParam.NodeBase).SetParentHierarchy((SolutionManager.Instance.Solution as Fenvarex.BM.IDEParam.NodeBase).Parent);
+                (Fenvarex.BM.IdeCore.SolutionManager.Instance.Solution as Fenvarex.BM.IDEParam.NodeBase).SetParentHierarchy((Fenvarex.BM.IdeCore.SolutionManager.Instance.Solution as Fenvarex.BM.IDEParam.NodeBase).Parent);
                 this.undo_info_ = tmp_ui;
             }
         }
@@ -52,7 +52,7 @@ namespace Fenvarex.BM.IdeCore.cmd.Node
             Fenvarex.BM.IDEParam.UndoInfo tmp_ui = n.GetUndoInfo();
             n.SetUndoInfo(this.undo_info_);
             n.OnPostLoading();
-            (SolutionManager.Instance.Solution as Fenvarex.BM.IDEParam.NodeBase).SetParentHierarchy((SolutionManager.Instance.Solution as Fenvarex.BM.IDEParam.NodeBase).Parent);
+            (Fenvarex.BM.IdeCore.SolutionManager.Instance.Solution as Fenvarex.BM.IDEParam.NodeBase).SetParentHierarchy((Fenvarex.BM.IdeCore.SolutionManager.Instance.Solution as Fenvarex.BM.IDEParam.NodeBase).Parent);
             this.undo_info_ = tmp_ui;
         }
         public delegate void EditDelegate(T node);

@@ -8,7 +8,7 @@ namespace Fenvarex.BM.IdeCore.cmd.Texgen
 	{
 		public String Name() { return IdeCore.Resources.CommandString.GenerateTexture; }
 
-        public Edit(Control texgen_control)
+        public Edit(Fenvarex.BM.Texgen.Control texgen_control)
 		{
 			texgen_control_ = texgen_control;
 			// The state is captured at construction; if the command is run for the first time, the
@@ -42,7 +42,7 @@ namespace Fenvarex.BM.IdeCore.cmd.Texgen
 			data_ = tmp;
 		}
 
-		Control texgen_control_;
+		Fenvarex.BM.Texgen.Control texgen_control_;
 		MemoryStream data_;
 	}
 }
