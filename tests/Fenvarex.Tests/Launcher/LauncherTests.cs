@@ -8,6 +8,8 @@ using System.Threading;
 using Fenvarex.Ocean;
 using Xunit;
 
+using Fenvarex.Tests.Licence;
+
 namespace Fenvarex.Tests.Launcher
 {
     // The built launcher, bin/Fenvarex.BM.exe, run as its own process on the test's X display and driven
@@ -19,15 +21,15 @@ namespace Fenvarex.Tests.Launcher
         [Fact]
         public void StandInServerRefusesAndClosingTheDialogEndsTheLauncherWithoutTheEditor()
         {
-            int port = FreePort();
+            int port = LicenceDialogTests.FreePort();
             using (var server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "LicenseServerStub.exe") + "\" " + port) { UseShellExecute = false }))
             {
                 try
                 {
-                    WaitUntilListening(port);
+                    LicenceDialogTests.WaitUntilListening(port);
                     string log = ActivateAndClose(port);
-                    Assert.Contains(FirstLine(Strings.ACTIVATION_OPERATION_FAILED), log);
-                    Assert.Contains(FirstLine(Strings.LICENCE_INFORMATION_ERROR), log);
+                    Assert.Contains(LicenceDialogTests.FirstLine(Strings.ACTIVATION_OPERATION_FAILED), log);
+                    Assert.Contains(LicenceDialogTests.FirstLine(Strings.LICENCE_INFORMATION_ERROR), log);
                 }
                 finally { server.Kill(); server.WaitForExit(5000); }
             }
@@ -36,9 +38,9 @@ namespace Fenvarex.Tests.Launcher
         [Fact]
         public void UnreachableServerLogsTheConnectionErrorAndClosingEndsTheLauncher()
         {
-            string log = ActivateAndClose(FreePort());
-            Assert.Contains(FirstLine(Strings.ERROR_CONNECTION), log);
-            Assert.DoesNotContain(FirstLine(Strings.LICENCE_INFORMATION_ERROR), log);
+            string log = ActivateAndClose(LicenceDialogTests.FreePort());
+            Assert.Contains(LicenceDialogTests.FirstLine(Strings.ERROR_CONNECTION), log);
+            Assert.DoesNotContain(LicenceDialogTests.FirstLine(Strings.LICENCE_INFORMATION_ERROR), log);
         }
 
         // Points the dialog at 127.0.0.1:port through user_input.settings, which it reads beside the
@@ -100,27 +102,6 @@ namespace Fenvarex.Tests.Launcher
                 s = probe();
                 if (!string.IsNullOrEmpty(s)) return s;
                 if (DateTime.UtcNow > until) throw new TimeoutException("waited " + seconds + " s");
-            }
-        }
-
-        static string FirstLine(string s) => s.Split('\n')[0].TrimEnd('\r');
-
-        static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        static void WaitUntilListening(int port)
-        {
-            var until = DateTime.UtcNow.AddSeconds(15);
-            while (true)
-            {
-                try { using (var c = new TcpClient()) { c.Connect(IPAddress.Loopback, port); return; } }
-                catch (SocketException) when (DateTime.UtcNow < until) { Thread.Sleep(100); }
             }
         }
     }

@@ -167,9 +167,9 @@ namespace Fenvarex.Tests.Licence
             }
         }
 
-        static string FirstLine(string s) => s.Split('\n')[0].TrimEnd('\r');
+        internal static string FirstLine(string s) => s.Split('\n')[0].TrimEnd('\r');
 
-        static int FreePort()
+        internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -178,7 +178,7 @@ namespace Fenvarex.Tests.Licence
             return port;
         }
 
-        static void WaitUntilListening(int port)
+        internal static void WaitUntilListening(int port)
         {
             var until = DateTime.UtcNow.AddSeconds(15);
             while (true)
