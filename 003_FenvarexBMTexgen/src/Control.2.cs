@@ -135,7 +135,12 @@ namespace Fenvarex.BM.Texgen
 		/// </summary>
 		void PropertyGrid_PropertyValueChanged( object s,PropertyValueChangedEventArgs e )
 		{
+			// The grid has already stored the new value: the old one is put back while the
+			// PropertyChanging listeners take their before-edit snapshot.
+			object new_value = e.ChangedItem.Value;
+			e.ChangedItem.PropertyDescriptor.SetValue( PropertyGrid.SelectedObject, e.OldValue );
 			composition_graph_.FirePropertyChangingEvent();
+			e.ChangedItem.PropertyDescriptor.SetValue( PropertyGrid.SelectedObject, new_value );
 
 			composition_graph_.FirePropertyChangedEvent();
 

@@ -34,9 +34,12 @@ namespace Fenvarex.BM.IdeCore
         /// </summary>
         public Camera Current { get; set; }
 
+        /// <summary>
+        /// True for the views' free-camera caption, the first item of their camera lists.
+        /// </summary>
         public bool IsFreeCamera(string name)
         {
-            return cameras_.All(c => c.Name != name);
+            return name == Resources.SceneViewString.Camera_FreeCamera;
         }
 
         /// <summary>
@@ -76,7 +79,9 @@ namespace Fenvarex.BM.IdeCore
                 {
                     return;
                 }
-                ICameraAnimationPlugin plugin = plugins[dialog.FilterIndex - 1];
+                // Each plug-in's filter may hold several label|pattern pairs: FilterIndex counts pairs.
+                int pair = dialog.FilterIndex - 1;
+                ICameraAnimationPlugin plugin = plugins.First(p => (pair -= p.FileExtFillter.Split('|').Length / 2) < 0);
                 plugin.Import(new Uri(System.IO.Path.GetFullPath(dialog.FileName)));
                 cameras_.RemoveAll(c => c.Plugin == plugin);
                 if (plugin.IsLoaded())

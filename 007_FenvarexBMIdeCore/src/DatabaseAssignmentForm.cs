@@ -39,7 +39,9 @@ namespace Fenvarex.BM.IdeCore
             ok.Click += (s, e) =>
             {
                 if (folder_.Text.Trim().Length == 0) return;
+                // Ends with a separator, as DatabaseManager's sub-folder paths append to it.
                 DatabaseDir = folder_.Text.Trim();
+                if (!DatabaseDir.EndsWith("\\") && !DatabaseDir.EndsWith("/")) DatabaseDir += "\\";
                 DatabaseDirHistory = new[] { DatabaseDir }.Concat(DatabaseDirHistory.Where(d => d != DatabaseDir)).Take(HistoryMax).ToList();
                 DialogResult = DialogResult.OK;
             };

@@ -69,6 +69,19 @@ namespace Fenvarex.BM.IdeCore
         {
         }
 
+        /// <summary>
+        /// Saves the view as a PNG through a file stream, so the temp path's backslashes go through
+        /// the framework's file layer rather than straight to the image library.
+        /// </summary>
+        private void SaveFrame(string filename)
+        {
+            using (var bitmap = Win32.CaptureControl(view.ViewPanel))
+            using (var stream = File.Create(filename))
+            {
+                bitmap.Save(stream, ImageFormat.Png);
+            }
+        }
+
         private void SaveGIF(string input, string output, int colors)
         {
             // convert's -delay counts hundredths of a second, so 25 fps gives 100 / 25 = 4. An fps
@@ -105,7 +118,7 @@ namespace Fenvarex.BM.IdeCore
                 }
                 string str4 = ".png";
                 string filename = str + str2 + str4;
-                Win32.CaptureControl(view.ViewPanel).Save(filename, ImageFormat.Png);
+                this.SaveFrame(filename);
             }
             ApplicationManager.Instance.MainForm.Text = "Finalizing..";
             // Paths are quoted so spaces survive. The wildcard is passed through for convert to
@@ -144,10 +157,10 @@ namespace Fenvarex.BM.IdeCore
                 string str5 = ".png";
                 view.Draw();
                 string filename = str + str3 + str5;
-                Win32.CaptureControl(view.ViewPanel).Save(filename, ImageFormat.Png);
+                this.SaveFrame(filename);
                 view.Draw();
                 string str7 = str2 + str3 + str5;
-                Win32.CaptureControl(view.ViewPanel).Save(str7, ImageFormat.Png);
+                this.SaveFrame(str7);
             }
             ApplicationManager.Instance.MainForm.Text = "Finalizing..";
             view.Draw();
@@ -191,10 +204,10 @@ namespace Fenvarex.BM.IdeCore
                 string str7 = ".png";
                 view.Draw();
                 string filename = str3 + str5 + str7;
-                Win32.CaptureControl(view.ViewPanel).Save(filename, ImageFormat.Png);
+                this.SaveFrame(filename);
                 view.Draw();
                 string str9 = str4 + str5 + str7;
-                Win32.CaptureControl(view.ViewPanel).Save(str9, ImageFormat.Png);
+                this.SaveFrame(str9);
                 // The re-encoded alpha file keeps the ".png" name with "8" appended, e.g.
                 // "x_a007.png8".
                 string str10 = str4 + str5 + str7 + @"8";

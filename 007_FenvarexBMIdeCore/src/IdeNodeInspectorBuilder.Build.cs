@@ -14,42 +14,68 @@ namespace Fenvarex.BM.IdeCore
     {
         /// <summary>
         /// Builds the inspector from the parameters of UberParamStorage: one group per
-        /// GroupUnitParameter group (in declaration order), a break line per unit, and one input
-        /// control per parameter of a kind the inspector edits (bool, enum, int, float, string,
-        /// Vector3, ColorRGBA). A row is visible when the parameter applies to every selected node
-        /// type (all rows with a null dictionary); groups with no visible row hide themselves.
-        /// Values come from for_inspector (none with null); parameters whose values differ across
-        /// a multiple selection are marked Invalidate. Edits go to the selected nodes through
-        /// SolutionManager.SetValue, in one undo step (a drag is one step at its end).
+        /// GroupUnitParameter group (in declaration order), a break line per unit, and one row
+        /// per parameter: an input control where it has a handler class or is of a kind the
+        /// inspector edits (bool, enum, int, float, string, Vector3, ColorRGBA), else a label (a
+        /// curve, pattern or user data, edited through the group menu, whose row the type filters
+        /// enable). A new control gets its key's
+        /// handler class (AttachHandler), or else stores through SolutionManager.SetValue. A row is
+        /// visible when the parameter applies to every selected node type (all rows with a null
+        /// dictionary, the no-selection state); the type filters run at the end of their group
+        /// and the group menus open the curves and editors of the group. Values come from
+        /// for_inspector (none with null) and are loaded inside InRefreshInspectorContainer;
+        /// parameters whose values differ across a multiple selection are marked Invalidate.
         /// </summary>
         public static void Build(InspectorBuilder builder, Dictionary<string, string> node_name_dict, InspectorView.ResIdeNodeForInspector for_inspector)
         {
             var parameters = typeof(UberParamStorage).GetProperties()
                 .Select(p => new { Property = p, Group = DotNet.Instance.GetCustomAttributes<GroupUnitParameterAttribute>(p).FirstOrDefault() })
-                .Where(p => p.Group != null && IsEditable(p.Property.PropertyType))
+                .Where(p => p.Group != null)
                 .ToList();
 
-            builder.BeginAll();
-            foreach (var group in parameters.GroupBy(p => p.Group.GroupName))
+            bool in_refresh = ApplicationManager.Instance.InRefreshInspectorContainer;
+            ApplicationManager.Instance.InRefreshInspectorContainer = true;
+            try
             {
-                string[] group_caption = CaptionParts(group.First().Group);
-                builder.BeginGroup(group_caption[0], group.Key, "inspector_" + group.Key.ToLowerInvariant());
-                string unit = null;
-                foreach (var parameter in group)
+                builder.BeginAll();
+                foreach (var group in parameters.GroupBy(p => p.Group.GroupName))
                 {
-                    string[] caption = CaptionParts(parameter.Group);
-                    if (parameter.Group.UnitName != unit)
+                    string[] group_caption = CaptionParts(group.First().Group);
+                    builder.BeginGroup(group_caption[0], group.Key, "inspector_" + group.Key.ToLowerInvariant());
+                    string unit = null;
+                    foreach (var parameter in group)
                     {
-                        unit = parameter.Group.UnitName;
-                        builder.AddBreakLine(group.Key + "_" + unit, caption[1]);
+                        string[] caption = CaptionParts(parameter.Group);
+                        if (parameter.Group.UnitName != unit)
+                        {
+                            unit = parameter.Group.UnitName;
+                            builder.AddBreakLine(group.Key + "_" + unit, caption[1]);
+                        }
+                        string key = parameter.Property.Name;
+                        System.Windows.Forms.Control control = AddParameterControl(builder, parameter.Property, caption[2]);
+                        builder.SetControlVisible(key, IsVisible(key, node_name_dict));
+                        if (for_inspector != null)
+                        {
+                            bool differs = for_inspector.MultipleSelectionParamNameDict != null && for_inspector.MultipleSelectionParamNameDict.ContainsKey(key);
+                            LoadValue(control, parameter.Property.GetValue(for_inspector.UberParam, null), differs ? ValueValidateType.Invalidate : ValueValidateType.Validate);
+                        }
                     }
-                    bool visible = node_name_dict == null || DotNet.Instance.GetCustomAttributes<DataNodeParameterAttribute>(parameter.Property).Any(a => a.IsAllContains(node_name_dict));
-                    AddParameterControl(builder, parameter.Property, caption[2], for_inspector);
-                    builder.SetControlVisible(parameter.Property.Name, visible);
+                    AddGroupMenu(builder, group.Key, node_name_dict);
+                    builder.EndGroup();
                 }
-                builder.EndGroup();
+                builder.EndAll();
             }
-            builder.EndAll();
+            finally
+            {
+                ApplicationManager.Instance.InRefreshInspectorContainer = in_refresh;
+            }
+        }
+
+        private static bool IsVisible(string key, Dictionary<string, string> node_name_dict)
+        {
+            return node_name_dict == null
+                || !DotNet.Instance.GetCustomAttributes<DataNodeParameterAttribute>(typeof(UberParamStorage).GetProperty(key)).Any()
+                || ApplicationManager.Instance.IsAllContainsDataNodeParameter(key, node_name_dict);
         }
 
         private static bool IsEditable(Type type)
@@ -72,96 +98,2527 @@ namespace Fenvarex.BM.IdeCore
             ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true, TimelineView = true });
         }
 
-        private static void AddParameterControl(InspectorBuilder builder, PropertyInfo property, string label, InspectorView.ResIdeNodeForInspector for_inspector)
+        /// <summary>
+        /// A group menu item: the group that shows it, the parameter it opens and its handler.
+        /// </summary>
+        private sealed class MenuEntry
+        {
+            public string Group;
+            public string Key;
+            public EventHandler Handler;
+
+            public MenuEntry(string group, string key, EventHandler handler)
+            {
+                Group = group;
+                Key = key;
+                Handler = handler;
+            }
+        }
+
+        private static readonly MenuEntry[] menu_entries_ = new MenuEntry[]
+        {
+            new MenuEntry("Basic", "Basic_Basic_UserData", _OnMenuClickedByUserData),
+            new MenuEntry("Generate", "Generate_Timing_Timing", _OnMenuClickedByGenerateTiming),
+            new MenuEntry("Translate", "Translate_Value_Curve", _OnMenuClickedByTranslateValueCurve),
+            new MenuEntry("Translate", "Translate_Speed_Curve", _OnMenuClickedByTranslateSpeedCurve),
+            new MenuEntry("Rotate", "Rotate_Value_Curve", _OnMenuClickedByRotateValueCurve),
+            new MenuEntry("Rotate", "Rotate_Value_CurveX", _OnMenuClickedByRotateValueCurveX),
+            new MenuEntry("Rotate", "Rotate_Speed_Curve", _OnMenuClickedByRotateSpeedCurve),
+            new MenuEntry("Rotate", "Rotate_Speed_CurveX", _OnMenuClickedByRotateSpeedCurveX),
+            new MenuEntry("Scale", "Scale_Value_Curve", _OnMenuClickedByScaleValueCurve),
+            new MenuEntry("Scale", "Scale_Value_CurveX", _OnMenuClickedByScaleValueCurveX),
+            new MenuEntry("Scale", "Scale_Speed_Curve", _OnMenuClickedByScaleSpeedCurve),
+            new MenuEntry("Scale", "Scale_Speed_CurveX", _OnMenuClickedByScaleSpeedCurveX),
+            new MenuEntry("Field", "Field_Size_Curve", _OnMenuClickedByFieldSizeCurve),
+            new MenuEntry("Field", "Field_Position_Curve", _OnMenuClickedByFieldPositionCurve),
+            new MenuEntry("Field", "Field_Axis_Curve", _OnMenuClickedByFieldAxisCurve),
+            new MenuEntry("Field", "Field_Slope_Curve", _OnMenuClickedByFieldSlopeCurve),
+            new MenuEntry("Field", "Field_Magnitude_Curve", _OnMenuClickedByFieldMagnitudeCurve),
+            new MenuEntry("Field", "Field_Area_Curve", _OnMenuClickedByFieldAreaCurve),
+            new MenuEntry("Field", "Field_Area_Curve3d", _OnMenuClickedByFieldAreaCurve3d),
+            new MenuEntry("Field", "Field_Direction_Curve", _OnMenuClickedByFieldDirectionCurve),
+            new MenuEntry("Field", "Field_CenterPosition_Curve", _OnMenuClickedByFieldCenterPositionCurve),
+            new MenuEntry("Color", "Color_Center_Curve", _OnMenuClickedByColorCenterCurve),
+            new MenuEntry("Color", "Color_VertexLeftTop_Curve", _OnMenuClickedByColorVertexLeftTopCurve),
+            new MenuEntry("Color", "Color_VertexRightTop_Curve", _OnMenuClickedByColorRightTopCurve),
+            new MenuEntry("Color", "Color_VertexLeftBottom_Curve", _OnMenuClickedByColorVertexLeftBottomCurve),
+            new MenuEntry("Color", "Color_VertexRightBottom_Curve", _OnMenuClickedByColorRightBottomCurve),
+            new MenuEntry("Blend", "Blend_Basic_Curve", _OnMenuClickedByBlendCurve),
+            new MenuEntry("Texture1", "Texture_Layer1_Pattern", _OnMenuClickedByTexturePattern),
+            new MenuEntry("Texture1ColorScale", "Texture1_Color_Scale_Rgb_Value_Curve", _OnMenuClickedByTexture1ColorScaleRGBCurve),
+            new MenuEntry("Texture1ColorScale", "Texture1_Color_Scale_Alpha_Value_Curve", _OnMenuClickedByTexture1ColorScaleAlphaCurve),
+            new MenuEntry("Texture1Translate", "Texture1_Translate_Value_Curve", _OnMenuClickedByTexture1TranslateCurve),
+            new MenuEntry("Texture1Translate", "Texture1_Translate_Speed_Curve", _OnMenuClickedByTexture1TranslateSpeedCurve),
+            new MenuEntry("Texture1Rotate", "Texture1_Rotate_Value_Curve", _OnMenuClickedByTexture1RotateCurve),
+            new MenuEntry("Texture1Rotate", "Texture1_Rotate_Speed_Curve", _OnMenuClickedByTexture1RotateSpeedCurve),
+            new MenuEntry("Texture1Scale", "Texture1_Scale_Value_Curve", _OnMenuClickedByTexture1ScaleCurve),
+            new MenuEntry("Texture1Scale", "Texture1_Scale_Speed_Curve", _OnMenuClickedByTexture1ScaleSpeedCurve),
+            new MenuEntry("Texture2", "Texture_Layer2_Pattern", _OnMenuClickedByTexture2Pattern),
+            new MenuEntry("Texture2ColorScale", "Texture2_Color_Scale_Rgb_Value_Curve", _OnMenuClickedByTexture2ColorScaleRGBCurve),
+            new MenuEntry("Texture2ColorScale", "Texture2_Color_Scale_Alpha_Value_Curve", _OnMenuClickedByTexture2ColorScaleAlphaCurve),
+            new MenuEntry("Texture2Translate", "Texture2_Translate_Value_Curve", _OnMenuClickedByTexture2TranslateCurve),
+            new MenuEntry("Texture2Translate", "Texture2_Translate_Speed_Curve", _OnMenuClickedByTexture2TranslateSpeedCurve),
+            new MenuEntry("Texture2Rotate", "Texture2_Rotate_Value_Curve", _OnMenuClickedByTexture2RotateCurve),
+            new MenuEntry("Texture2Rotate", "Texture2_Rotate_Speed_Curve", _OnMenuClickedByTexture2RotateSpeedCurve),
+            new MenuEntry("Texture2Scale", "Texture2_Scale_Value_Curve", _OnMenuClickedByTexture2ScaleCurve),
+            new MenuEntry("Texture2Scale", "Texture2_Scale_Speed_Curve", _OnMenuClickedByTexture2ScaleSpeedCurve),
+            new MenuEntry("Deformation", "Deformation_Size_Curve", _OnMenuClickedByDeformationSizeCurve)
+        };
+
+        /// <summary>
+        /// Fills the group's EditPopupMenu once with its menu items (captioned by their parameter)
+        /// and shows each item when its parameter applies to the selected node types.
+        /// </summary>
+        private static void AddGroupMenu(InspectorBuilder builder, string group, Dictionary<string, string> node_name_dict)
+        {
+            MenuEntry[] entries = menu_entries_.Where(m => m.Group == group).ToArray();
+            if (entries.Length == 0)
+            {
+                return;
+            }
+            builder.SetOnEndGroupDelegate(panel =>
+            {
+                if (!panel.EditPopupMenu.Items.ContainsKey(entries[0].Key))
+                {
+                    foreach (MenuEntry entry in entries)
+                    {
+                        PropertyInfo property = typeof(UberParamStorage).GetProperty(entry.Key);
+                        GroupUnitParameterAttribute attribute = property == null ? null : DotNet.Instance.GetCustomAttributes<GroupUnitParameterAttribute>(property).FirstOrDefault();
+                        string[] caption = attribute == null ? null : CaptionParts(attribute);
+                        System.Windows.Forms.ToolStripItem item = panel.EditPopupMenu.Items.Add(caption == null ? entry.Key : caption[1] + " " + caption[2], null, entry.Handler);
+                        item.Name = entry.Key;
+                    }
+                }
+                foreach (MenuEntry entry in entries)
+                {
+                    panel.EditPopupMenu.Items[entry.Key].Visible = typeof(UberParamStorage).GetProperty(entry.Key) == null || IsVisible(entry.Key, node_name_dict);
+                }
+            });
+        }
+
+        /// <summary>
+        /// The type filter to run again at every build, per control whose handler has one.
+        /// </summary>
+        private static readonly Dictionary<System.Windows.Forms.Control, InspectorBuilder.PredicateDelegate> type_filter_dict_ = new Dictionary<System.Windows.Forms.Control, InspectorBuilder.PredicateDelegate>();
+
+        /// <summary>
+        /// Adds the row of a parameter. A new control is set up for the parameter's type and gets
+        /// its key's handler class, or else the generic SetValue handlers; a handler's type filter
+        /// runs at the end of the group at every build.
+        /// </summary>
+        private static System.Windows.Forms.Control AddParameterControl(InspectorBuilder builder, PropertyInfo property, string label)
         {
             string key = property.Name;
             Type type = property.PropertyType;
-            object value = for_inspector != null ? property.GetValue(for_inspector.UberParam, null) : null;
-            ValueValidateType validate = (for_inspector != null && for_inspector.MultipleSelectionParamNameDict.ContainsKey(key)) ? ValueValidateType.Invalidate : ValueValidateType.Validate;
-            bool is_new = false;
-
-            if (type == typeof(bool))
+            Type control_type;
+            if (!handler_control_type_dict_.TryGetValue(key, out control_type))
             {
-                var c = (Fenvarex.Control.CheckBox)builder.AddInputControl(key, label, typeof(Fenvarex.Control.CheckBox), ref is_new);
-                if (is_new) c.CheckedChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(true, key, c.Checked); Repaint(); } };
-                if (value != null) c.Checked = (bool)value;
+                control_type = type == typeof(bool) ? typeof(Fenvarex.Control.CheckBox)
+                    : type.IsEnum ? typeof(Fenvarex.Control.ComboBox)
+                    : type == typeof(string) ? typeof(Fenvarex.Control.TextBox)
+                    : type == typeof(Fenvarex.Math.Vector3) ? typeof(VectorEdit)
+                    : type == typeof(ColorRGBA) ? typeof(CustomColorSelectButton)
+                    : IsEditable(type) ? typeof(NumberEdit)
+                    : typeof(System.Windows.Forms.Label);
+            }
+            bool is_new = false;
+            System.Windows.Forms.Control control = builder.AddInputControl(key, label, control_type, ref is_new);
+            InspectorBuilder.PredicateDelegate type_filter;
+            if (is_new)
+            {
+                SetUpControl(control, type);
+                bool has_handler;
+                type_filter = AttachHandler(builder, key, control, out has_handler);
+                if (!has_handler)
+                {
+                    AttachSetValue(control, key, type);
+                }
+                if (type_filter != null)
+                {
+                    type_filter_dict_[control] = type_filter;
+                }
+            }
+            else if (type_filter_dict_.TryGetValue(control, out type_filter))
+            {
+                builder.SetOnEndGroupDelegate(type_filter);
+            }
+            return control;
+        }
+
+        private static void SetUpControl(System.Windows.Forms.Control control, Type type)
+        {
+            var combo = control as Fenvarex.Control.ComboBox;
+            var number = control as NumberEdit;
+            var vector = control as VectorEdit;
+            if (combo != null && type.IsEnum)
+            {
+                combo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
+                {
+                    EnumAttribute attribute = (EnumAttribute)Attribute.GetCustomAttribute(field, typeof(EnumAttribute));
+                    if (attribute == null) continue;
+                    combo.Items.Add(LocalizationManager.Instance.SelectString(attribute.Caption));
+                    combo.AddTypeConstIndex(Convert.ToInt32(field.GetValue(null)));
+                }
+            }
+            else if (number != null)
+            {
+                number.Minimum = (decimal)-10000000000;
+                number.Maximum = (decimal)10000000000;
+                number.DecimalPlaces = type == typeof(int) ? 0 : 3;
+                number.Increment = type == typeof(int) ? 1 : (decimal)0.1;
+            }
+            else if (vector != null)
+            {
+                vector.MinimumX = vector.MinimumY = vector.MinimumZ = (decimal)-10000000000;
+                vector.MaximumX = vector.MaximumY = vector.MaximumZ = (decimal)10000000000;
+            }
+        }
+
+        /// <summary>
+        /// Shows a stored value in its control and marks it valid or not. Runs inside
+        /// InRefreshInspectorContainer, so the handlers do not store it back.
+        /// </summary>
+        private static void LoadValue(System.Windows.Forms.Control control, object value, ValueValidateType validate)
+        {
+            if (control is Fenvarex.Control.CheckBox && !(control is ColorSelectButton))
+            {
+                var c = (Fenvarex.Control.CheckBox)control;
+                if (value is bool) c.Checked = (bool)value;
                 c.ValueValidate = validate;
             }
-            else if (type.IsEnum)
+            else if (control is Fenvarex.Control.ComboBox)
             {
-                var c = (Fenvarex.Control.ComboBox)builder.AddInputControl(key, label, typeof(Fenvarex.Control.ComboBox), ref is_new);
-                if (is_new)
-                {
-                    c.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-                    foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
-                    {
-                        EnumAttribute attribute = (EnumAttribute)Attribute.GetCustomAttribute(field, typeof(EnumAttribute));
-                        if (attribute == null) continue;
-                        c.Items.Add(LocalizationManager.Instance.SelectString(attribute.Caption));
-                        c.AddTypeConstIndex(Convert.ToInt32(field.GetValue(null)));
-                    }
-                    c.SelectedIndexChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(true, key, Enum.ToObject(type, c.TypeConstIndexFromSelectedIndex())); Repaint(); } };
-                }
+                var c = (Fenvarex.Control.ComboBox)control;
                 if (value != null) c.ChangeSelectedIndexFromTypeConstIndex(Convert.ToInt32(value));
                 c.ValueValidate = validate;
             }
-            else if (type == typeof(int) || type == typeof(float))
+            else if (control is NumberEdit)
             {
-                var c = (NumberEdit)builder.AddInputControl(key, label, typeof(NumberEdit), ref is_new);
-                if (is_new)
-                {
-                    c.Minimum = (decimal)-10000000000;
-                    c.Maximum = (decimal)10000000000;
-                    c.DecimalPlaces = type == typeof(int) ? 0 : 3;
-                    c.Increment = type == typeof(int) ? 1 : (decimal)0.1;
-                    Func<decimal, object> convert = v => type == typeof(int) ? (object)(int)v : (object)(float)v;
-                    c.ValueChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(!c.InDragging, key, convert(c.Value)); Repaint(); } };
-                    c.MouseUp += (s, e) =>
-                    {
-                        if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValue != c.Value)
-                        {
-                            SolutionManager.Instance.SetValue(false, key, convert(c.DragBeginValue));
-                            SolutionManager.Instance.SetValue(true, key, convert(c.Value));
-                            Repaint();
-                        }
-                    };
-                }
+                var c = (NumberEdit)control;
                 if (value != null) c.Value = System.Math.Min(c.Maximum, System.Math.Max(c.Minimum, Convert.ToDecimal(value)));
                 c.ValueValidate = validate;
             }
-            else if (type == typeof(string))
+            else if (control is Fenvarex.Control.TextBox)
             {
-                var c = (Fenvarex.Control.TextBox)builder.AddInputControl(key, label, typeof(Fenvarex.Control.TextBox), ref is_new);
-                if (is_new) c.Validated += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(true, key, c.Text); Repaint(); } };
+                var c = (Fenvarex.Control.TextBox)control;
                 if (value != null) c.Text = (string)value;
                 c.ValueValidate = validate;
             }
-            else if (type == typeof(Fenvarex.Math.Vector3))
+            else if (control is InspectorViewResourceSelectBox)
             {
-                var c = (VectorEdit)builder.AddInputControl(key, label, typeof(VectorEdit), ref is_new);
-                if (is_new)
-                {
-                    c.MinimumX = c.MinimumY = c.MinimumZ = (decimal)-10000000000;
-                    c.MaximumX = c.MaximumY = c.MaximumZ = (decimal)10000000000;
-                    Func<Fenvarex.Math.Vector3> current = () => new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ);
-                    c.ValueXChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(!c.InDragging, key, current(), true, false, false); Repaint(); } };
-                    c.ValueYChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(!c.InDragging, key, current(), false, true, false); Repaint(); } };
-                    c.ValueZChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(!c.InDragging, key, current(), false, false, true); Repaint(); } };
-                    c.DragEndX += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != c.ValueX) { SolutionManager.Instance.SetValue(false, key, new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false); SolutionManager.Instance.SetValue(true, key, current(), true, false, false); Repaint(); } };
-                    c.DragEndY += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != c.ValueY) { SolutionManager.Instance.SetValue(false, key, new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false); SolutionManager.Instance.SetValue(true, key, current(), false, true, false); Repaint(); } };
-                    c.DragEndZ += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != c.ValueZ) { SolutionManager.Instance.SetValue(false, key, new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true); SolutionManager.Instance.SetValue(true, key, current(), false, false, true); Repaint(); } };
-                }
+                var c = (InspectorViewResourceSelectBox)control;
+                if (value != null) c.Text = (string)value;
+                c.ValueValidate = validate;
+            }
+            else if (control is VectorEdit)
+            {
+                var c = (VectorEdit)control;
                 var v = value as Fenvarex.Math.Vector3;
                 if (v != null) { c.ValueX = (decimal)v.x_; c.ValueY = (decimal)v.y_; c.ValueZ = (decimal)v.z_; }
                 c.ValueValidateX = c.ValueValidateY = c.ValueValidateZ = validate;
             }
-            else if (type == typeof(ColorRGBA))
+            else if (control is ColorSelectButton)
             {
-                var c = (ColorSelectButton)builder.AddInputControl(key, label, typeof(ColorSelectButton), ref is_new);
-                if (is_new) c.ColorChange += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(true, key, new ColorRGBA((float)c.Color.R, (float)c.Color.G, (float)c.Color.B, (float)c.Color.A)); Repaint(); } };
+                var c = (ColorSelectButton)control;
                 var color = value as ColorRGBA;
                 if (color != null) c.Color = new DecimalColor((decimal)color.a_, (decimal)color.r_, (decimal)color.g_, (decimal)color.b_);
                 c.ValueValidate = validate;
+            }
+        }
+
+        /// <summary>
+        /// The generic handlers of a parameter that has no handler class: each edit goes to the
+        /// selected nodes through SolutionManager.SetValue in one undo step (a drag is one step at
+        /// its end).
+        /// </summary>
+        private static void AttachSetValue(System.Windows.Forms.Control control, string key, Type type)
+        {
+            if (control is ColorSelectButton)
+            {
+                var c = (ColorSelectButton)control;
+                c.ColorChange += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(true, key, new ColorRGBA((float)c.Color.R, (float)c.Color.G, (float)c.Color.B, (float)c.Color.A)); Repaint(); } };
+            }
+            else if (control is Fenvarex.Control.CheckBox)
+            {
+                var c = (Fenvarex.Control.CheckBox)control;
+                c.CheckedChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(true, key, c.Checked); Repaint(); } };
+            }
+            else if (control is Fenvarex.Control.ComboBox)
+            {
+                var c = (Fenvarex.Control.ComboBox)control;
+                c.SelectedIndexChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(true, key, Enum.ToObject(type, c.TypeConstIndexFromSelectedIndex())); Repaint(); } };
+            }
+            else if (control is NumberEdit)
+            {
+                var c = (NumberEdit)control;
+                Func<decimal, object> convert = v => type == typeof(int) ? (object)(int)v : (object)(float)v;
+                c.ValueChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(!c.InDragging, key, convert(c.Value)); Repaint(); } };
+                c.MouseUp += (s, e) =>
+                {
+                    if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValue != c.Value)
+                    {
+                        SolutionManager.Instance.SetValue(false, key, convert(c.DragBeginValue));
+                        SolutionManager.Instance.SetValue(true, key, convert(c.Value));
+                        Repaint();
+                    }
+                };
+            }
+            else if (control is Fenvarex.Control.TextBox)
+            {
+                var c = (Fenvarex.Control.TextBox)control;
+                c.Validated += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(true, key, c.Text); Repaint(); } };
+            }
+            else if (control is VectorEdit)
+            {
+                var c = (VectorEdit)control;
+                Func<Fenvarex.Math.Vector3> current = () => new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ);
+                c.ValueXChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(!c.InDragging, key, current(), true, false, false); Repaint(); } };
+                c.ValueYChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(!c.InDragging, key, current(), false, true, false); Repaint(); } };
+                c.ValueZChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(!c.InDragging, key, current(), false, false, true); Repaint(); } };
+                c.DragEndX += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != c.ValueX) { SolutionManager.Instance.SetValue(false, key, new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false); SolutionManager.Instance.SetValue(true, key, current(), true, false, false); Repaint(); } };
+                c.DragEndY += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != c.ValueY) { SolutionManager.Instance.SetValue(false, key, new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false); SolutionManager.Instance.SetValue(true, key, current(), false, true, false); Repaint(); } };
+                c.DragEndZ += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != c.ValueZ) { SolutionManager.Instance.SetValue(false, key, new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true); SolutionManager.Instance.SetValue(true, key, current(), false, false, true); Repaint(); } };
+            }
+        }
+
+        /// <summary>
+        /// The control type each handler class of the built parts expects for its key.
+        /// </summary>
+        private static readonly Dictionary<string, Type> handler_control_type_dict_ = new Dictionary<string, Type>
+        {
+            { "GenerateShape_Area_Slope", typeof(VectorEdit) },
+            { "GenerateShape_Area_Scale", typeof(VectorEdit) },
+            { "GenerateShape_HorizontalArea_StartAngle", typeof(NumberEdit) },
+            { "GenerateShape_HorizontalArea_EndAngle", typeof(NumberEdit) },
+            { "GenerateShape_VerticalArea_StartAngle", typeof(NumberEdit) },
+            { "GenerateShape_VerticalArea_EndAngle", typeof(NumberEdit) },
+            { "Translate_Basic_TranslateType", typeof(Fenvarex.Control.ComboBox) },
+            { "Translate_Value_Initial", typeof(VectorEdit) },
+            { "Translate_Value_Range", typeof(VectorEdit) },
+            { "Translate_Speed_Initial", typeof(VectorEdit) },
+            { "Basic_Basic_ActiveStart", typeof(NumberEdit) },
+            { "Basic_Basic_ActiveStartRange", typeof(NumberEdit) },
+            { "Basic_Basic_RootLife", typeof(NumberEdit) },
+            { "Basic_Basic_Life", typeof(NumberEdit) },
+            { "Basic_Basic_LifeRange", typeof(NumberEdit) },
+            { "Basic_Basic_LifeEndlessRepeat", typeof(Fenvarex.Control.CheckBox) },
+            { "Basic_Basic_ExpirationType", typeof(Fenvarex.Control.ComboBox) },
+            { "Basic_Basic_SortPriority", typeof(NumberEdit) },
+            { "Basic_Basic_ZSort", typeof(Fenvarex.Control.CheckBox) },
+            { "Basic_Basic_AdvancedFrame", typeof(NumberEdit) },
+            { "Basic_Basic_WholeZSort", typeof(Fenvarex.Control.CheckBox) },
+            { "Basic_Basic_PrioritySort", typeof(Fenvarex.Control.CheckBox) },
+            { "Basic_Basic_Version1_5", typeof(Fenvarex.Control.CheckBox) },
+            { "Basic_Basic_Version1_6", typeof(Fenvarex.Control.CheckBox) },
+            { "Basic_Basic_ReferenceNodeName", typeof(Fenvarex.Control.TextBox) },
+            { "Basic_ParentNodeInfluence_TranslateParentNodeInfluenceType", typeof(Fenvarex.Control.ComboBox) },
+            { "Basic_ParentNodeInfluence_RotateParentNodeInfluenceType", typeof(Fenvarex.Control.ComboBox) },
+            { "Basic_ParentNodeInfluence_ScaleParentNodeInfluenceType", typeof(Fenvarex.Control.ComboBox) },
+            { "Basic_ParentNodeInfluence_MatrixParentNodeInfluenceType", typeof(Fenvarex.Control.ComboBox) },
+            { "Basic_ParentNodeInfluence_FieldTranslateParentNodeInfluenceType", typeof(Fenvarex.Control.ComboBox) },
+            { "Basic_ParentNodeInfluence_FieldRotateParentNodeInfluenceType", typeof(Fenvarex.Control.ComboBox) },
+            { "Basic_ParentNodeInfluence_FieldScaleParentNodeInfluenceType", typeof(Fenvarex.Control.ComboBox) },
+            { "Basic_ParentNodeInfluence_AlphaParentNodeInfluenceType", typeof(Fenvarex.Control.ComboBox) },
+            { "Basic_ParentNodeInfluence_ParentAlphaRate", typeof(NumberEdit) },
+            { "Basic_ParentNodeInfluence_ParentColorRate", typeof(NumberEdit) },
+            { "Rotate_Acceleration_Initial", typeof(VectorEdit) },
+            { "Rotate_Acceleration_InitialX", typeof(NumberEdit) },
+            { "Rotate_Acceleration_Range", typeof(VectorEdit) },
+            { "Rotate_Acceleration_RangeX", typeof(NumberEdit) },
+            { "Scale_Basic_ScaleType", typeof(Fenvarex.Control.ComboBox) },
+            { "Scale_Basic_Square", typeof(Fenvarex.Control.CheckBox) },
+            { "Scale_Value_Initial", typeof(VectorEdit) },
+            { "Scale_Value_InitialX", typeof(NumberEdit) },
+            { "Scale_Value_Range", typeof(VectorEdit) },
+            { "Rotate_Basic_RotateType", typeof(Fenvarex.Control.ComboBox) },
+            { "Rotate_Value_Initial", typeof(VectorEdit) },
+            { "Rotate_Value_InitialX", typeof(NumberEdit) },
+            { "Rotate_Value_Range", typeof(VectorEdit) },
+            { "Rotate_Value_RangeX", typeof(NumberEdit) },
+            { "Rotate_Speed_Initial", typeof(VectorEdit) },
+            { "Rotate_Speed_InitialX", typeof(NumberEdit) },
+            { "Rotate_Speed_Range", typeof(VectorEdit) },
+            { "Rotate_Speed_RangeX", typeof(NumberEdit) },
+            { "Scale_Value_RangeX", typeof(NumberEdit) },
+            { "Scale_Speed_Initial", typeof(VectorEdit) },
+            { "Scale_Speed_InitialX", typeof(NumberEdit) },
+            { "Scale_Speed_Range", typeof(VectorEdit) },
+            { "Scale_Speed_RangeX", typeof(NumberEdit) },
+            { "Scale_Acceleration_Initial", typeof(VectorEdit) },
+            { "Scale_Acceleration_InitialX", typeof(NumberEdit) },
+            { "Scale_Acceleration_Range", typeof(VectorEdit) },
+            { "Scale_Acceleration_RangeX", typeof(NumberEdit) },
+            { "Field_Basic_FieldGoalShapeType", typeof(Fenvarex.Control.ComboBox) },
+            { "Field_Basic_ModelName", typeof(InspectorViewResourceSelectBox) },
+            { "Field_Area_Inside", typeof(NumberEdit) },
+            { "Field_Area_Outside", typeof(VectorEdit) },
+            { "Field_Area_Slope", typeof(VectorEdit) },
+            { "Field_Area_Scale", typeof(VectorEdit) },
+            { "Field_HorizontalArea_StartAngle", typeof(NumberEdit) },
+            { "Field_HorizontalArea_EndAngle", typeof(NumberEdit) },
+            { "Field_VerticalArea_StartAngle", typeof(NumberEdit) },
+            { "Field_VerticalArea_EndAngle", typeof(NumberEdit) },
+            { "Field_Term_Start", typeof(NumberEdit) },
+            { "Field_Term_End", typeof(NumberEdit) },
+            { "Field_CenterPosition_Initial", typeof(VectorEdit) },
+            { "Field_Influence_FieldInfluenceType", typeof(Fenvarex.Control.ComboBox) },
+            { "Field_Option_Noise", typeof(NumberEdit) },
+            { "Field_Option_OldV16Compatible", typeof(Fenvarex.Control.CheckBox) },
+            { "Color_Basic_ColorType", typeof(Fenvarex.Control.ComboBox) },
+            { "Color_Basic_Flat", typeof(Fenvarex.Control.CheckBox) },
+            { "Color_Basic_RandomSync", typeof(Fenvarex.Control.CheckBox) },
+            { "Color_Center_Value", typeof(CustomColorSelectButton) },
+            { "Color_Center_Range", typeof(CustomColorSelectButton) },
+            { "Color_Center_RandomChannelSync", typeof(Fenvarex.Control.CheckBox) },
+            { "Color_VertexLeftTop_Value", typeof(CustomColorSelectButton) },
+            { "Color_VertexLeftTop_Range", typeof(CustomColorSelectButton) },
+            { "Color_VertexLeftTop_RandomChannelSync", typeof(Fenvarex.Control.CheckBox) },
+            { "Color_VertexRightTop_Value", typeof(CustomColorSelectButton) },
+            { "Color_VertexRightTop_Range", typeof(CustomColorSelectButton) },
+            { "Color_VertexRightTop_RandomChannelSync", typeof(Fenvarex.Control.CheckBox) },
+            { "Color_VertexLeftBottom_Value", typeof(CustomColorSelectButton) },
+            { "Color_VertexLeftBottom_Range", typeof(CustomColorSelectButton) },
+            { "Color_VertexLeftBottom_RandomChannelSync", typeof(Fenvarex.Control.CheckBox) },
+            { "Color_VertexRightBottom_Value", typeof(CustomColorSelectButton) },
+            { "Color_VertexRightBottom_Range", typeof(CustomColorSelectButton) },
+            { "Color_VertexRightBottom_RandomChannelSync", typeof(Fenvarex.Control.CheckBox) },
+            { "Blend_Basic_BlendType", typeof(Fenvarex.Control.ComboBox) },
+            { "Blend_Basic_BlendAlphaType", typeof(Fenvarex.Control.ComboBox) },
+            { "Blend_Basic_Alpha", typeof(NumberEdit) },
+            { "Blend_Basic_Range", typeof(NumberEdit) },
+            { "Blend_Basic_StartTimeRange", typeof(NumberEdit) },
+            { "Blend_Basic_AlphaTest", typeof(Fenvarex.Control.CheckBox) },
+            { "Blend_Basic_AlphaTestType", typeof(Fenvarex.Control.ComboBox) },
+            { "Blend_Basic_AlphaRef", typeof(NumberEdit) },
+            { "Material_DrawControl_Culling", typeof(Fenvarex.Control.CheckBox) },
+            { "Material_DrawControl_DepthWrite", typeof(Fenvarex.Control.CheckBox) },
+            { "Material_DrawControl_DepthTestType", typeof(Fenvarex.Control.ComboBox) },
+            { "Material_DrawControl_FogEffect", typeof(NumberEdit) },
+            { "Material_DrawControl_Lighting", typeof(Fenvarex.Control.CheckBox) },
+            { "Texture_Basic_TextureDrawType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture_Basic_SpecularFactor", typeof(NumberEdit) },
+            { "Texture_Basic_SpecularColor", typeof(CustomColorSelectButton) },
+            { "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial", typeof(VectorEdit) },
+            { "Texture1_Rotate_Speed_Range", typeof(VectorEdit) },
+            { "Texture1_Rotate_Acceleration_Initial", typeof(VectorEdit) },
+            { "Texture1_Rotate_Acceleration_Range", typeof(VectorEdit) },
+            { "Texture1_Scale_MotionType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture1_Scale_Value_Initial", typeof(VectorEdit) },
+            { "Texture1_Scale_Value_Range", typeof(VectorEdit) },
+            { "Texture1_Scale_Speed_Initial", typeof(VectorEdit) },
+            { "Texture1_Color_Scale_Rgb_Value_Initial", typeof(CustomColorSelectButton) },
+            { "Texture1_Color_Scale_Rgb_Value_Range", typeof(CustomColorSelectButton) },
+            { "Texture1_Color_Scale_Alpha_MotionType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture1_Color_Scale_Alpha_Value_Initial", typeof(NumberEdit) },
+            { "Texture1_Color_Scale_Alpha_Value_Range", typeof(NumberEdit) },
+            { "Texture1_Translate_MotionType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture1_Translate_Value_Initial", typeof(VectorEdit) },
+            { "Texture1_Translate_Value_Range", typeof(VectorEdit) },
+            { "Texture1_Translate_Speed_Initial", typeof(VectorEdit) },
+            { "Texture1_Translate_Speed_Range", typeof(VectorEdit) },
+            { "Texture1_Translate_Acceleration_Initial", typeof(VectorEdit) },
+            { "Texture1_Translate_Acceleration_Range", typeof(VectorEdit) },
+            { "Texture1_Scale_Speed_Range", typeof(VectorEdit) },
+            { "Texture1_Scale_Acceleration_Initial", typeof(VectorEdit) },
+            { "Texture1_Scale_Acceleration_Range", typeof(VectorEdit) },
+            { "Texture_Layer2_PictureName", typeof(InspectorViewResourceSelectBox) },
+            { "Texture_Layer2_TextureAddressType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture_Layer2_TextureFilterType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture2_PivotPoint_Value_Initial", typeof(VectorEdit) },
+            { "Texture2_MappingType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture_Layer2_TextureAnimationType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture2_Animation_TimeScale", typeof(NumberEdit) },
+            { "Texture2_Animation_StartTime_Range", typeof(NumberEdit) },
+            { "Texture2_Animation_ReverseX_SwitchStateType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture2_Animation_ReverseY_SwitchStateType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture_Layer2_CropRandom", typeof(Fenvarex.Control.CheckBox) },
+            { "Texture_Layer2_TextureCropAnimationType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture2_Animation_Crop_UnitTime", typeof(NumberEdit) },
+            { "Texture2_Color_Scale_Rgb_MotionType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture2_Color_Scale_Rgb_Value_Initial", typeof(CustomColorSelectButton) },
+            { "Texture2_Color_Scale_Rgb_Value_Range", typeof(CustomColorSelectButton) },
+            { "Texture2_Color_Scale_Alpha_MotionType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture2_Color_Scale_Alpha_Value_Initial", typeof(NumberEdit) },
+            { "Texture2_Color_Scale_Alpha_Value_Range", typeof(NumberEdit) },
+            { "Texture2_Translate_MotionType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture2_Translate_Value_Initial", typeof(VectorEdit) },
+            { "Texture2_Translate_Value_Range", typeof(VectorEdit) },
+            { "Texture2_Translate_Speed_Initial", typeof(VectorEdit) },
+            { "Texture2_Translate_Speed_Range", typeof(VectorEdit) },
+            { "Texture2_Translate_Acceleration_Initial", typeof(VectorEdit) },
+            { "Texture2_Translate_Acceleration_Range", typeof(VectorEdit) },
+            { "Texture2_Rotate_MotionType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture2_Rotate_Value_Initial", typeof(VectorEdit) },
+            { "Texture2_Rotate_Value_Range", typeof(VectorEdit) },
+            { "Texture2_Rotate_Speed_Initial", typeof(VectorEdit) },
+            { "Texture2_Rotate_Speed_Range", typeof(VectorEdit) },
+            { "Texture2_Rotate_Acceleration_Initial", typeof(VectorEdit) },
+            { "Texture2_Rotate_Acceleration_Range", typeof(VectorEdit) },
+            { "Texture2_Scale_MotionType", typeof(Fenvarex.Control.ComboBox) },
+            { "Texture2_Scale_Value_Initial", typeof(VectorEdit) },
+            { "Texture2_Scale_Value_Range", typeof(VectorEdit) },
+            { "Texture2_Scale_Speed_Initial", typeof(VectorEdit) },
+            { "Texture2_Scale_Speed_Range", typeof(VectorEdit) },
+            { "Texture2_Scale_Acceleration_Initial", typeof(VectorEdit) },
+            { "Texture2_Scale_Acceleration_Range", typeof(VectorEdit) },
+            { "Deformation_Basic_TransformType", typeof(Fenvarex.Control.ComboBox) },
+            { "Deformation_Basic_CenterPosition", typeof(VectorEdit) },
+            { "Deformation_Size_Value", typeof(VectorEdit) },
+            { "Deformation_VertexLeftTop_Value", typeof(VectorEdit) },
+            { "Deformation_VertexLeftTop_Range", typeof(VectorEdit) },
+            { "Deformation_VertexRightTop_Value", typeof(VectorEdit) },
+            { "Deformation_VertexRightTop_Range", typeof(VectorEdit) },
+            { "Deformation_Smoothing_LimitAngle", typeof(NumberEdit) },
+            { "Deformation_VertexLeftBottom_Value", typeof(VectorEdit) },
+            { "Deformation_VertexLeftBottom_Range", typeof(VectorEdit) },
+            { "Deformation_VertexRightBottom_Value", typeof(VectorEdit) },
+            { "Deformation_VertexRightBottom_Range", typeof(VectorEdit) },
+            { "Deformation_Vertex_Value", typeof(NumberEdit) },
+            { "Detail_Basic_NullType", typeof(Fenvarex.Control.ComboBox) },
+            { "Detail_Basic_QuadType", typeof(Fenvarex.Control.ComboBox) },
+            { "Detail_Basic_ModelType", typeof(Fenvarex.Control.ComboBox) },
+            { "Detail_Basic_StripeType", typeof(Fenvarex.Control.ComboBox) },
+            { "Detail_Basic_FacingType", typeof(Fenvarex.Control.ComboBox) },
+            { "Detail_Soft_EnableSoft", typeof(Fenvarex.Control.CheckBox) },
+            { "Detail_Soft_Threshold", typeof(NumberEdit) },
+            { "Goal_Basic_FieldGoalShapeType", typeof(Fenvarex.Control.ComboBox) },
+            { "Goal_Basic_ModelName", typeof(InspectorViewResourceSelectBox) },
+            { "Goal_Area_Inside", typeof(NumberEdit) },
+            { "Goal_Area_Outside", typeof(VectorEdit) },
+            { "Goal_Area_Scale", typeof(VectorEdit) },
+            { "Goal_HorizontalArea_StartAngle", typeof(NumberEdit) },
+            { "Goal_HorizontalArea_EndAngle", typeof(NumberEdit) },
+            { "Goal_VerticalArea_StartAngle", typeof(NumberEdit) },
+            { "Goal_VerticalArea_EndAngle", typeof(NumberEdit) },
+            { "Goal_Term_Start", typeof(NumberEdit) },
+            { "Goal_Term_End", typeof(NumberEdit) },
+            { "Goal_Position_Initial", typeof(VectorEdit) },
+            { "Falloff_EnableFalloff", typeof(Fenvarex.Control.CheckBox) },
+            { "Falloff_Rate_Value_Initial", typeof(NumberEdit) },
+            { "Falloff_Begin_Rgb_Value_Initial", typeof(CustomColorSelectButton) },
+            { "Falloff_Begin_Alpha_Value_Initial", typeof(NumberEdit) },
+            { "Falloff_End_Rgb_Value_Initial", typeof(CustomColorSelectButton) },
+            { "Falloff_End_Alpha_Value_Initial", typeof(NumberEdit) },
+            { "Field_Basic_FieldCollisionShapeType", typeof(Fenvarex.Control.ComboBox) },
+            { "Field_Size_FieldCollisionSizeType", typeof(Fenvarex.Control.ComboBox) },
+            { "Field_Position_FieldGoalPositionType", typeof(Fenvarex.Control.ComboBox) },
+            { "Field_Position_FieldPosType", typeof(Fenvarex.Control.ComboBox) },
+            { "Field_Axis_FieldAxisType", typeof(Fenvarex.Control.ComboBox) },
+            { "Field_Slope_FieldCollisionSlopeType", typeof(Fenvarex.Control.ComboBox) },
+            { "Field_Basic_FieldPlaneType", typeof(Fenvarex.Control.ComboBox) },
+            { "Field_Size_Initial", typeof(VectorEdit) },
+            { "Field_Position_Initial", typeof(VectorEdit) },
+            { "Field_Axis_Initial", typeof(VectorEdit) },
+            { "Field_Slope_Initial", typeof(VectorEdit) },
+        };
+
+        /// <summary>
+        /// Creates the handler class of a key for its new control and attaches its events; the
+        /// handler's type filter runs at the end of this build's group, and the one returned runs
+        /// at the end of the later builds. has_handler is false where the key has no handler class.
+        /// </summary>
+        private static InspectorBuilder.PredicateDelegate AttachHandler(InspectorBuilder builder, string key, System.Windows.Forms.Control control, out bool has_handler)
+        {
+            IdeNodeInspectorBuilder binder = new IdeNodeInspectorBuilder();
+            Action<RollupControlGridPanel> execute, refresh;
+            has_handler = true;
+            switch (key)
+            {
+                case "GenerateShape_Area_Slope":
+                    {
+                        dz h = new dz();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "GenerateShape_Area_Scale":
+                    {
+                        AreaScaleEditHandlers h = new AreaScaleEditHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnValueXChanged;
+                        h.edit.DragEndX += h.OnValueXDragEnd;
+                        h.edit.ValueYChanged += h.OnValueYChanged;
+                        h.edit.DragEndY += h.OnValueYDragEnd;
+                        h.edit.ValueZChanged += h.OnValueZChanged;
+                        h.edit.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "GenerateShape_HorizontalArea_StartAngle":
+                    {
+                        HorizontalStartAngleEditHandlers h = new HorizontalStartAngleEditHandlers();
+                        h.edit = (NumberEdit)control;
+                        h.edit.ValueChanged += h.OnValueChanged;
+                        h.edit.MouseUp += h.OnValueDragEnd;
+                        return null;
+                    }
+                case "GenerateShape_HorizontalArea_EndAngle":
+                    {
+                        HorizontalEndAngleEditHandlers h = new HorizontalEndAngleEditHandlers();
+                        h.edit = (NumberEdit)control;
+                        h.edit.ValueChanged += h.OnValueChanged;
+                        h.edit.MouseUp += h.OnValueDragEnd;
+                        return null;
+                    }
+                case "GenerateShape_VerticalArea_StartAngle":
+                    {
+                        VerticalStartAngleEditHandlers h = new VerticalStartAngleEditHandlers();
+                        h.edit = (NumberEdit)control;
+                        h.edit.ValueChanged += h.OnValueChanged;
+                        h.edit.MouseUp += h.OnValueDragEnd;
+                        return null;
+                    }
+                case "GenerateShape_VerticalArea_EndAngle":
+                    {
+                        VerticalEndAngleEditHandlers h = new VerticalEndAngleEditHandlers();
+                        h.edit = (NumberEdit)control;
+                        h.edit.ValueChanged += h.OnValueChanged;
+                        h.edit.MouseUp += h.OnValueDragEnd;
+                        return null;
+                    }
+                case "Translate_Basic_TranslateType":
+                    {
+                        TranslateTypeComboHandlers h = new TranslateTypeComboHandlers();
+                        h.combo = (Fenvarex.Control.ComboBox)control;
+                        h.combo.SelectedIndexChanged += h.OnTranslateTypeChanged;
+                        h.type_filter = h.FilterTranslateControls;
+                        builder.SetOnEndGroupDelegate(h.ApplyTypeFilter);
+                        return h.ReapplyTypeFilter;
+                    }
+                case "Translate_Value_Initial":
+                    {
+                        TranslateValueInitialEditHandlers h = new TranslateValueInitialEditHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnValueXChanged;
+                        h.edit.DragEndX += h.OnValueXDragEnd;
+                        h.edit.ValueYChanged += h.OnValueYChanged;
+                        h.edit.DragEndY += h.OnValueYDragEnd;
+                        h.edit.ValueZChanged += h.OnValueZChanged;
+                        h.edit.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Translate_Value_Range":
+                    {
+                        TranslateValueRangeEditHandlers h = new TranslateValueRangeEditHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnValueXChanged;
+                        h.edit.DragEndX += h.OnValueXDragEnd;
+                        h.edit.ValueYChanged += h.OnValueYChanged;
+                        h.edit.DragEndY += h.OnValueYDragEnd;
+                        h.edit.ValueZChanged += h.OnValueZChanged;
+                        h.edit.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Translate_Speed_Initial":
+                    {
+                        ek h = new ek();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Basic_Basic_ActiveStart":
+                    {
+                        BasicBasicActiveStartHandler h = new BasicBasicActiveStartHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Basic_Basic_ActiveStartRange":
+                    {
+                        BasicBasicActiveStartRangeHandler h = new BasicBasicActiveStartRangeHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Basic_Basic_RootLife":
+                    {
+                        BasicBasicRootLifeHandler h = new BasicBasicRootLifeHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Basic_Basic_Life":
+                    {
+                        BasicBasicLifeHandler h = new BasicBasicLifeHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Basic_Basic_LifeRange":
+                    {
+                        BasicBasicLifeRangeHandler h = new BasicBasicLifeRangeHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Basic_Basic_LifeEndlessRepeat":
+                    {
+                        BasicBasicLifeEndlessRepeatHandler h = new BasicBasicLifeEndlessRepeatHandler();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Basic_Basic_ExpirationType":
+                    {
+                        BasicBasicExpirationTypeHandler h = new BasicBasicExpirationTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Basic_Basic_SortPriority":
+                    {
+                        BasicBasicSortPriorityHandler h = new BasicBasicSortPriorityHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Basic_Basic_ZSort":
+                    {
+                        BasicBasicZSortHandler h = new BasicBasicZSortHandler();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Basic_Basic_AdvancedFrame":
+                    {
+                        BasicBasicAdvancedFrameHandler h = new BasicBasicAdvancedFrameHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Basic_Basic_WholeZSort":
+                    {
+                        BasicBasicWholeZSortHandler h = new BasicBasicWholeZSortHandler();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Basic_Basic_PrioritySort":
+                    {
+                        BasicBasicPrioritySortHandler h = new BasicBasicPrioritySortHandler();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Basic_Basic_Version1_5":
+                    {
+                        BasicBasicVersion15Handler h = new BasicBasicVersion15Handler();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Basic_Basic_Version1_6":
+                    {
+                        BasicBasicVersion16Handler h = new BasicBasicVersion16Handler();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Basic_Basic_ReferenceNodeName":
+                    {
+                        BasicBasicReferenceNodeNameHandler h = new BasicBasicReferenceNodeNameHandler();
+                        h.c = (Fenvarex.Control.TextBox)control;
+                        h.c.TextChanged += h.OnTextChanged;
+                        return null;
+                    }
+                case "Basic_ParentNodeInfluence_TranslateParentNodeInfluenceType":
+                    {
+                        BasicParentNodeInfluenceTranslateParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceTranslateParentNodeInfluenceTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Basic_ParentNodeInfluence_RotateParentNodeInfluenceType":
+                    {
+                        BasicParentNodeInfluenceRotateParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceRotateParentNodeInfluenceTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Basic_ParentNodeInfluence_ScaleParentNodeInfluenceType":
+                    {
+                        BasicParentNodeInfluenceScaleParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceScaleParentNodeInfluenceTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Basic_ParentNodeInfluence_MatrixParentNodeInfluenceType":
+                    {
+                        BasicParentNodeInfluenceMatrixParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceMatrixParentNodeInfluenceTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Basic_ParentNodeInfluence_FieldTranslateParentNodeInfluenceType":
+                    {
+                        BasicParentNodeInfluenceFieldTranslateParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceFieldTranslateParentNodeInfluenceTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Basic_ParentNodeInfluence_FieldRotateParentNodeInfluenceType":
+                    {
+                        BasicParentNodeInfluenceFieldRotateParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceFieldRotateParentNodeInfluenceTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Basic_ParentNodeInfluence_FieldScaleParentNodeInfluenceType":
+                    {
+                        BasicParentNodeInfluenceFieldScaleParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceFieldScaleParentNodeInfluenceTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Basic_ParentNodeInfluence_AlphaParentNodeInfluenceType":
+                    {
+                        BasicParentNodeInfluenceAlphaParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceAlphaParentNodeInfluenceTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Basic_ParentNodeInfluence_ParentAlphaRate":
+                    {
+                        BasicParentNodeInfluenceParentAlphaRateHandler h = new BasicParentNodeInfluenceParentAlphaRateHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Basic_ParentNodeInfluence_ParentColorRate":
+                    {
+                        BasicParentNodeInfluenceParentColorRateHandler h = new BasicParentNodeInfluenceParentColorRateHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Rotate_Acceleration_Initial":
+                    {
+                        ff h = new ff();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Rotate_Acceleration_InitialX":
+                    {
+                        RotationAccelerationInitialXHandler h = new RotationAccelerationInitialXHandler();
+                        h.control_rotation_acceleration_initialx = (NumberEdit)control;
+                        h.control_rotation_acceleration_initialx.ValueChanged += h.OnValueChanged;
+                        h.control_rotation_acceleration_initialx.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Rotate_Acceleration_Range":
+                    {
+                        RotationAccelerationRangeHandler h = new RotationAccelerationRangeHandler();
+                        h.control_rotation_acceleration_range = (VectorEdit)control;
+                        h.control_rotation_acceleration_range.ValueXChanged += h.OnValueXChanged;
+                        h.control_rotation_acceleration_range.DragEndX += h.OnValueXDragEnd;
+                        h.control_rotation_acceleration_range.ValueYChanged += h.OnValueYChanged;
+                        h.control_rotation_acceleration_range.DragEndY += h.OnValueYDragEnd;
+                        h.control_rotation_acceleration_range.ValueZChanged += h.OnValueZChanged;
+                        h.control_rotation_acceleration_range.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Rotate_Acceleration_RangeX":
+                    {
+                        RotationAccelerationRangeXHandler h = new RotationAccelerationRangeXHandler();
+                        h.control_rotation_acceleration_rangex = (NumberEdit)control;
+                        h.control_rotation_acceleration_rangex.ValueChanged += h.OnValueChanged;
+                        h.control_rotation_acceleration_rangex.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Scale_Basic_ScaleType":
+                    {
+                        ScaleTypeHandler h = new ScaleTypeHandler();
+                        h.control_scale_basic_scaletype = (Fenvarex.Control.ComboBox)control;
+                        h.control_scale_basic_scaletype.SelectedIndexChanged += h.OnScaleTypeChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.InvokeTypeFilter);
+                        return h.InvokeTypeFilterAgain;
+                    }
+                case "Scale_Basic_Square":
+                    {
+                        ScaleSquareHandler h = new ScaleSquareHandler();
+                        h.control_scale_basic_square = (Fenvarex.Control.CheckBox)control;
+                        h.control_scale_basic_square.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Scale_Value_Initial":
+                    {
+                        ScaleValueInitialHandler h = new ScaleValueInitialHandler();
+                        h.control_scale_value_initial = (VectorEdit)control;
+                        h.control_scale_value_initial.ValueXChanged += h.OnValueXChanged;
+                        h.control_scale_value_initial.DragEndX += h.OnValueXDragEnd;
+                        h.control_scale_value_initial.ValueYChanged += h.OnValueYChanged;
+                        h.control_scale_value_initial.DragEndY += h.OnValueYDragEnd;
+                        h.control_scale_value_initial.ValueZChanged += h.OnValueZChanged;
+                        h.control_scale_value_initial.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Scale_Value_InitialX":
+                    {
+                        ScaleValueInitialXHandler h = new ScaleValueInitialXHandler();
+                        h.control_scale_value_initialx = (NumberEdit)control;
+                        h.control_scale_value_initialx.ValueChanged += h.OnValueChanged;
+                        h.control_scale_value_initialx.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Scale_Value_Range":
+                    {
+                        ScaleValueRangeHandler h = new ScaleValueRangeHandler();
+                        h.control_scale_value_range = (VectorEdit)control;
+                        h.control_scale_value_range.ValueXChanged += h.OnValueXChanged;
+                        h.control_scale_value_range.DragEndX += h.OnValueXDragEnd;
+                        h.control_scale_value_range.ValueYChanged += h.OnValueYChanged;
+                        h.control_scale_value_range.DragEndY += h.OnValueYDragEnd;
+                        h.control_scale_value_range.ValueZChanged += h.OnValueZChanged;
+                        h.control_scale_value_range.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Rotate_Basic_RotateType":
+                    {
+                        RotateBasicRotateTypeHandler h = new RotateBasicRotateTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Rotate_Value_Initial":
+                    {
+                        RotateValueInitialHandler h = new RotateValueInitialHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Rotate_Value_InitialX":
+                    {
+                        RotateValueInitialXHandler h = new RotateValueInitialXHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Rotate_Value_Range":
+                    {
+                        RotateValueRangeHandler h = new RotateValueRangeHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Rotate_Value_RangeX":
+                    {
+                        RotateValueRangeXHandler h = new RotateValueRangeXHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Rotate_Speed_Initial":
+                    {
+                        RotateSpeedInitialHandler h = new RotateSpeedInitialHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Rotate_Speed_InitialX":
+                    {
+                        RotateSpeedInitialXHandler h = new RotateSpeedInitialXHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Rotate_Speed_Range":
+                    {
+                        RotateSpeedRangeHandler h = new RotateSpeedRangeHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Rotate_Speed_RangeX":
+                    {
+                        RotateSpeedRangeXHandler h = new RotateSpeedRangeXHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Scale_Value_RangeX":
+                    {
+                        ValueRangeXHandler h = new ValueRangeXHandler();
+                        h.editor = (NumberEdit)control;
+                        h.editor.ValueChanged += h.OnValueChanged;
+                        h.editor.MouseUp += h.OnMouseUp;
+                        return null;
+                    }
+                case "Scale_Speed_Initial":
+                    {
+                        SpeedInitialHandler h = new SpeedInitialHandler();
+                        h.editor = (VectorEdit)control;
+                        h.editor.ValueXChanged += h.OnValueXChanged;
+                        h.editor.MouseUpX += h.OnMouseUpX;
+                        h.editor.ValueYChanged += h.OnValueYChanged;
+                        h.editor.MouseUpY += h.OnMouseUpY;
+                        h.editor.ValueZChanged += h.OnValueZChanged;
+                        h.editor.MouseUpZ += h.OnMouseUpZ;
+                        return null;
+                    }
+                case "Scale_Speed_InitialX":
+                    {
+                        SpeedInitialXHandler h = new SpeedInitialXHandler();
+                        h.editor = (NumberEdit)control;
+                        h.editor.ValueChanged += h.OnValueChanged;
+                        h.editor.MouseUp += h.OnMouseUp;
+                        return null;
+                    }
+                case "Scale_Speed_Range":
+                    {
+                        SpeedRangeHandler h = new SpeedRangeHandler();
+                        h.editor = (VectorEdit)control;
+                        h.editor.ValueXChanged += h.OnValueXChanged;
+                        h.editor.MouseUpX += h.OnMouseUpX;
+                        h.editor.ValueYChanged += h.OnValueYChanged;
+                        h.editor.MouseUpY += h.OnMouseUpY;
+                        h.editor.ValueZChanged += h.OnValueZChanged;
+                        h.editor.MouseUpZ += h.OnMouseUpZ;
+                        return null;
+                    }
+                case "Scale_Speed_RangeX":
+                    {
+                        SpeedRangeXHandler h = new SpeedRangeXHandler();
+                        h.editor = (NumberEdit)control;
+                        h.editor.ValueChanged += h.OnValueChanged;
+                        h.editor.MouseUp += h.OnMouseUp;
+                        return null;
+                    }
+                case "Scale_Acceleration_Initial":
+                    {
+                        AccelerationInitialHandler h = new AccelerationInitialHandler();
+                        h.editor = (VectorEdit)control;
+                        h.editor.ValueXChanged += h.OnValueXChanged;
+                        h.editor.MouseUpX += h.OnMouseUpX;
+                        h.editor.ValueYChanged += h.OnValueYChanged;
+                        h.editor.MouseUpY += h.OnMouseUpY;
+                        h.editor.ValueZChanged += h.OnValueZChanged;
+                        h.editor.MouseUpZ += h.OnMouseUpZ;
+                        return null;
+                    }
+                case "Scale_Acceleration_InitialX":
+                    {
+                        AccelerationInitialXHandler h = new AccelerationInitialXHandler();
+                        h.editor = (NumberEdit)control;
+                        h.editor.ValueChanged += h.OnValueChanged;
+                        h.editor.MouseUp += h.OnMouseUp;
+                        return null;
+                    }
+                case "Scale_Acceleration_Range":
+                    {
+                        AccelerationRangeHandler h = new AccelerationRangeHandler();
+                        h.editor = (VectorEdit)control;
+                        h.editor.ValueXChanged += h.OnValueXChanged;
+                        h.editor.MouseUpX += h.OnMouseUpX;
+                        h.editor.ValueYChanged += h.OnValueYChanged;
+                        h.editor.MouseUpY += h.OnMouseUpY;
+                        h.editor.ValueZChanged += h.OnValueZChanged;
+                        h.editor.MouseUpZ += h.OnMouseUpZ;
+                        return null;
+                    }
+                case "Scale_Acceleration_RangeX":
+                    {
+                        AccelerationRangeXHandler h = new AccelerationRangeXHandler();
+                        h.editor = (NumberEdit)control;
+                        h.editor.ValueChanged += h.OnValueChanged;
+                        h.editor.MouseUp += h.OnMouseUp;
+                        return null;
+                    }
+                case "Field_Basic_FieldGoalShapeType":
+                    {
+                        ComboFilterState h = new ComboFilterState();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnShapeTypeChanged;
+                        h.type_filter = h.ApplyShapeTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.ApplyTypeFilter);
+                        return h.ReapplyTypeFilter;
+                    }
+                case "Field_Basic_ModelName":
+                    {
+                        ModelNameHandler h = new ModelNameHandler();
+                        h.selectBox = (InspectorViewResourceSelectBox)control;
+                        h.selectBox.TextChanged += h.OnModelNameChanged;
+                        return null;
+                    }
+                case "Field_Area_Inside":
+                    {
+                        AreaInsideHandler h = new AreaInsideHandler();
+                        h.edit = (NumberEdit)control;
+                        h.edit.ValueChanged += h.OnValueChanged;
+                        h.edit.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Field_Area_Outside":
+                    {
+                        AreaOutsideHandler h = new AreaOutsideHandler();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnValueXChanged;
+                        h.edit.DragEndX += h.OnDragEndX;
+                        h.edit.ValueYChanged += h.OnValueYChanged;
+                        h.edit.DragEndY += h.OnDragEndY;
+                        h.edit.ValueZChanged += h.OnValueZChanged;
+                        h.edit.DragEndZ += h.OnDragEndZ;
+                        return null;
+                    }
+                case "Field_Area_Slope":
+                    {
+                        AreaSlopeHandler h = new AreaSlopeHandler();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnValueXChanged;
+                        h.edit.DragEndX += h.OnDragEndX;
+                        h.edit.ValueYChanged += h.OnValueYChanged;
+                        h.edit.DragEndY += h.OnDragEndY;
+                        h.edit.ValueZChanged += h.OnValueZChanged;
+                        h.edit.DragEndZ += h.OnDragEndZ;
+                        return null;
+                    }
+                case "Field_Area_Scale":
+                    {
+                        AreaScaleHandler h = new AreaScaleHandler();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnValueXChanged;
+                        h.edit.DragEndX += h.OnDragEndX;
+                        h.edit.ValueYChanged += h.OnValueYChanged;
+                        h.edit.DragEndY += h.OnDragEndY;
+                        h.edit.ValueZChanged += h.OnValueZChanged;
+                        h.edit.DragEndZ += h.OnDragEndZ;
+                        return null;
+                    }
+                case "Field_HorizontalArea_StartAngle":
+                    {
+                        HorizontalStartAngleHandler h = new HorizontalStartAngleHandler();
+                        h.edit = (NumberEdit)control;
+                        h.edit.ValueChanged += h.OnValueChanged;
+                        h.edit.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Field_HorizontalArea_EndAngle":
+                    {
+                        HorizontalEndAngleHandler h = new HorizontalEndAngleHandler();
+                        h.edit = (NumberEdit)control;
+                        h.edit.ValueChanged += h.OnValueChanged;
+                        h.edit.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Field_VerticalArea_StartAngle":
+                    {
+                        VerticalStartAngleHandler h = new VerticalStartAngleHandler();
+                        h.edit = (NumberEdit)control;
+                        h.edit.ValueChanged += h.OnValueChanged;
+                        h.edit.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Field_VerticalArea_EndAngle":
+                    {
+                        VerticalEndAngleHandler h = new VerticalEndAngleHandler();
+                        h.edit = (NumberEdit)control;
+                        h.edit.ValueChanged += h.OnValueChanged;
+                        h.edit.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Field_Term_Start":
+                    {
+                        TermStartHandler h = new TermStartHandler();
+                        h.edit = (NumberEdit)control;
+                        h.edit.ValueChanged += h.OnValueChanged;
+                        h.edit.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Field_Term_End":
+                    {
+                        TermEndHandler h = new TermEndHandler();
+                        h.edit = (NumberEdit)control;
+                        h.edit.ValueChanged += h.OnValueChanged;
+                        h.edit.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Field_CenterPosition_Initial":
+                    {
+                        FieldCenterPositionInitialEvents h = new FieldCenterPositionInitialEvents();
+                        h.c = (VectorEdit)control;
+                        h.c.MouseUpX += h.Field_CenterPosition_Initial_X_MouseUp;
+                        h.c.ValueYChanged += h.Field_CenterPosition_Initial_Y_ValueChanged;
+                        h.c.MouseUpY += h.Field_CenterPosition_Initial_Y_MouseUp;
+                        h.c.ValueZChanged += h.Field_CenterPosition_Initial_Z_ValueChanged;
+                        h.c.MouseUpZ += h.Field_CenterPosition_Initial_Z_MouseUp;
+                        return null;
+                    }
+                case "Field_Influence_FieldInfluenceType":
+                    {
+                        FieldInfluenceTypeEvents h = new FieldInfluenceTypeEvents();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.Field_Influence_FieldInfluenceType_SelectedIndexChanged;
+                        return null;
+                    }
+                case "Field_Option_Noise":
+                    {
+                        FieldOptionNoiseEvents h = new FieldOptionNoiseEvents();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.Field_Option_Noise_ValueChanged;
+                        h.c.MouseUp += h.Field_Option_Noise_MouseUp;
+                        return null;
+                    }
+                case "Field_Option_OldV16Compatible":
+                    {
+                        FieldOptionOldV16CompatibleEvents h = new FieldOptionOldV16CompatibleEvents();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.Field_Option_OldV16Compatible_CheckedChanged;
+                        return null;
+                    }
+                case "Color_Basic_ColorType":
+                    {
+                        ColorBasicColorTypeEvents h = new ColorBasicColorTypeEvents();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.Color_Basic_ColorType_SelectedIndexChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.ParentPanel_OnValueChanged);
+                        return h.ParentPanel_OnSaveSolutionFieldValueChanging;
+                    }
+                case "Color_Basic_Flat":
+                    {
+                        ColorBasicFlatEvents h = new ColorBasicFlatEvents();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.Color_Basic_Flat_CheckedChanged;
+                        return null;
+                    }
+                case "Color_Basic_RandomSync":
+                    {
+                        ColorBasicRandomSyncEvents h = new ColorBasicRandomSyncEvents();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.Color_Basic_RandomSync_CheckedChanged;
+                        return null;
+                    }
+                case "Color_Center_Value":
+                    {
+                        ColorCenterValueEvents h = new ColorCenterValueEvents();
+                        h.c = (CustomColorSelectButton)control;
+                        h.c.ColorChange += h.Color_Center_Value_ValueChanged;
+                        h.c.PopupClose += h.Color_Center_Value_PopupColorChanged;
+                        return null;
+                    }
+                case "Color_Center_Range":
+                    {
+                        ColorCenterRangeEvents h = new ColorCenterRangeEvents();
+                        h.c = (CustomColorSelectButton)control;
+                        h.c.ColorChange += h.Color_Center_Range_ValueChanged;
+                        h.c.PopupClose += h.Color_Center_Range_PopupColorChanged;
+                        return null;
+                    }
+                case "Color_Center_RandomChannelSync":
+                    {
+                        ColorCenterRandomChannelSyncEvents h = new ColorCenterRandomChannelSyncEvents();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.Color_Center_RandomChannelSync_CheckedChanged;
+                        return null;
+                    }
+                case "Color_VertexLeftTop_Value":
+                    {
+                        ColorVertexLeftTopValueEvents h = new ColorVertexLeftTopValueEvents();
+                        h.c = (CustomColorSelectButton)control;
+                        h.c.ColorChange += h.Color_VertexLeftTop_Value_ValueChanged;
+                        h.c.PopupClose += h.Color_VertexLeftTop_Value_PopupColorChanged;
+                        return null;
+                    }
+                case "Color_VertexLeftTop_Range":
+                    {
+                        ColorVertexLeftTopRangeEvents h = new ColorVertexLeftTopRangeEvents();
+                        h.c = (CustomColorSelectButton)control;
+                        h.c.ColorChange += h.Color_VertexLeftTop_Range_ValueChanged;
+                        h.c.PopupClose += h.Color_VertexLeftTop_Range_PopupColorChanged;
+                        return null;
+                    }
+                case "Color_VertexLeftTop_RandomChannelSync":
+                    {
+                        ColorVertexLeftTopRandomChannelSyncEvents h = new ColorVertexLeftTopRandomChannelSyncEvents();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.Color_VertexLeftTop_RandomChannelSync_CheckedChanged;
+                        return null;
+                    }
+                case "Color_VertexRightTop_Value":
+                    {
+                        ColorVertexRightTopValueEvents h = new ColorVertexRightTopValueEvents();
+                        h.c = (CustomColorSelectButton)control;
+                        h.c.ColorChange += h.Color_VertexRightTop_Value_ValueChanged;
+                        h.c.PopupClose += h.Color_VertexRightTop_Value_PopupColorChanged;
+                        return null;
+                    }
+                case "Color_VertexRightTop_Range":
+                    {
+                        ColorVertexRightTopRangeEvents h = new ColorVertexRightTopRangeEvents();
+                        h.c = (CustomColorSelectButton)control;
+                        h.c.ColorChange += h.Color_VertexRightTop_Range_ValueChanged;
+                        h.c.PopupClose += h.Color_VertexRightTop_Range_PopupColorChanged;
+                        return null;
+                    }
+                case "Color_VertexRightTop_RandomChannelSync":
+                    {
+                        ColorVertexRightTopRandomChannelSyncEvents h = new ColorVertexRightTopRandomChannelSyncEvents();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.Color_VertexRightTop_RandomChannelSync_CheckedChanged;
+                        return null;
+                    }
+                case "Color_VertexLeftBottom_Value":
+                    {
+                        ColorVertexLeftBottomValueEvents h = new ColorVertexLeftBottomValueEvents();
+                        h.c = (CustomColorSelectButton)control;
+                        h.c.ColorChange += h.Color_VertexLeftBottom_Value_ValueChanged;
+                        h.c.PopupClose += h.OnColorCommitted;
+                        return null;
+                    }
+                case "Color_VertexLeftBottom_Range":
+                    {
+                        VertexLeftBottomRangeHandler h = new VertexLeftBottomRangeHandler();
+                        h.control = (CustomColorSelectButton)control;
+                        h.control.ColorChange += h.OnColorChanged;
+                        h.control.PopupClose += h.OnColorCommitted;
+                        return null;
+                    }
+                case "Color_VertexLeftBottom_RandomChannelSync":
+                    {
+                        VertexLeftBottomRandomChannelSyncHandler h = new VertexLeftBottomRandomChannelSyncHandler();
+                        h.control = (Fenvarex.Control.CheckBox)control;
+                        h.control.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Color_VertexRightBottom_Value":
+                    {
+                        VertexRightBottomValueHandler h = new VertexRightBottomValueHandler();
+                        h.control = (CustomColorSelectButton)control;
+                        h.control.ColorChange += h.OnColorChanged;
+                        h.control.PopupClose += h.OnColorCommitted;
+                        return null;
+                    }
+                case "Color_VertexRightBottom_Range":
+                    {
+                        VertexRightBottomRangeHandler h = new VertexRightBottomRangeHandler();
+                        h.control = (CustomColorSelectButton)control;
+                        h.control.ColorChange += h.OnColorChanged;
+                        h.control.PopupClose += h.OnColorCommitted;
+                        return null;
+                    }
+                case "Color_VertexRightBottom_RandomChannelSync":
+                    {
+                        VertexRightBottomRandomChannelSyncHandler h = new VertexRightBottomRandomChannelSyncHandler();
+                        h.control = (Fenvarex.Control.CheckBox)control;
+                        h.control.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Blend_Basic_BlendType":
+                    {
+                        BlendTypeHandler h = new BlendTypeHandler();
+                        h.control = (Fenvarex.Control.ComboBox)control;
+                        h.control.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Blend_Basic_BlendAlphaType":
+                    {
+                        BlendAlphaTypeHandler h = new BlendAlphaTypeHandler();
+                        h.control = (Fenvarex.Control.ComboBox)control;
+                        h.control.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.OnPanelBuilt);
+                        return h.OnPanelUpdated;
+                    }
+                case "Blend_Basic_Alpha":
+                    {
+                        BlendAlphaHandler h = new BlendAlphaHandler();
+                        h.control = (NumberEdit)control;
+                        h.control.ValueChanged += h.OnValueChanged;
+                        h.control.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Blend_Basic_Range":
+                    {
+                        BlendRangeHandler h = new BlendRangeHandler();
+                        h.control = (NumberEdit)control;
+                        h.control.ValueChanged += h.OnValueChanged;
+                        h.control.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Blend_Basic_StartTimeRange":
+                    {
+                        BlendStartTimeRangeHandler h = new BlendStartTimeRangeHandler();
+                        h.control = (NumberEdit)control;
+                        h.control.ValueChanged += h.OnValueChanged;
+                        h.control.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Blend_Basic_AlphaTest":
+                    {
+                        AlphaTestHandler h = new AlphaTestHandler();
+                        h.control = (Fenvarex.Control.CheckBox)control;
+                        h.control.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Blend_Basic_AlphaTestType":
+                    {
+                        AlphaTestTypeHandler h = new AlphaTestTypeHandler();
+                        h.control = (Fenvarex.Control.ComboBox)control;
+                        h.control.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Blend_Basic_AlphaRef":
+                    {
+                        AlphaRefHandler h = new AlphaRefHandler();
+                        h.control = (NumberEdit)control;
+                        h.control.ValueChanged += h.OnValueChanged;
+                        h.control.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Material_DrawControl_Culling":
+                    {
+                        CullingHandler h = new CullingHandler();
+                        h.control = (Fenvarex.Control.CheckBox)control;
+                        h.control.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Material_DrawControl_DepthWrite":
+                    {
+                        DepthWriteHandler h = new DepthWriteHandler();
+                        h.control = (Fenvarex.Control.CheckBox)control;
+                        h.control.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Material_DrawControl_DepthTestType":
+                    {
+                        DepthTestTypeHandler h = new DepthTestTypeHandler();
+                        h.control = (Fenvarex.Control.ComboBox)control;
+                        h.control.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Material_DrawControl_FogEffect":
+                    {
+                        FogEffectHandler h = new FogEffectHandler();
+                        h.control = (NumberEdit)control;
+                        h.control.ValueChanged += h.OnValueChanged;
+                        h.control.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Material_DrawControl_Lighting":
+                    {
+                        LightingHandler h = new LightingHandler();
+                        h.control = (Fenvarex.Control.CheckBox)control;
+                        h.control.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Texture_Basic_TextureDrawType":
+                    {
+                        TextureDrawTypeHandler h = new TextureDrawTypeHandler();
+                        h.control = (Fenvarex.Control.ComboBox)control;
+                        h.control.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.OnPanelBuilt);
+                        return h.OnPanelUpdated;
+                    }
+                case "Texture_Basic_SpecularFactor":
+                    {
+                        SpecularFactorHandler h = new SpecularFactorHandler();
+                        h.control = (NumberEdit)control;
+                        h.control.ValueChanged += h.OnValueChanged;
+                        h.control.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Texture_Basic_SpecularColor":
+                    {
+                        SpecularColorHandler h = new SpecularColorHandler();
+                        h.control = (CustomColorSelectButton)control;
+                        h.control.ColorChange += h.OnColorChanged;
+                        h.control.PopupClose += h.OnColorCommitted;
+                        return null;
+                    }
+                case "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial":
+                    {
+                        VectorEditHandler h = new VectorEditHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture1_Rotate_Speed_Range":
+                    {
+                        kg h = new kg();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bab;
+                        h.c.DragEndX += h.bac;
+                        h.c.ValueYChanged += h.bad;
+                        h.c.DragEndY += h.bae;
+                        h.c.ValueZChanged += h.baf;
+                        h.c.DragEndZ += h.bag;
+                        return null;
+                    }
+                case "Texture1_Rotate_Acceleration_Initial":
+                    {
+                        kh h = new kh();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bah;
+                        h.c.DragEndX += h.bai;
+                        h.c.ValueYChanged += h.baj;
+                        h.c.DragEndY += h.bak;
+                        h.c.ValueZChanged += h.bal;
+                        h.c.DragEndZ += h.bam;
+                        return null;
+                    }
+                case "Texture1_Rotate_Acceleration_Range":
+                    {
+                        ki h = new ki();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.ban;
+                        h.c.DragEndX += h.bao;
+                        h.c.ValueYChanged += h.bap;
+                        h.c.DragEndY += h.baq;
+                        h.c.ValueZChanged += h.bar;
+                        h.c.DragEndZ += h.bas;
+                        return null;
+                    }
+                case "Texture1_Scale_MotionType":
+                    {
+                        kj h = new kj();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.bau;
+                        h.type_filter = h.bat;
+                        builder.SetOnEndGroupDelegate(h.bav);
+                        return h.baw;
+                    }
+                case "Texture1_Scale_Value_Initial":
+                    {
+                        kk h = new kk();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bax;
+                        h.c.DragEndX += h.bay;
+                        h.c.ValueYChanged += h.baz;
+                        h.c.DragEndY += h.bba;
+                        h.c.ValueZChanged += h.bbb;
+                        h.c.DragEndZ += h.bbc;
+                        return null;
+                    }
+                case "Texture1_Scale_Value_Range":
+                    {
+                        kl h = new kl();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bbd;
+                        h.c.DragEndX += h.bbe;
+                        h.c.ValueYChanged += h.bbf;
+                        h.c.DragEndY += h.bbg;
+                        h.c.ValueZChanged += h.bbh;
+                        h.c.DragEndZ += h.bbi;
+                        return null;
+                    }
+                case "Texture1_Scale_Speed_Initial":
+                    {
+                        Texture1ScaleSpeedInitialHandlers h = new Texture1ScaleSpeedInitialHandlers();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bbj;
+                        h.c.DragEndX += h.bbk;
+                        h.c.ValueYChanged += h.bbl;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture1_Color_Scale_Rgb_Value_Initial":
+                    {
+                        Texture1ColorScaleRgbValueInitialHandler h = new Texture1ColorScaleRgbValueInitialHandler();
+                        h.c = (CustomColorSelectButton)control;
+                        h.c.ColorChange += h.OnColorChanged;
+                        h.c.PopupClose += h.OnColorCommitted;
+                        return null;
+                    }
+                case "Texture1_Color_Scale_Rgb_Value_Range":
+                    {
+                        Texture1ColorScaleRgbValueRangeHandler h = new Texture1ColorScaleRgbValueRangeHandler();
+                        h.c = (CustomColorSelectButton)control;
+                        h.c.ColorChange += h.OnColorChanged;
+                        h.c.PopupClose += h.OnColorCommitted;
+                        return null;
+                    }
+                case "Texture1_Color_Scale_Alpha_MotionType":
+                    {
+                        Texture1ColorScaleAlphaMotionTypeHandler h = new Texture1ColorScaleAlphaMotionTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Texture1_Color_Scale_Alpha_Value_Initial":
+                    {
+                        Texture1ColorScaleAlphaValueInitialHandler h = new Texture1ColorScaleAlphaValueInitialHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Texture1_Color_Scale_Alpha_Value_Range":
+                    {
+                        Texture1ColorScaleAlphaValueRangeHandler h = new Texture1ColorScaleAlphaValueRangeHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Texture1_Translate_MotionType":
+                    {
+                        Texture1TranslateMotionTypeHandler h = new Texture1TranslateMotionTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Texture1_Translate_Value_Initial":
+                    {
+                        Texture1TranslateValueInitialHandler h = new Texture1TranslateValueInitialHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture1_Translate_Value_Range":
+                    {
+                        Texture1TranslateValueRangeHandler h = new Texture1TranslateValueRangeHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture1_Translate_Speed_Initial":
+                    {
+                        Texture1TranslateSpeedInitialHandler h = new Texture1TranslateSpeedInitialHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture1_Translate_Speed_Range":
+                    {
+                        Texture1TranslateSpeedRangeHandler h = new Texture1TranslateSpeedRangeHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture1_Translate_Acceleration_Initial":
+                    {
+                        Texture1TranslateAccelerationInitialHandler h = new Texture1TranslateAccelerationInitialHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture1_Translate_Acceleration_Range":
+                    {
+                        Texture1TranslateAccelerationRangeHandler h = new Texture1TranslateAccelerationRangeHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture1_Scale_Speed_Range":
+                    {
+                        Texture1ScaleSpeedRangeHandlers h = new Texture1ScaleSpeedRangeHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnValueXChanged;
+                        h.edit.DragEndX += h.OnValueXDragEnd;
+                        h.edit.ValueYChanged += h.OnValueYChanged;
+                        h.edit.DragEndY += h.OnValueYDragEnd;
+                        h.edit.ValueZChanged += h.OnValueZChanged;
+                        h.edit.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture1_Scale_Acceleration_Initial":
+                    {
+                        Texture1ScaleAccelerationInitialHandlers h = new Texture1ScaleAccelerationInitialHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnValueXChanged;
+                        h.edit.DragEndX += h.OnValueXDragEnd;
+                        h.edit.ValueYChanged += h.OnValueYChanged;
+                        h.edit.DragEndY += h.OnValueYDragEnd;
+                        h.edit.ValueZChanged += h.OnValueZChanged;
+                        h.edit.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture1_Scale_Acceleration_Range":
+                    {
+                        Texture1ScaleAccelerationRangeHandlers h = new Texture1ScaleAccelerationRangeHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnValueXChanged;
+                        h.edit.DragEndX += h.OnValueXDragEnd;
+                        h.edit.ValueYChanged += h.OnValueYChanged;
+                        h.edit.DragEndY += h.OnValueYDragEnd;
+                        h.edit.ValueZChanged += h.OnValueZChanged;
+                        h.edit.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture_Layer2_PictureName":
+                    {
+                        TextureLayer2PictureNameHandlers h = new TextureLayer2PictureNameHandlers();
+                        h.selectBox = (InspectorViewResourceSelectBox)control;
+                        h.selectBox.TextChanged += h.OnTextChanged;
+                        return null;
+                    }
+                case "Texture_Layer2_TextureAddressType":
+                    {
+                        TextureLayer2AddressTypeHandlers h = new TextureLayer2AddressTypeHandlers();
+                        h.comboBox = (Fenvarex.Control.ComboBox)control;
+                        h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Texture_Layer2_TextureFilterType":
+                    {
+                        TextureLayer2FilterTypeHandlers h = new TextureLayer2FilterTypeHandlers();
+                        h.comboBox = (Fenvarex.Control.ComboBox)control;
+                        h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Texture2_PivotPoint_Value_Initial":
+                    {
+                        Texture2PivotPointInitialHandlers h = new Texture2PivotPointInitialHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnValueXChanged;
+                        h.edit.DragEndX += h.OnValueXDragEnd;
+                        h.edit.ValueYChanged += h.OnValueYChanged;
+                        h.edit.DragEndY += h.OnValueYDragEnd;
+                        h.edit.ValueZChanged += h.OnValueZChanged;
+                        h.edit.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Texture2_MappingType":
+                    {
+                        Texture2MappingTypeHandlers h = new Texture2MappingTypeHandlers();
+                        h.comboBox = (Fenvarex.Control.ComboBox)control;
+                        h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Texture_Layer2_TextureAnimationType":
+                    {
+                        TextureLayer2AnimationTypeHandlers h = new TextureLayer2AnimationTypeHandlers();
+                        h.comboBox = (Fenvarex.Control.ComboBox)control;
+                        h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.ApplyTypeFilterOnCreate);
+                        return h.ApplyTypeFilterOnUpdate;
+                    }
+                case "Texture2_Animation_TimeScale":
+                    {
+                        NumberEditHandlers h = new NumberEditHandlers();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnMouseUp;
+                        return null;
+                    }
+                case "Texture2_Animation_StartTime_Range":
+                    {
+                        StartTimeRangeEditHandler h = new StartTimeRangeEditHandler();
+                        h.Edit = (NumberEdit)control;
+                        h.Edit.ValueChanged += h.OnValueChanged;
+                        h.Edit.MouseUp += h.OnMouseUp;
+                        return null;
+                    }
+                case "Texture2_Animation_ReverseX_SwitchStateType":
+                    {
+                        ReverseXComboHandler h = new ReverseXComboHandler();
+                        h.Combo = (Fenvarex.Control.ComboBox)control;
+                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Texture2_Animation_ReverseY_SwitchStateType":
+                    {
+                        ReverseYComboHandler h = new ReverseYComboHandler();
+                        h.Combo = (Fenvarex.Control.ComboBox)control;
+                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Texture_Layer2_CropRandom":
+                    {
+                        CropRandomCheckHandler h = new CropRandomCheckHandler();
+                        h.Check = (Fenvarex.Control.CheckBox)control;
+                        h.Check.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Texture_Layer2_TextureCropAnimationType":
+                    {
+                        CropAnimationTypeComboHandler h = new CropAnimationTypeComboHandler();
+                        h.Combo = (Fenvarex.Control.ComboBox)control;
+                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Texture2_Animation_Crop_UnitTime":
+                    {
+                        CropUnitTimeEditHandler h = new CropUnitTimeEditHandler();
+                        h.Edit = (NumberEdit)control;
+                        h.Edit.ValueChanged += h.OnValueChanged;
+                        h.Edit.MouseUp += h.OnMouseUp;
+                        return null;
+                    }
+                case "Texture2_Color_Scale_Rgb_MotionType":
+                    {
+                        RgbMotionTypeComboHandler h = new RgbMotionTypeComboHandler();
+                        h.Combo = (Fenvarex.Control.ComboBox)control;
+                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.OnPanelInitialize);
+                        return h.OnPanelRefresh;
+                    }
+                case "Texture2_Color_Scale_Rgb_Value_Initial":
+                    {
+                        RgbInitialColorHandler h = new RgbInitialColorHandler();
+                        h.Button = (CustomColorSelectButton)control;
+                        h.Button.ColorChange += h.OnColorChanged;
+                        h.Button.PopupClose += h.OnColorCommitted;
+                        return null;
+                    }
+                case "Texture2_Color_Scale_Rgb_Value_Range":
+                    {
+                        RgbRangeColorHandler h = new RgbRangeColorHandler();
+                        h.Button = (CustomColorSelectButton)control;
+                        h.Button.ColorChange += h.OnColorChanged;
+                        h.Button.PopupClose += h.OnColorCommitted;
+                        return null;
+                    }
+                case "Texture2_Color_Scale_Alpha_MotionType":
+                    {
+                        AlphaMotionTypeComboHandler h = new AlphaMotionTypeComboHandler();
+                        h.Combo = (Fenvarex.Control.ComboBox)control;
+                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.OnPanelInitialize);
+                        return h.OnPanelRefresh;
+                    }
+                case "Texture2_Color_Scale_Alpha_Value_Initial":
+                    {
+                        AlphaInitialEditHandler h = new AlphaInitialEditHandler();
+                        h.Edit = (NumberEdit)control;
+                        h.Edit.ValueChanged += h.OnValueChanged;
+                        h.Edit.MouseUp += h.OnMouseUp;
+                        return null;
+                    }
+                case "Texture2_Color_Scale_Alpha_Value_Range":
+                    {
+                        AlphaRangeEditHandler h = new AlphaRangeEditHandler();
+                        h.Edit = (NumberEdit)control;
+                        h.Edit.ValueChanged += h.OnValueChanged;
+                        h.Edit.MouseUp += h.OnMouseUp;
+                        return null;
+                    }
+                case "Texture2_Translate_MotionType":
+                    {
+                        TranslateMotionTypeComboHandler h = new TranslateMotionTypeComboHandler();
+                        h.Combo = (Fenvarex.Control.ComboBox)control;
+                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.OnPanelInitialize);
+                        return h.OnPanelRefresh;
+                    }
+                case "Texture2_Translate_Value_Initial":
+                    {
+                        TranslateInitialVectorHandler h = new TranslateInitialVectorHandler();
+                        h.Edit = (VectorEdit)control;
+                        h.Edit.ValueXChanged += h.OnValueXChanged;
+                        h.Edit.MouseUpX += h.OnMouseUpX;
+                        h.Edit.ValueYChanged += h.OnValueYChanged;
+                        h.Edit.MouseUpY += h.OnMouseUpY;
+                        h.Edit.ValueZChanged += h.OnValueZChanged;
+                        h.Edit.MouseUpZ += h.OnMouseUpZ;
+                        return null;
+                    }
+                case "Texture2_Translate_Value_Range":
+                    {
+                        lm h = new lm();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.beg;
+                        h.c.ValueYChanged += h.beh;
+                        h.c.DragEndY += h.bei;
+                        h.c.ValueZChanged += h.bej;
+                        h.c.DragEndZ += h.bek;
+                        return null;
+                    }
+                case "Texture2_Translate_Speed_Initial":
+                    {
+                        ln h = new ln();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bel;
+                        h.c.DragEndX += h.bem;
+                        h.c.ValueYChanged += h.ben;
+                        h.c.DragEndY += h.beo;
+                        h.c.ValueZChanged += h.bep;
+                        h.c.DragEndZ += h.beq;
+                        return null;
+                    }
+                case "Texture2_Translate_Speed_Range":
+                    {
+                        lo h = new lo();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.ber;
+                        h.c.DragEndX += h.bes;
+                        h.c.ValueYChanged += h.bet;
+                        h.c.DragEndY += h.beu;
+                        h.c.ValueZChanged += h.bev;
+                        h.c.DragEndZ += h.bew;
+                        return null;
+                    }
+                case "Texture2_Translate_Acceleration_Initial":
+                    {
+                        lp h = new lp();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bex;
+                        h.c.DragEndX += h.bey;
+                        h.c.ValueYChanged += h.bez;
+                        h.c.DragEndY += h.bfa;
+                        h.c.ValueZChanged += h.bfb;
+                        h.c.DragEndZ += h.bfc;
+                        return null;
+                    }
+                case "Texture2_Translate_Acceleration_Range":
+                    {
+                        lq h = new lq();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bfd;
+                        h.c.DragEndX += h.bfe;
+                        h.c.ValueYChanged += h.bff;
+                        h.c.DragEndY += h.bfg;
+                        h.c.ValueZChanged += h.bfh;
+                        h.c.DragEndZ += h.bfi;
+                        return null;
+                    }
+                case "Texture2_Rotate_MotionType":
+                    {
+                        lr h = new lr();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.bfk;
+                        h.type_filter = h.bfj;
+                        builder.SetOnEndGroupDelegate(h.bfl);
+                        return h.bfm;
+                    }
+                case "Texture2_Rotate_Value_Initial":
+                    {
+                        Texture2RotateValueInitialHandlers h = new Texture2RotateValueInitialHandlers();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bfn;
+                        h.c.DragEndX += h.bfo;
+                        h.c.ValueYChanged += h.bfp;
+                        h.c.DragEndY += h.bfq;
+                        h.c.ValueZChanged += h.OnZChanged;
+                        h.c.MouseUpZ += h.OnZMouseUp;
+                        return null;
+                    }
+                case "Texture2_Rotate_Value_Range":
+                    {
+                        Texture2RotateValueRangeHandlers h = new Texture2RotateValueRangeHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnXChanged;
+                        h.edit.MouseUpX += h.OnXMouseUp;
+                        h.edit.ValueYChanged += h.OnYChanged;
+                        h.edit.MouseUpY += h.OnYMouseUp;
+                        h.edit.ValueZChanged += h.OnZChanged;
+                        h.edit.MouseUpZ += h.OnZMouseUp;
+                        return null;
+                    }
+                case "Texture2_Rotate_Speed_Initial":
+                    {
+                        Texture2RotateSpeedInitialHandlers h = new Texture2RotateSpeedInitialHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnXChanged;
+                        h.edit.MouseUpX += h.OnXMouseUp;
+                        h.edit.ValueYChanged += h.OnYChanged;
+                        h.edit.MouseUpY += h.OnYMouseUp;
+                        h.edit.ValueZChanged += h.OnZChanged;
+                        h.edit.MouseUpZ += h.OnZMouseUp;
+                        return null;
+                    }
+                case "Texture2_Rotate_Speed_Range":
+                    {
+                        Texture2RotateSpeedRangeHandlers h = new Texture2RotateSpeedRangeHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnXChanged;
+                        h.edit.MouseUpX += h.OnXMouseUp;
+                        h.edit.ValueYChanged += h.OnYChanged;
+                        h.edit.MouseUpY += h.OnYMouseUp;
+                        h.edit.ValueZChanged += h.OnZChanged;
+                        h.edit.MouseUpZ += h.OnZMouseUp;
+                        return null;
+                    }
+                case "Texture2_Rotate_Acceleration_Initial":
+                    {
+                        Texture2RotateAccelerationInitialHandlers h = new Texture2RotateAccelerationInitialHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnXChanged;
+                        h.edit.MouseUpX += h.OnXMouseUp;
+                        h.edit.ValueYChanged += h.OnYChanged;
+                        h.edit.MouseUpY += h.OnYMouseUp;
+                        h.edit.ValueZChanged += h.OnZChanged;
+                        h.edit.MouseUpZ += h.OnZMouseUp;
+                        return null;
+                    }
+                case "Texture2_Rotate_Acceleration_Range":
+                    {
+                        Texture2RotateAccelerationRangeHandlers h = new Texture2RotateAccelerationRangeHandlers();
+                        h.edit = (VectorEdit)control;
+                        h.edit.ValueXChanged += h.OnXChanged;
+                        h.edit.MouseUpX += h.OnXMouseUp;
+                        h.edit.ValueYChanged += h.OnYChanged;
+                        h.edit.MouseUpY += h.OnYMouseUp;
+                        h.edit.ValueZChanged += h.OnZChanged;
+                        h.edit.MouseUpZ += h.OnZMouseUp;
+                        return null;
+                    }
+                case "Texture2_Scale_MotionType":
+                    {
+                        Texture2ScaleMotionTypeHandlers h = new Texture2ScaleMotionTypeHandlers();
+                        h.comboBox = (Fenvarex.Control.ComboBox)control;
+                        h.comboBox.SelectedIndexChanged += h.OnMotionTypeChanged;
+                        h.type_filter = h.ApplyMotionTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.RunTypeFilter);
+                        return h.RunTypeFilterForPanel;
+                    }
+                case "Texture2_Scale_Value_Initial":
+                    {
+                        Texture2ScaleValueInitialHandlers h = new Texture2ScaleValueInitialHandlers();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnXChanged;
+                        h.c.DragEndX += h.OnXDragEnded;
+                        h.c.ValueYChanged += h.OnYChanged;
+                        h.c.DragEndY += h.OnYDragEnded;
+                        h.c.ValueZChanged += h.OnZChanged;
+                        h.c.DragEndZ += h.OnZDragEnded;
+                        return null;
+                    }
+                case "Texture2_Scale_Value_Range":
+                    {
+                        ScaleValueRangeHandlers h = new ScaleValueRangeHandlers();
+                        h.vectorEdit = (VectorEdit)control;
+                        h.vectorEdit.ValueXChanged += h.OnXChanged;
+                        h.vectorEdit.DragEndX += h.OnXDragEnded;
+                        h.vectorEdit.ValueYChanged += h.OnYChanged;
+                        h.vectorEdit.DragEndY += h.OnYDragEnded;
+                        h.vectorEdit.ValueZChanged += h.OnZChanged;
+                        h.vectorEdit.DragEndZ += h.OnZDragEnded;
+                        return null;
+                    }
+                case "Texture2_Scale_Speed_Initial":
+                    {
+                        ScaleSpeedInitialHandlers h = new ScaleSpeedInitialHandlers();
+                        h.vectorEdit = (VectorEdit)control;
+                        h.vectorEdit.ValueXChanged += h.OnXChanged;
+                        h.vectorEdit.DragEndX += h.OnXDragEnded;
+                        h.vectorEdit.ValueYChanged += h.OnYChanged;
+                        h.vectorEdit.DragEndY += h.OnYDragEnded;
+                        h.vectorEdit.ValueZChanged += h.OnZChanged;
+                        h.vectorEdit.DragEndZ += h.OnZDragEnded;
+                        return null;
+                    }
+                case "Texture2_Scale_Speed_Range":
+                    {
+                        ScaleSpeedRangeHandlers h = new ScaleSpeedRangeHandlers();
+                        h.vectorEdit = (VectorEdit)control;
+                        h.vectorEdit.ValueXChanged += h.OnXChanged;
+                        h.vectorEdit.DragEndX += h.OnXDragEnded;
+                        h.vectorEdit.ValueYChanged += h.OnYChanged;
+                        h.vectorEdit.DragEndY += h.OnYDragEnded;
+                        h.vectorEdit.ValueZChanged += h.OnZChanged;
+                        h.vectorEdit.DragEndZ += h.OnZDragEnded;
+                        return null;
+                    }
+                case "Texture2_Scale_Acceleration_Initial":
+                    {
+                        ScaleAccelerationInitialHandlers h = new ScaleAccelerationInitialHandlers();
+                        h.vectorEdit = (VectorEdit)control;
+                        h.vectorEdit.ValueXChanged += h.OnXChanged;
+                        h.vectorEdit.DragEndX += h.OnXDragEnded;
+                        h.vectorEdit.ValueYChanged += h.OnYChanged;
+                        h.vectorEdit.DragEndY += h.OnYDragEnded;
+                        h.vectorEdit.ValueZChanged += h.OnZChanged;
+                        h.vectorEdit.DragEndZ += h.OnZDragEnded;
+                        return null;
+                    }
+                case "Texture2_Scale_Acceleration_Range":
+                    {
+                        ScaleAccelerationRangeHandlers h = new ScaleAccelerationRangeHandlers();
+                        h.vectorEdit = (VectorEdit)control;
+                        h.vectorEdit.ValueXChanged += h.OnXChanged;
+                        h.vectorEdit.DragEndX += h.OnXDragEnded;
+                        h.vectorEdit.ValueYChanged += h.OnYChanged;
+                        h.vectorEdit.DragEndY += h.OnYDragEnded;
+                        h.vectorEdit.ValueZChanged += h.OnZChanged;
+                        h.vectorEdit.DragEndZ += h.OnZDragEnded;
+                        return null;
+                    }
+                case "Deformation_Basic_TransformType":
+                    {
+                        mf h = new mf();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.bim;
+                        h.type_filter = h.bil;
+                        builder.SetOnEndGroupDelegate(h.bin);
+                        return h.bio;
+                    }
+                case "Deformation_Basic_CenterPosition":
+                    {
+                        mg h = new mg();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bip;
+                        h.c.DragEndX += h.biq;
+                        h.c.ValueYChanged += h.bir;
+                        h.c.DragEndY += h.bis;
+                        h.c.ValueZChanged += h.bit;
+                        h.c.DragEndZ += h.biu;
+                        return null;
+                    }
+                case "Deformation_Size_Value":
+                    {
+                        mh h = new mh();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.biv;
+                        h.c.DragEndX += h.biw;
+                        h.c.ValueYChanged += h.bix;
+                        h.c.DragEndY += h.biy;
+                        h.c.ValueZChanged += h.biz;
+                        h.c.DragEndZ += h.bja;
+                        return null;
+                    }
+                case "Deformation_VertexLeftTop_Value":
+                    {
+                        mi h = new mi();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bjb;
+                        h.c.DragEndX += h.bjc;
+                        h.c.ValueYChanged += h.bjd;
+                        h.c.DragEndY += h.bje;
+                        h.c.ValueZChanged += h.bjf;
+                        h.c.DragEndZ += h.bjg;
+                        return null;
+                    }
+                case "Deformation_VertexLeftTop_Range":
+                    {
+                        mj h = new mj();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bjh;
+                        h.c.DragEndX += h.bji;
+                        h.c.ValueYChanged += h.bjj;
+                        h.c.DragEndY += h.bjk;
+                        h.c.ValueZChanged += h.bjl;
+                        h.c.DragEndZ += h.bjm;
+                        return null;
+                    }
+                case "Deformation_VertexRightTop_Value":
+                    {
+                        mk h = new mk();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.bjn;
+                        h.c.DragEndX += h.bjo;
+                        h.c.ValueYChanged += h.bjp;
+                        h.c.DragEndY += h.bjq;
+                        h.c.ValueZChanged += h.bjr;
+                        h.c.DragEndZ += h.bjs;
+                        return null;
+                    }
+                case "Deformation_VertexRightTop_Range":
+                    {
+                        ml h = new ml();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Deformation_Smoothing_LimitAngle":
+                    {
+                        DeformationSmoothingLimitAngleHandler h = new DeformationSmoothingLimitAngleHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Deformation_VertexLeftBottom_Value":
+                    {
+                        DeformationVertexLeftBottomValueHandler h = new DeformationVertexLeftBottomValueHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Deformation_VertexLeftBottom_Range":
+                    {
+                        DeformationVertexLeftBottomRangeHandler h = new DeformationVertexLeftBottomRangeHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Deformation_VertexRightBottom_Value":
+                    {
+                        DeformationVertexRightBottomValueHandler h = new DeformationVertexRightBottomValueHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Deformation_VertexRightBottom_Range":
+                    {
+                        DeformationVertexRightBottomRangeHandler h = new DeformationVertexRightBottomRangeHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Deformation_Vertex_Value":
+                    {
+                        DeformationVertexValueHandler h = new DeformationVertexValueHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Detail_Basic_NullType":
+                    {
+                        DetailBasicNullTypeHandler h = new DetailBasicNullTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Detail_Basic_QuadType":
+                    {
+                        QuadTypeHandler h = new QuadTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.FilterPanel);
+                        return h.RefilterPanel;
+                    }
+                case "Detail_Basic_ModelType":
+                    {
+                        ModelTypeHandler h = new ModelTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.FilterPanel);
+                        return h.RefilterPanel;
+                    }
+                case "Detail_Basic_StripeType":
+                    {
+                        StripeTypeHandler h = new StripeTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.FilterPanel);
+                        return h.RefilterPanel;
+                    }
+                case "Detail_Basic_FacingType":
+                    {
+                        FacingTypeHandler h = new FacingTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        return null;
+                    }
+                case "Detail_Soft_EnableSoft":
+                    {
+                        EnableSoftHandler h = new EnableSoftHandler();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Detail_Soft_Threshold":
+                    {
+                        SoftThresholdHandler h = new SoftThresholdHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Goal_Basic_FieldGoalShapeType":
+                    {
+                        FieldGoalShapeTypeHandler h = new FieldGoalShapeTypeHandler();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
+                        h.type_filter = h.ApplyTypeFilter;
+                        builder.SetOnEndGroupDelegate(h.FilterPanel);
+                        return h.RefilterPanel;
+                    }
+                case "Goal_Basic_ModelName":
+                    {
+                        GoalModelNameHandler h = new GoalModelNameHandler();
+                        h.c = (InspectorViewResourceSelectBox)control;
+                        h.c.TextChanged += h.OnTextChanged;
+                        return null;
+                    }
+                case "Goal_Area_Inside":
+                    {
+                        GoalAreaInsideHandler h = new GoalAreaInsideHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Goal_Area_Outside":
+                    {
+                        GoalAreaOutsideHandler h = new GoalAreaOutsideHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnDragEndX;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnDragEndY;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnDragEndZ;
+                        return null;
+                    }
+                case "Goal_Area_Scale":
+                    {
+                        GoalAreaScaleHandler h = new GoalAreaScaleHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnDragEndX;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnDragEndY;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnDragEndZ;
+                        return null;
+                    }
+                case "Goal_HorizontalArea_StartAngle":
+                    {
+                        GoalHorizontalAreaStartAngleHandler h = new GoalHorizontalAreaStartAngleHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Goal_HorizontalArea_EndAngle":
+                    {
+                        GoalHorizontalAreaEndAngleHandler h = new GoalHorizontalAreaEndAngleHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Goal_VerticalArea_StartAngle":
+                    {
+                        GoalVerticalAreaStartAngleHandler h = new GoalVerticalAreaStartAngleHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Goal_VerticalArea_EndAngle":
+                    {
+                        GoalVerticalAreaEndAngleHandler h = new GoalVerticalAreaEndAngleHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Goal_Term_Start":
+                    {
+                        GoalTermStartHandler h = new GoalTermStartHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Goal_Term_End":
+                    {
+                        GoalTermEndHandler h = new GoalTermEndHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Goal_Position_Initial":
+                    {
+                        GoalPositionInitialHandler h = new GoalPositionInitialHandler();
+                        h.c = (VectorEdit)control;
+                        h.c.ValueXChanged += h.OnValueXChanged;
+                        h.c.DragEndX += h.OnValueXDragEnd;
+                        h.c.ValueYChanged += h.OnValueYChanged;
+                        h.c.DragEndY += h.OnValueYDragEnd;
+                        h.c.ValueZChanged += h.OnValueZChanged;
+                        h.c.DragEndZ += h.OnValueZDragEnd;
+                        return null;
+                    }
+                case "Falloff_EnableFalloff":
+                    {
+                        FalloffEnableFalloffHandler h = new FalloffEnableFalloffHandler();
+                        h.c = (Fenvarex.Control.CheckBox)control;
+                        h.c.CheckedChanged += h.OnCheckedChanged;
+                        return null;
+                    }
+                case "Falloff_Rate_Value_Initial":
+                    {
+                        FalloffRateValueInitialHandler h = new FalloffRateValueInitialHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Falloff_Begin_Rgb_Value_Initial":
+                    {
+                        FalloffBeginRgbValueInitialHandler h = new FalloffBeginRgbValueInitialHandler();
+                        h.c = (CustomColorSelectButton)control;
+                        h.c.ColorChange += h.OnColorChanged;
+                        h.c.PopupClose += h.OnColorCommitted;
+                        return null;
+                    }
+                case "Falloff_Begin_Alpha_Value_Initial":
+                    {
+                        FalloffBeginAlphaValueInitialHandler h = new FalloffBeginAlphaValueInitialHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Falloff_End_Rgb_Value_Initial":
+                    {
+                        FalloffEndRgbValueInitialHandler h = new FalloffEndRgbValueInitialHandler();
+                        h.c = (CustomColorSelectButton)control;
+                        h.c.ColorChange += h.OnColorChanged;
+                        h.c.PopupClose += h.OnColorCommitted;
+                        return null;
+                    }
+                case "Falloff_End_Alpha_Value_Initial":
+                    {
+                        FalloffEndAlphaValueInitialHandler h = new FalloffEndAlphaValueInitialHandler();
+                        h.c = (NumberEdit)control;
+                        h.c.ValueChanged += h.OnValueChanged;
+                        h.c.MouseUp += h.OnDragEnd;
+                        return null;
+                    }
+                case "Field_Basic_FieldCollisionShapeType":
+                    {
+                        gl h = new gl();
+                        h.c = (Fenvarex.Control.ComboBox)control;
+                        binder.BindFieldCollisionShapeType(h.c, out execute, out refresh);
+                        h.type_filter = execute;
+                        builder.SetOnEndGroupDelegate(h.ApplyTypeFilter);
+                        return h.ReapplyTypeFilter;
+                    }
+                case "Field_Size_FieldCollisionSizeType":
+                    binder.BindFieldCollisionSizeType((Fenvarex.Control.ComboBox)control, out execute, out refresh);
+                    builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute));
+                    return new InspectorBuilder.PredicateDelegate(refresh);
+                case "Field_Position_FieldGoalPositionType":
+                    binder.BindFieldGoalPositionType((Fenvarex.Control.ComboBox)control, out execute, out refresh);
+                    builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute));
+                    return new InspectorBuilder.PredicateDelegate(refresh);
+                case "Field_Position_FieldPosType":
+                    binder.BindFieldPosType((Fenvarex.Control.ComboBox)control, out execute, out refresh);
+                    builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute));
+                    return new InspectorBuilder.PredicateDelegate(refresh);
+                case "Field_Axis_FieldAxisType":
+                    binder.BindFieldAxisType((Fenvarex.Control.ComboBox)control, out execute, out refresh);
+                    builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute));
+                    return new InspectorBuilder.PredicateDelegate(refresh);
+                case "Field_Slope_FieldCollisionSlopeType":
+                    binder.BindFieldCollisionSlopeType((Fenvarex.Control.ComboBox)control, out execute, out refresh);
+                    builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute));
+                    return new InspectorBuilder.PredicateDelegate(refresh);
+                case "Field_Basic_FieldPlaneType":
+                    binder.BindFieldPlaneType((Fenvarex.Control.ComboBox)control);
+                    return null;
+                case "Field_Size_Initial":
+                    binder.BindFieldSizeInitial((VectorEdit)control);
+                    return null;
+                case "Field_Position_Initial":
+                    binder.BindFieldPositionInitial((VectorEdit)control);
+                    return null;
+                case "Field_Axis_Initial":
+                    binder.BindFieldAxisInitial((VectorEdit)control);
+                    return null;
+                case "Field_Slope_Initial":
+                    binder.BindFieldSlopeInitial((VectorEdit)control);
+                    return null;
+                default:
+                    has_handler = false;
+                    return null;
             }
         }
     }

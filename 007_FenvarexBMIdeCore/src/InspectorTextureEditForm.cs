@@ -50,6 +50,7 @@ namespace Fenvarex.BM.IdeCore
             preview_.BackColor = Color.Black;
             preview_.Paint += Preview_Paint;
             input_ = new InspectorTextureEditInputControl(preview_);
+            input_.MouseDown += Preview_MouseDown;
 
             repeat_.Text = "Repeat";
             repeat_.SetBounds(352, 216, 196, 20);
@@ -62,7 +63,64 @@ namespace Fenvarex.BM.IdeCore
             cancel.SetBounds(473, 264, 75, 25);
             cancel.Click += (s, e) => Close();
             Controls.AddRange(new System.Windows.Forms.Control[] { grid_, preview_, repeat_, ok, cancel });
+            // Add appends a one-frame pattern over the whole texture; Up and Down reorder the current row.
+            AddButton("Add", 12, (s, e) => SelectRow(grid_.Rows.Add(1, 0f, 0f, 1f, 1f)));
+            AddButton("Delete", 93, (s, e) => { if (CurrentRow() >= 0) grid_.Rows.RemoveAt(CurrentRow()); });
+            AddButton("Up", 174, (s, e) => MoveRow(-1));
+            AddButton("Down", 255, (s, e) => MoveRow(1));
             CancelButton = cancel;
+        }
+
+        private void AddButton(string text, int x, EventHandler click)
+        {
+            Button button = new Button { Text = text, Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
+            button.SetBounds(x, 264, 75, 25);
+            button.Click += click;
+            Controls.Add(button);
+        }
+
+        /// <summary>
+        /// The current pattern row, -1 when none (or the grid's new row) is current.
+        /// </summary>
+        private int CurrentRow()
+        {
+            return grid_.CurrentCell != null && !grid_.Rows[grid_.CurrentCell.RowIndex].IsNewRow ? grid_.CurrentCell.RowIndex : -1;
+        }
+
+        private void SelectRow(int index)
+        {
+            grid_.CurrentCell = grid_.Rows[index].Cells[0];
+            preview_.Invalidate();
+        }
+
+        private void MoveRow(int step)
+        {
+            int i = CurrentRow(), j = i + step;
+            if (i < 0 || j < 0 || j >= grid_.Rows.Count || grid_.Rows[j].IsNewRow) return;
+            DataGridViewRow row = grid_.Rows[i];
+            grid_.Rows.RemoveAt(i);
+            grid_.Rows.Insert(j, row);
+            SelectRow(j);
+        }
+
+        /// <summary>
+        /// A click on the preview makes the last pattern drawn under the pointer current.
+        /// </summary>
+        private void Preview_MouseDown(MouseEventArgs e)
+        {
+            float u = e.X / (float)preview_.ClientSize.Width, v = e.Y / (float)preview_.ClientSize.Height;
+            int row = -1;
+            foreach (DataGridViewRow r in grid_.Rows)
+            {
+                float left, top, width, height;
+                if (!r.IsNewRow && float.TryParse(Convert.ToString(r.Cells[1].Value), out left) && float.TryParse(Convert.ToString(r.Cells[2].Value), out top)
+                    && float.TryParse(Convert.ToString(r.Cells[3].Value), out width) && float.TryParse(Convert.ToString(r.Cells[4].Value), out height)
+                    && left <= u && u <= left + width && top <= v && v <= top + height)
+                {
+                    row = r.Index;
+                }
+            }
+            if (row >= 0) SelectRow(row);
         }
 
         /// <summary>

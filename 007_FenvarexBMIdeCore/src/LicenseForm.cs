@@ -30,6 +30,14 @@ namespace Fenvarex.BM.IdeCore
 
             Whale whale = ApplicationManager.Instance.whale;
 
+            // No licence client has run (the licence check did not pass): the dialog says so.
+            if (whale == null)
+            {
+                this.labelUserID.Text = "No licence information";
+                this.labelSerialID.Text = this.labelLicenseTerm.Text = "N/A";
+                return;
+            }
+
             this.textLog.Text = "";
             whale.SetLog(this.textLog);
 

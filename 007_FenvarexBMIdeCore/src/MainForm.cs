@@ -881,7 +881,15 @@ public class GUIControlPluginParameter : IGUIControlPluginParameter
 
         private void MainMenu_Help_SupportBBS_Click(object sender, EventArgs e)
         {
-            ApplicationManager.Instance.ShowSupportBBS();
+            // ShowSupportBBS lets a launch failure (no browser) through: it is reported as ShowManual does.
+            try
+            {
+                ApplicationManager.Instance.ShowSupportBBS();
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message, "ERROR");
+            }
         }
 
         #region Delegate

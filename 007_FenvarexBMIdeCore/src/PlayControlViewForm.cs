@@ -111,6 +111,7 @@ namespace Fenvarex.BM.IdeCore {
             this.Font = null;
             this.Name = "PlayControlViewForm";
             ToolTipText = null;
+            this.FormClosing += new FormClosingEventHandler(this.InspectorViewForm_FormClosing);
             this.ResumeLayout(false);
         }
         #endregion

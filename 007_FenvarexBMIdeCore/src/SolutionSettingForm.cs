@@ -99,8 +99,8 @@ namespace Fenvarex.BM.IdeCore
             // 
             this.RangeEdit.FormattingEnabled = true;
             this.RangeEdit.Items.AddRange(new object[] {
-            "1mm",
             "1cm",
+            "10cm",
             "1m",
             "10m"});
             this.RangeEdit.Location = new Point(55, 24);

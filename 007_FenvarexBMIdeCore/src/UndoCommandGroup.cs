@@ -93,8 +93,8 @@ namespace Fenvarex.BM.IdeCore
 		/// </summary>
 		public virtual void ClearBuffer()
 		{
-			// Only the undo stack is cleared; the redo stack is kept.
 			undo_stack_.Clear();
+			redo_stack_.Clear();
 		}
 
 

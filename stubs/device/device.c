@@ -4,8 +4,9 @@
  * Initialize and SetRenderTargetWindow succeed, every Create* gives a distinct non-zero handle,
  * the view and projection matrices set are the ones got back (identity at first), the viewport
  * has a fixed size, profile counters are 0, no camera or preview model is ever loaded, name
- * getters write an empty name, and Capture/CaptureFlush write a blank PNG (format 0) or
- * TGA (format 1) of the asked size. The char[]/byte[] name arguments are not zero-terminated,
+ * getters write an empty name, Capture/CaptureFlush write a blank PNG (format 0) or TGA
+ * (format 1) of the asked size, and AVICaptureStart/AVICapture/AVICaptureEnd write an
+ * uncompressed AVI of blank frames. The char[]/byte[] name arguments are not zero-terminated,
  * so they are never read, except the capture file names, which the caller ends with a zero. */
 #include <stdint.h>
 #include <stdio.h>
@@ -67,9 +68,62 @@ void TextEnd(void) {}
 void TextSetPosition(int32_t x, int32_t y) {}
 void TextSetColor(float r, float g, float b) {}
 void TextPutString(const char *text) {}
-void AVICaptureStart(const char *file, int32_t w, int32_t h, int32_t rate) {}
-void AVICapture(void) {}
-void AVICaptureEnd(void) {}
+/* AVI capture: an uncompressed 24-bit AVI of black frames of the asked size, one per AVICapture. */
+static FILE *avi;
+static int avi_w, avi_h;
+static uint32_t avi_frames;
+
+static void le32(FILE *f, uint32_t v) { uint8_t b[4] = {v, v >> 8, v >> 16, v >> 24}; fwrite(b, 1, 4, f); }
+static void le32_at(FILE *f, long at, uint32_t v) { fseek(f, at, SEEK_SET); le32(f, v); }
+static uint32_t avi_frame_size(void) { return (uint32_t)((avi_w * 3 + 3) & ~3) * avi_h; }
+
+void AVICaptureStart(const char *file, int32_t w, int32_t h, int32_t rate)
+{
+    char path[4096];
+    snprintf(path, sizeof path, "%s", file);
+    for (char *c = path; *c; c++) if (*c == '\\') *c = '/';
+    avi = fopen(path, "w+b");
+    if (!avi) return;
+    avi_w = w; avi_h = h; avi_frames = 0;
+    uint32_t size = avi_frame_size(), us = rate > 0 ? 1000000 / rate : 0;
+    fwrite("RIFF\0\0\0\0AVI LIST", 1, 16, avi); le32(avi, 192); fwrite("hdrlavih", 1, 8, avi); le32(avi, 56);
+    uint32_t avih[14] = {us, size * (rate > 0 ? rate : 1), 0, 0x10, 0, 0, 1, size, (uint32_t)w, (uint32_t)h};
+    for (int i = 0; i < 14; i++) le32(avi, avih[i]);
+    fwrite("LIST", 1, 4, avi); le32(avi, 116); fwrite("strlstrh", 1, 8, avi); le32(avi, 56);
+    fwrite("vidsDIB ", 1, 8, avi);
+    uint32_t strh[10] = {0, 0, 0, 1, (uint32_t)rate, 0, 0, size, 0xFFFFFFFFu, 0};
+    for (int i = 0; i < 10; i++) le32(avi, strh[i]);
+    le32(avi, 0); le32(avi, ((uint32_t)h << 16) | (uint16_t)w);
+    fwrite("strf", 1, 4, avi); le32(avi, 40);
+    uint32_t bih[10] = {40, (uint32_t)w, (uint32_t)h, 1 | (24 << 16), 0, size, 0, 0, 0, 0};
+    for (int i = 0; i < 10; i++) le32(avi, bih[i]);
+    fwrite("LIST\0\0\0\0movi", 1, 12, avi);
+}
+
+void AVICapture(void)
+{
+    if (!avi) return;
+    uint32_t size = avi_frame_size();
+    uint8_t *px = calloc(size, 1);
+    fwrite("00db", 1, 4, avi); le32(avi, size); fwrite(px, 1, size, avi);
+    free(px);
+    avi_frames++;
+}
+
+void AVICaptureEnd(void)
+{
+    if (!avi) return;
+    uint32_t size = avi_frame_size();
+    fwrite("idx1", 1, 4, avi); le32(avi, avi_frames * 16);
+    for (uint32_t i = 0; i < avi_frames; i++) { fwrite("00db", 1, 4, avi); le32(avi, 0x10); le32(avi, 4 + i * (size + 8)); le32(avi, size); }
+    long end = ftell(avi);
+    le32_at(avi, 4, (uint32_t)end - 8);
+    le32_at(avi, 48, avi_frames);
+    le32_at(avi, 140, avi_frames);
+    le32_at(avi, 216, 4 + avi_frames * (size + 8));
+    fclose(avi);
+    avi = NULL;
+}
 
 static uint32_t crc32_of(uint32_t c, const uint8_t *p, size_t n)
 {

@@ -51,6 +51,9 @@ namespace Fenvarex.Tests.Editor
                     ApplicationManager.Instance.MainForm = new MainForm();
                     main_ = ApplicationManager.Instance.MainForm;
                     main_.Show();
+                    // A database folder, as the saved settings give one, so the start's check finds it.
+                    DatabaseManager.Instance.DatabaseDir = DatabaseManager.Instance.CheckAndCreateDatabaseDir(Path.Combine(Path.GetTempPath(), "fenvarex-tests-db"));
+                    DatabaseManager.Instance.CreateAllDatabaseDirs();
                     Application.DoEvents();
                 }
                 return main_;

@@ -58,6 +58,7 @@ namespace Fenvarex.Tests.Launcher
             try
             {
                 string dialog = WaitFor(() => Run("xdotool", "search --onlyvisible --name '^Licence$'"), 60).Split('\n')[0];
+                Run("xdotool", "windowraise " + dialog); // above the editor tests' windows on the same display
                 string button = Run("xdotool", "search --onlyvisible --name '^" + Strings.ACTIVATION + "$'").Split('\n')[0];
                 Run("xdotool", "mousemove --window " + button + " 20 10 click 1");
                 // The log lies just above the Activation button; its messages end in an error code (0020....).
