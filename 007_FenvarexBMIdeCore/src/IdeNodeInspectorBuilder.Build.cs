@@ -625,1997 +625,230 @@ namespace Fenvarex.BM.IdeCore
             has_handler = true;
             switch (key)
             {
-                case "GenerateShape_Area_Slope":
-                    {
-                        dz h = new dz();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "GenerateShape_Area_Scale":
-                    {
-                        AreaScaleEditHandlers h = new AreaScaleEditHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnValueXChanged;
-                        h.edit.DragEndX += h.OnValueXDragEnd;
-                        h.edit.ValueYChanged += h.OnValueYChanged;
-                        h.edit.DragEndY += h.OnValueYDragEnd;
-                        h.edit.ValueZChanged += h.OnValueZChanged;
-                        h.edit.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "GenerateShape_HorizontalArea_StartAngle":
-                    {
-                        HorizontalStartAngleEditHandlers h = new HorizontalStartAngleEditHandlers();
-                        h.edit = (NumberEdit)control;
-                        h.edit.ValueChanged += h.OnValueChanged;
-                        h.edit.MouseUp += h.OnValueDragEnd;
-                        return null;
-                    }
-                case "GenerateShape_HorizontalArea_EndAngle":
-                    {
-                        HorizontalEndAngleEditHandlers h = new HorizontalEndAngleEditHandlers();
-                        h.edit = (NumberEdit)control;
-                        h.edit.ValueChanged += h.OnValueChanged;
-                        h.edit.MouseUp += h.OnValueDragEnd;
-                        return null;
-                    }
-                case "GenerateShape_VerticalArea_StartAngle":
-                    {
-                        VerticalStartAngleEditHandlers h = new VerticalStartAngleEditHandlers();
-                        h.edit = (NumberEdit)control;
-                        h.edit.ValueChanged += h.OnValueChanged;
-                        h.edit.MouseUp += h.OnValueDragEnd;
-                        return null;
-                    }
-                case "GenerateShape_VerticalArea_EndAngle":
-                    {
-                        VerticalEndAngleEditHandlers h = new VerticalEndAngleEditHandlers();
-                        h.edit = (NumberEdit)control;
-                        h.edit.ValueChanged += h.OnValueChanged;
-                        h.edit.MouseUp += h.OnValueDragEnd;
-                        return null;
-                    }
-                case "Translate_Basic_TranslateType":
-                    {
-                        TranslateTypeComboHandlers h = new TranslateTypeComboHandlers();
-                        h.combo = (Fenvarex.Control.ComboBox)control;
-                        h.combo.SelectedIndexChanged += h.OnTranslateTypeChanged;
-                        h.type_filter = h.FilterTranslateControls;
-                        builder.SetOnEndGroupDelegate(h.ApplyTypeFilter);
-                        return h.ReapplyTypeFilter;
-                    }
-                case "Translate_Value_Initial":
-                    {
-                        TranslateValueInitialEditHandlers h = new TranslateValueInitialEditHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnValueXChanged;
-                        h.edit.DragEndX += h.OnValueXDragEnd;
-                        h.edit.ValueYChanged += h.OnValueYChanged;
-                        h.edit.DragEndY += h.OnValueYDragEnd;
-                        h.edit.ValueZChanged += h.OnValueZChanged;
-                        h.edit.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Translate_Value_Range":
-                    {
-                        TranslateValueRangeEditHandlers h = new TranslateValueRangeEditHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnValueXChanged;
-                        h.edit.DragEndX += h.OnValueXDragEnd;
-                        h.edit.ValueYChanged += h.OnValueYChanged;
-                        h.edit.DragEndY += h.OnValueYDragEnd;
-                        h.edit.ValueZChanged += h.OnValueZChanged;
-                        h.edit.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Translate_Speed_Initial":
-                    {
-                        ek h = new ek();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Basic_Basic_ActiveStart":
-                    {
-                        BasicBasicActiveStartHandler h = new BasicBasicActiveStartHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Basic_Basic_ActiveStartRange":
-                    {
-                        BasicBasicActiveStartRangeHandler h = new BasicBasicActiveStartRangeHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Basic_Basic_RootLife":
-                    {
-                        BasicBasicRootLifeHandler h = new BasicBasicRootLifeHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Basic_Basic_Life":
-                    {
-                        BasicBasicLifeHandler h = new BasicBasicLifeHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Basic_Basic_LifeRange":
-                    {
-                        BasicBasicLifeRangeHandler h = new BasicBasicLifeRangeHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Basic_Basic_LifeEndlessRepeat":
-                    {
-                        BasicBasicLifeEndlessRepeatHandler h = new BasicBasicLifeEndlessRepeatHandler();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Basic_Basic_ExpirationType":
-                    {
-                        BasicBasicExpirationTypeHandler h = new BasicBasicExpirationTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Basic_Basic_SortPriority":
-                    {
-                        BasicBasicSortPriorityHandler h = new BasicBasicSortPriorityHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Basic_Basic_ZSort":
-                    {
-                        BasicBasicZSortHandler h = new BasicBasicZSortHandler();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Basic_Basic_AdvancedFrame":
-                    {
-                        BasicBasicAdvancedFrameHandler h = new BasicBasicAdvancedFrameHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Basic_Basic_WholeZSort":
-                    {
-                        BasicBasicWholeZSortHandler h = new BasicBasicWholeZSortHandler();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Basic_Basic_PrioritySort":
-                    {
-                        BasicBasicPrioritySortHandler h = new BasicBasicPrioritySortHandler();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Basic_Basic_Version1_5":
-                    {
-                        BasicBasicVersion15Handler h = new BasicBasicVersion15Handler();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Basic_Basic_Version1_6":
-                    {
-                        BasicBasicVersion16Handler h = new BasicBasicVersion16Handler();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Basic_Basic_ReferenceNodeName":
-                    {
-                        BasicBasicReferenceNodeNameHandler h = new BasicBasicReferenceNodeNameHandler();
-                        h.c = (Fenvarex.Control.TextBox)control;
-                        h.c.TextChanged += h.OnTextChanged;
-                        return null;
-                    }
-                case "Basic_ParentNodeInfluence_TranslateParentNodeInfluenceType":
-                    {
-                        BasicParentNodeInfluenceTranslateParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceTranslateParentNodeInfluenceTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Basic_ParentNodeInfluence_RotateParentNodeInfluenceType":
-                    {
-                        BasicParentNodeInfluenceRotateParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceRotateParentNodeInfluenceTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Basic_ParentNodeInfluence_ScaleParentNodeInfluenceType":
-                    {
-                        BasicParentNodeInfluenceScaleParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceScaleParentNodeInfluenceTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Basic_ParentNodeInfluence_MatrixParentNodeInfluenceType":
-                    {
-                        BasicParentNodeInfluenceMatrixParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceMatrixParentNodeInfluenceTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Basic_ParentNodeInfluence_FieldTranslateParentNodeInfluenceType":
-                    {
-                        BasicParentNodeInfluenceFieldTranslateParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceFieldTranslateParentNodeInfluenceTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Basic_ParentNodeInfluence_FieldRotateParentNodeInfluenceType":
-                    {
-                        BasicParentNodeInfluenceFieldRotateParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceFieldRotateParentNodeInfluenceTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Basic_ParentNodeInfluence_FieldScaleParentNodeInfluenceType":
-                    {
-                        BasicParentNodeInfluenceFieldScaleParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceFieldScaleParentNodeInfluenceTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Basic_ParentNodeInfluence_AlphaParentNodeInfluenceType":
-                    {
-                        BasicParentNodeInfluenceAlphaParentNodeInfluenceTypeHandler h = new BasicParentNodeInfluenceAlphaParentNodeInfluenceTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Basic_ParentNodeInfluence_ParentAlphaRate":
-                    {
-                        BasicParentNodeInfluenceParentAlphaRateHandler h = new BasicParentNodeInfluenceParentAlphaRateHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Basic_ParentNodeInfluence_ParentColorRate":
-                    {
-                        BasicParentNodeInfluenceParentColorRateHandler h = new BasicParentNodeInfluenceParentColorRateHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Rotate_Acceleration_Initial":
-                    {
-                        ff h = new ff();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Rotate_Acceleration_InitialX":
-                    {
-                        RotationAccelerationInitialXHandler h = new RotationAccelerationInitialXHandler();
-                        h.control_rotation_acceleration_initialx = (NumberEdit)control;
-                        h.control_rotation_acceleration_initialx.ValueChanged += h.OnValueChanged;
-                        h.control_rotation_acceleration_initialx.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Rotate_Acceleration_Range":
-                    {
-                        RotationAccelerationRangeHandler h = new RotationAccelerationRangeHandler();
-                        h.control_rotation_acceleration_range = (VectorEdit)control;
-                        h.control_rotation_acceleration_range.ValueXChanged += h.OnValueXChanged;
-                        h.control_rotation_acceleration_range.DragEndX += h.OnValueXDragEnd;
-                        h.control_rotation_acceleration_range.ValueYChanged += h.OnValueYChanged;
-                        h.control_rotation_acceleration_range.DragEndY += h.OnValueYDragEnd;
-                        h.control_rotation_acceleration_range.ValueZChanged += h.OnValueZChanged;
-                        h.control_rotation_acceleration_range.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Rotate_Acceleration_RangeX":
-                    {
-                        RotationAccelerationRangeXHandler h = new RotationAccelerationRangeXHandler();
-                        h.control_rotation_acceleration_rangex = (NumberEdit)control;
-                        h.control_rotation_acceleration_rangex.ValueChanged += h.OnValueChanged;
-                        h.control_rotation_acceleration_rangex.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Scale_Basic_ScaleType":
-                    {
-                        ScaleTypeHandler h = new ScaleTypeHandler();
-                        h.control_scale_basic_scaletype = (Fenvarex.Control.ComboBox)control;
-                        h.control_scale_basic_scaletype.SelectedIndexChanged += h.OnScaleTypeChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.InvokeTypeFilter);
-                        return h.InvokeTypeFilterAgain;
-                    }
-                case "Scale_Basic_Square":
-                    {
-                        ScaleSquareHandler h = new ScaleSquareHandler();
-                        h.control_scale_basic_square = (Fenvarex.Control.CheckBox)control;
-                        h.control_scale_basic_square.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Scale_Value_Initial":
-                    {
-                        ScaleValueInitialHandler h = new ScaleValueInitialHandler();
-                        h.control_scale_value_initial = (VectorEdit)control;
-                        h.control_scale_value_initial.ValueXChanged += h.OnValueXChanged;
-                        h.control_scale_value_initial.DragEndX += h.OnValueXDragEnd;
-                        h.control_scale_value_initial.ValueYChanged += h.OnValueYChanged;
-                        h.control_scale_value_initial.DragEndY += h.OnValueYDragEnd;
-                        h.control_scale_value_initial.ValueZChanged += h.OnValueZChanged;
-                        h.control_scale_value_initial.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Scale_Value_InitialX":
-                    {
-                        ScaleValueInitialXHandler h = new ScaleValueInitialXHandler();
-                        h.control_scale_value_initialx = (NumberEdit)control;
-                        h.control_scale_value_initialx.ValueChanged += h.OnValueChanged;
-                        h.control_scale_value_initialx.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Scale_Value_Range":
-                    {
-                        ScaleValueRangeHandler h = new ScaleValueRangeHandler();
-                        h.control_scale_value_range = (VectorEdit)control;
-                        h.control_scale_value_range.ValueXChanged += h.OnValueXChanged;
-                        h.control_scale_value_range.DragEndX += h.OnValueXDragEnd;
-                        h.control_scale_value_range.ValueYChanged += h.OnValueYChanged;
-                        h.control_scale_value_range.DragEndY += h.OnValueYDragEnd;
-                        h.control_scale_value_range.ValueZChanged += h.OnValueZChanged;
-                        h.control_scale_value_range.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Rotate_Basic_RotateType":
-                    {
-                        RotateBasicRotateTypeHandler h = new RotateBasicRotateTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Rotate_Value_Initial":
-                    {
-                        RotateValueInitialHandler h = new RotateValueInitialHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Rotate_Value_InitialX":
-                    {
-                        RotateValueInitialXHandler h = new RotateValueInitialXHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Rotate_Value_Range":
-                    {
-                        RotateValueRangeHandler h = new RotateValueRangeHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Rotate_Value_RangeX":
-                    {
-                        RotateValueRangeXHandler h = new RotateValueRangeXHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Rotate_Speed_Initial":
-                    {
-                        RotateSpeedInitialHandler h = new RotateSpeedInitialHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Rotate_Speed_InitialX":
-                    {
-                        RotateSpeedInitialXHandler h = new RotateSpeedInitialXHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Rotate_Speed_Range":
-                    {
-                        RotateSpeedRangeHandler h = new RotateSpeedRangeHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Rotate_Speed_RangeX":
-                    {
-                        RotateSpeedRangeXHandler h = new RotateSpeedRangeXHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Scale_Value_RangeX":
-                    {
-                        ValueRangeXHandler h = new ValueRangeXHandler();
-                        h.editor = (NumberEdit)control;
-                        h.editor.ValueChanged += h.OnValueChanged;
-                        h.editor.MouseUp += h.OnMouseUp;
-                        return null;
-                    }
-                case "Scale_Speed_Initial":
-                    {
-                        SpeedInitialHandler h = new SpeedInitialHandler();
-                        h.editor = (VectorEdit)control;
-                        h.editor.ValueXChanged += h.OnValueXChanged;
-                        h.editor.MouseUpX += h.OnMouseUpX;
-                        h.editor.ValueYChanged += h.OnValueYChanged;
-                        h.editor.MouseUpY += h.OnMouseUpY;
-                        h.editor.ValueZChanged += h.OnValueZChanged;
-                        h.editor.MouseUpZ += h.OnMouseUpZ;
-                        return null;
-                    }
-                case "Scale_Speed_InitialX":
-                    {
-                        SpeedInitialXHandler h = new SpeedInitialXHandler();
-                        h.editor = (NumberEdit)control;
-                        h.editor.ValueChanged += h.OnValueChanged;
-                        h.editor.MouseUp += h.OnMouseUp;
-                        return null;
-                    }
-                case "Scale_Speed_Range":
-                    {
-                        SpeedRangeHandler h = new SpeedRangeHandler();
-                        h.editor = (VectorEdit)control;
-                        h.editor.ValueXChanged += h.OnValueXChanged;
-                        h.editor.MouseUpX += h.OnMouseUpX;
-                        h.editor.ValueYChanged += h.OnValueYChanged;
-                        h.editor.MouseUpY += h.OnMouseUpY;
-                        h.editor.ValueZChanged += h.OnValueZChanged;
-                        h.editor.MouseUpZ += h.OnMouseUpZ;
-                        return null;
-                    }
-                case "Scale_Speed_RangeX":
-                    {
-                        SpeedRangeXHandler h = new SpeedRangeXHandler();
-                        h.editor = (NumberEdit)control;
-                        h.editor.ValueChanged += h.OnValueChanged;
-                        h.editor.MouseUp += h.OnMouseUp;
-                        return null;
-                    }
-                case "Scale_Acceleration_Initial":
-                    {
-                        AccelerationInitialHandler h = new AccelerationInitialHandler();
-                        h.editor = (VectorEdit)control;
-                        h.editor.ValueXChanged += h.OnValueXChanged;
-                        h.editor.MouseUpX += h.OnMouseUpX;
-                        h.editor.ValueYChanged += h.OnValueYChanged;
-                        h.editor.MouseUpY += h.OnMouseUpY;
-                        h.editor.ValueZChanged += h.OnValueZChanged;
-                        h.editor.MouseUpZ += h.OnMouseUpZ;
-                        return null;
-                    }
-                case "Scale_Acceleration_InitialX":
-                    {
-                        AccelerationInitialXHandler h = new AccelerationInitialXHandler();
-                        h.editor = (NumberEdit)control;
-                        h.editor.ValueChanged += h.OnValueChanged;
-                        h.editor.MouseUp += h.OnMouseUp;
-                        return null;
-                    }
-                case "Scale_Acceleration_Range":
-                    {
-                        AccelerationRangeHandler h = new AccelerationRangeHandler();
-                        h.editor = (VectorEdit)control;
-                        h.editor.ValueXChanged += h.OnValueXChanged;
-                        h.editor.MouseUpX += h.OnMouseUpX;
-                        h.editor.ValueYChanged += h.OnValueYChanged;
-                        h.editor.MouseUpY += h.OnMouseUpY;
-                        h.editor.ValueZChanged += h.OnValueZChanged;
-                        h.editor.MouseUpZ += h.OnMouseUpZ;
-                        return null;
-                    }
-                case "Scale_Acceleration_RangeX":
-                    {
-                        AccelerationRangeXHandler h = new AccelerationRangeXHandler();
-                        h.editor = (NumberEdit)control;
-                        h.editor.ValueChanged += h.OnValueChanged;
-                        h.editor.MouseUp += h.OnMouseUp;
-                        return null;
-                    }
-                case "Field_Basic_FieldGoalShapeType":
-                    {
-                        ComboFilterState h = new ComboFilterState();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnShapeTypeChanged;
-                        h.type_filter = h.ApplyShapeTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.ApplyTypeFilter);
-                        return h.ReapplyTypeFilter;
-                    }
-                case "Field_Basic_ModelName":
-                    {
-                        ModelNameHandler h = new ModelNameHandler();
-                        h.selectBox = (InspectorViewResourceSelectBox)control;
-                        h.selectBox.TextChanged += h.OnModelNameChanged;
-                        return null;
-                    }
-                case "Field_Area_Inside":
-                    {
-                        AreaInsideHandler h = new AreaInsideHandler();
-                        h.edit = (NumberEdit)control;
-                        h.edit.ValueChanged += h.OnValueChanged;
-                        h.edit.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Field_Area_Outside":
-                    {
-                        AreaOutsideHandler h = new AreaOutsideHandler();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnValueXChanged;
-                        h.edit.DragEndX += h.OnDragEndX;
-                        h.edit.ValueYChanged += h.OnValueYChanged;
-                        h.edit.DragEndY += h.OnDragEndY;
-                        h.edit.ValueZChanged += h.OnValueZChanged;
-                        h.edit.DragEndZ += h.OnDragEndZ;
-                        return null;
-                    }
-                case "Field_Area_Slope":
-                    {
-                        AreaSlopeHandler h = new AreaSlopeHandler();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnValueXChanged;
-                        h.edit.DragEndX += h.OnDragEndX;
-                        h.edit.ValueYChanged += h.OnValueYChanged;
-                        h.edit.DragEndY += h.OnDragEndY;
-                        h.edit.ValueZChanged += h.OnValueZChanged;
-                        h.edit.DragEndZ += h.OnDragEndZ;
-                        return null;
-                    }
-                case "Field_Area_Scale":
-                    {
-                        AreaScaleHandler h = new AreaScaleHandler();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnValueXChanged;
-                        h.edit.DragEndX += h.OnDragEndX;
-                        h.edit.ValueYChanged += h.OnValueYChanged;
-                        h.edit.DragEndY += h.OnDragEndY;
-                        h.edit.ValueZChanged += h.OnValueZChanged;
-                        h.edit.DragEndZ += h.OnDragEndZ;
-                        return null;
-                    }
-                case "Field_HorizontalArea_StartAngle":
-                    {
-                        HorizontalStartAngleHandler h = new HorizontalStartAngleHandler();
-                        h.edit = (NumberEdit)control;
-                        h.edit.ValueChanged += h.OnValueChanged;
-                        h.edit.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Field_HorizontalArea_EndAngle":
-                    {
-                        HorizontalEndAngleHandler h = new HorizontalEndAngleHandler();
-                        h.edit = (NumberEdit)control;
-                        h.edit.ValueChanged += h.OnValueChanged;
-                        h.edit.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Field_VerticalArea_StartAngle":
-                    {
-                        VerticalStartAngleHandler h = new VerticalStartAngleHandler();
-                        h.edit = (NumberEdit)control;
-                        h.edit.ValueChanged += h.OnValueChanged;
-                        h.edit.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Field_VerticalArea_EndAngle":
-                    {
-                        VerticalEndAngleHandler h = new VerticalEndAngleHandler();
-                        h.edit = (NumberEdit)control;
-                        h.edit.ValueChanged += h.OnValueChanged;
-                        h.edit.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Field_Term_Start":
-                    {
-                        TermStartHandler h = new TermStartHandler();
-                        h.edit = (NumberEdit)control;
-                        h.edit.ValueChanged += h.OnValueChanged;
-                        h.edit.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Field_Term_End":
-                    {
-                        TermEndHandler h = new TermEndHandler();
-                        h.edit = (NumberEdit)control;
-                        h.edit.ValueChanged += h.OnValueChanged;
-                        h.edit.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Field_CenterPosition_Initial":
-                    {
-                        FieldCenterPositionInitialEvents h = new FieldCenterPositionInitialEvents();
-                        h.c = (VectorEdit)control;
-                        h.c.MouseUpX += h.Field_CenterPosition_Initial_X_MouseUp;
-                        h.c.ValueYChanged += h.Field_CenterPosition_Initial_Y_ValueChanged;
-                        h.c.MouseUpY += h.Field_CenterPosition_Initial_Y_MouseUp;
-                        h.c.ValueZChanged += h.Field_CenterPosition_Initial_Z_ValueChanged;
-                        h.c.MouseUpZ += h.Field_CenterPosition_Initial_Z_MouseUp;
-                        return null;
-                    }
-                case "Field_Influence_FieldInfluenceType":
-                    {
-                        FieldInfluenceTypeEvents h = new FieldInfluenceTypeEvents();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.Field_Influence_FieldInfluenceType_SelectedIndexChanged;
-                        return null;
-                    }
-                case "Field_Option_Noise":
-                    {
-                        FieldOptionNoiseEvents h = new FieldOptionNoiseEvents();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.Field_Option_Noise_ValueChanged;
-                        h.c.MouseUp += h.Field_Option_Noise_MouseUp;
-                        return null;
-                    }
-                case "Field_Option_OldV16Compatible":
-                    {
-                        FieldOptionOldV16CompatibleEvents h = new FieldOptionOldV16CompatibleEvents();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.Field_Option_OldV16Compatible_CheckedChanged;
-                        return null;
-                    }
-                case "Color_Basic_ColorType":
-                    {
-                        ColorBasicColorTypeEvents h = new ColorBasicColorTypeEvents();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.Color_Basic_ColorType_SelectedIndexChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.ParentPanel_OnValueChanged);
-                        return h.ParentPanel_OnSaveSolutionFieldValueChanging;
-                    }
-                case "Color_Basic_Flat":
-                    {
-                        ColorBasicFlatEvents h = new ColorBasicFlatEvents();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.Color_Basic_Flat_CheckedChanged;
-                        return null;
-                    }
-                case "Color_Basic_RandomSync":
-                    {
-                        ColorBasicRandomSyncEvents h = new ColorBasicRandomSyncEvents();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.Color_Basic_RandomSync_CheckedChanged;
-                        return null;
-                    }
-                case "Color_Center_Value":
-                    {
-                        ColorCenterValueEvents h = new ColorCenterValueEvents();
-                        h.c = (CustomColorSelectButton)control;
-                        h.c.ColorChange += h.Color_Center_Value_ValueChanged;
-                        h.c.PopupClose += h.Color_Center_Value_PopupColorChanged;
-                        return null;
-                    }
-                case "Color_Center_Range":
-                    {
-                        ColorCenterRangeEvents h = new ColorCenterRangeEvents();
-                        h.c = (CustomColorSelectButton)control;
-                        h.c.ColorChange += h.Color_Center_Range_ValueChanged;
-                        h.c.PopupClose += h.Color_Center_Range_PopupColorChanged;
-                        return null;
-                    }
-                case "Color_Center_RandomChannelSync":
-                    {
-                        ColorCenterRandomChannelSyncEvents h = new ColorCenterRandomChannelSyncEvents();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.Color_Center_RandomChannelSync_CheckedChanged;
-                        return null;
-                    }
-                case "Color_VertexLeftTop_Value":
-                    {
-                        ColorVertexLeftTopValueEvents h = new ColorVertexLeftTopValueEvents();
-                        h.c = (CustomColorSelectButton)control;
-                        h.c.ColorChange += h.Color_VertexLeftTop_Value_ValueChanged;
-                        h.c.PopupClose += h.Color_VertexLeftTop_Value_PopupColorChanged;
-                        return null;
-                    }
-                case "Color_VertexLeftTop_Range":
-                    {
-                        ColorVertexLeftTopRangeEvents h = new ColorVertexLeftTopRangeEvents();
-                        h.c = (CustomColorSelectButton)control;
-                        h.c.ColorChange += h.Color_VertexLeftTop_Range_ValueChanged;
-                        h.c.PopupClose += h.Color_VertexLeftTop_Range_PopupColorChanged;
-                        return null;
-                    }
-                case "Color_VertexLeftTop_RandomChannelSync":
-                    {
-                        ColorVertexLeftTopRandomChannelSyncEvents h = new ColorVertexLeftTopRandomChannelSyncEvents();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.Color_VertexLeftTop_RandomChannelSync_CheckedChanged;
-                        return null;
-                    }
-                case "Color_VertexRightTop_Value":
-                    {
-                        ColorVertexRightTopValueEvents h = new ColorVertexRightTopValueEvents();
-                        h.c = (CustomColorSelectButton)control;
-                        h.c.ColorChange += h.Color_VertexRightTop_Value_ValueChanged;
-                        h.c.PopupClose += h.Color_VertexRightTop_Value_PopupColorChanged;
-                        return null;
-                    }
-                case "Color_VertexRightTop_Range":
-                    {
-                        ColorVertexRightTopRangeEvents h = new ColorVertexRightTopRangeEvents();
-                        h.c = (CustomColorSelectButton)control;
-                        h.c.ColorChange += h.Color_VertexRightTop_Range_ValueChanged;
-                        h.c.PopupClose += h.Color_VertexRightTop_Range_PopupColorChanged;
-                        return null;
-                    }
-                case "Color_VertexRightTop_RandomChannelSync":
-                    {
-                        ColorVertexRightTopRandomChannelSyncEvents h = new ColorVertexRightTopRandomChannelSyncEvents();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.Color_VertexRightTop_RandomChannelSync_CheckedChanged;
-                        return null;
-                    }
-                case "Color_VertexLeftBottom_Value":
-                    {
-                        ColorVertexLeftBottomValueEvents h = new ColorVertexLeftBottomValueEvents();
-                        h.c = (CustomColorSelectButton)control;
-                        h.c.ColorChange += h.Color_VertexLeftBottom_Value_ValueChanged;
-                        h.c.PopupClose += h.OnColorCommitted;
-                        return null;
-                    }
-                case "Color_VertexLeftBottom_Range":
-                    {
-                        VertexLeftBottomRangeHandler h = new VertexLeftBottomRangeHandler();
-                        h.control = (CustomColorSelectButton)control;
-                        h.control.ColorChange += h.OnColorChanged;
-                        h.control.PopupClose += h.OnColorCommitted;
-                        return null;
-                    }
-                case "Color_VertexLeftBottom_RandomChannelSync":
-                    {
-                        VertexLeftBottomRandomChannelSyncHandler h = new VertexLeftBottomRandomChannelSyncHandler();
-                        h.control = (Fenvarex.Control.CheckBox)control;
-                        h.control.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Color_VertexRightBottom_Value":
-                    {
-                        VertexRightBottomValueHandler h = new VertexRightBottomValueHandler();
-                        h.control = (CustomColorSelectButton)control;
-                        h.control.ColorChange += h.OnColorChanged;
-                        h.control.PopupClose += h.OnColorCommitted;
-                        return null;
-                    }
-                case "Color_VertexRightBottom_Range":
-                    {
-                        VertexRightBottomRangeHandler h = new VertexRightBottomRangeHandler();
-                        h.control = (CustomColorSelectButton)control;
-                        h.control.ColorChange += h.OnColorChanged;
-                        h.control.PopupClose += h.OnColorCommitted;
-                        return null;
-                    }
-                case "Color_VertexRightBottom_RandomChannelSync":
-                    {
-                        VertexRightBottomRandomChannelSyncHandler h = new VertexRightBottomRandomChannelSyncHandler();
-                        h.control = (Fenvarex.Control.CheckBox)control;
-                        h.control.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Blend_Basic_BlendType":
-                    {
-                        BlendTypeHandler h = new BlendTypeHandler();
-                        h.control = (Fenvarex.Control.ComboBox)control;
-                        h.control.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Blend_Basic_BlendAlphaType":
-                    {
-                        BlendAlphaTypeHandler h = new BlendAlphaTypeHandler();
-                        h.control = (Fenvarex.Control.ComboBox)control;
-                        h.control.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.OnPanelBuilt);
-                        return h.OnPanelUpdated;
-                    }
-                case "Blend_Basic_Alpha":
-                    {
-                        BlendAlphaHandler h = new BlendAlphaHandler();
-                        h.control = (NumberEdit)control;
-                        h.control.ValueChanged += h.OnValueChanged;
-                        h.control.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Blend_Basic_Range":
-                    {
-                        BlendRangeHandler h = new BlendRangeHandler();
-                        h.control = (NumberEdit)control;
-                        h.control.ValueChanged += h.OnValueChanged;
-                        h.control.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Blend_Basic_StartTimeRange":
-                    {
-                        BlendStartTimeRangeHandler h = new BlendStartTimeRangeHandler();
-                        h.control = (NumberEdit)control;
-                        h.control.ValueChanged += h.OnValueChanged;
-                        h.control.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Blend_Basic_AlphaTest":
-                    {
-                        AlphaTestHandler h = new AlphaTestHandler();
-                        h.control = (Fenvarex.Control.CheckBox)control;
-                        h.control.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Blend_Basic_AlphaTestType":
-                    {
-                        AlphaTestTypeHandler h = new AlphaTestTypeHandler();
-                        h.control = (Fenvarex.Control.ComboBox)control;
-                        h.control.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Blend_Basic_AlphaRef":
-                    {
-                        AlphaRefHandler h = new AlphaRefHandler();
-                        h.control = (NumberEdit)control;
-                        h.control.ValueChanged += h.OnValueChanged;
-                        h.control.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Material_DrawControl_Culling":
-                    {
-                        CullingHandler h = new CullingHandler();
-                        h.control = (Fenvarex.Control.CheckBox)control;
-                        h.control.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Material_DrawControl_DepthWrite":
-                    {
-                        DepthWriteHandler h = new DepthWriteHandler();
-                        h.control = (Fenvarex.Control.CheckBox)control;
-                        h.control.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Material_DrawControl_DepthTestType":
-                    {
-                        DepthTestTypeHandler h = new DepthTestTypeHandler();
-                        h.control = (Fenvarex.Control.ComboBox)control;
-                        h.control.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Material_DrawControl_FogEffect":
-                    {
-                        FogEffectHandler h = new FogEffectHandler();
-                        h.control = (NumberEdit)control;
-                        h.control.ValueChanged += h.OnValueChanged;
-                        h.control.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Material_DrawControl_Lighting":
-                    {
-                        LightingHandler h = new LightingHandler();
-                        h.control = (Fenvarex.Control.CheckBox)control;
-                        h.control.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Texture_Basic_TextureDrawType":
-                    {
-                        TextureDrawTypeHandler h = new TextureDrawTypeHandler();
-                        h.control = (Fenvarex.Control.ComboBox)control;
-                        h.control.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.OnPanelBuilt);
-                        return h.OnPanelUpdated;
-                    }
-                case "Texture_Basic_SpecularFactor":
-                    {
-                        SpecularFactorHandler h = new SpecularFactorHandler();
-                        h.control = (NumberEdit)control;
-                        h.control.ValueChanged += h.OnValueChanged;
-                        h.control.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Texture_Basic_SpecularColor":
-                    {
-                        SpecularColorHandler h = new SpecularColorHandler();
-                        h.control = (CustomColorSelectButton)control;
-                        h.control.ColorChange += h.OnColorChanged;
-                        h.control.PopupClose += h.OnColorCommitted;
-                        return null;
-                    }
-                case "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial":
-                    {
-                        VectorEditHandler h = new VectorEditHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture1_Rotate_Speed_Range":
-                    {
-                        kg h = new kg();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bab;
-                        h.c.DragEndX += h.bac;
-                        h.c.ValueYChanged += h.bad;
-                        h.c.DragEndY += h.bae;
-                        h.c.ValueZChanged += h.baf;
-                        h.c.DragEndZ += h.bag;
-                        return null;
-                    }
-                case "Texture1_Rotate_Acceleration_Initial":
-                    {
-                        kh h = new kh();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bah;
-                        h.c.DragEndX += h.bai;
-                        h.c.ValueYChanged += h.baj;
-                        h.c.DragEndY += h.bak;
-                        h.c.ValueZChanged += h.bal;
-                        h.c.DragEndZ += h.bam;
-                        return null;
-                    }
-                case "Texture1_Rotate_Acceleration_Range":
-                    {
-                        ki h = new ki();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.ban;
-                        h.c.DragEndX += h.bao;
-                        h.c.ValueYChanged += h.bap;
-                        h.c.DragEndY += h.baq;
-                        h.c.ValueZChanged += h.bar;
-                        h.c.DragEndZ += h.bas;
-                        return null;
-                    }
-                case "Texture1_Scale_MotionType":
-                    {
-                        kj h = new kj();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.bau;
-                        h.type_filter = h.bat;
-                        builder.SetOnEndGroupDelegate(h.bav);
-                        return h.baw;
-                    }
-                case "Texture1_Scale_Value_Initial":
-                    {
-                        kk h = new kk();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bax;
-                        h.c.DragEndX += h.bay;
-                        h.c.ValueYChanged += h.baz;
-                        h.c.DragEndY += h.bba;
-                        h.c.ValueZChanged += h.bbb;
-                        h.c.DragEndZ += h.bbc;
-                        return null;
-                    }
-                case "Texture1_Scale_Value_Range":
-                    {
-                        kl h = new kl();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bbd;
-                        h.c.DragEndX += h.bbe;
-                        h.c.ValueYChanged += h.bbf;
-                        h.c.DragEndY += h.bbg;
-                        h.c.ValueZChanged += h.bbh;
-                        h.c.DragEndZ += h.bbi;
-                        return null;
-                    }
-                case "Texture1_Scale_Speed_Initial":
-                    {
-                        Texture1ScaleSpeedInitialHandlers h = new Texture1ScaleSpeedInitialHandlers();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bbj;
-                        h.c.DragEndX += h.bbk;
-                        h.c.ValueYChanged += h.bbl;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture1_Color_Scale_Rgb_Value_Initial":
-                    {
-                        Texture1ColorScaleRgbValueInitialHandler h = new Texture1ColorScaleRgbValueInitialHandler();
-                        h.c = (CustomColorSelectButton)control;
-                        h.c.ColorChange += h.OnColorChanged;
-                        h.c.PopupClose += h.OnColorCommitted;
-                        return null;
-                    }
-                case "Texture1_Color_Scale_Rgb_Value_Range":
-                    {
-                        Texture1ColorScaleRgbValueRangeHandler h = new Texture1ColorScaleRgbValueRangeHandler();
-                        h.c = (CustomColorSelectButton)control;
-                        h.c.ColorChange += h.OnColorChanged;
-                        h.c.PopupClose += h.OnColorCommitted;
-                        return null;
-                    }
-                case "Texture1_Color_Scale_Alpha_MotionType":
-                    {
-                        Texture1ColorScaleAlphaMotionTypeHandler h = new Texture1ColorScaleAlphaMotionTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Texture1_Color_Scale_Alpha_Value_Initial":
-                    {
-                        Texture1ColorScaleAlphaValueInitialHandler h = new Texture1ColorScaleAlphaValueInitialHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Texture1_Color_Scale_Alpha_Value_Range":
-                    {
-                        Texture1ColorScaleAlphaValueRangeHandler h = new Texture1ColorScaleAlphaValueRangeHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Texture1_Translate_MotionType":
-                    {
-                        Texture1TranslateMotionTypeHandler h = new Texture1TranslateMotionTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Texture1_Translate_Value_Initial":
-                    {
-                        Texture1TranslateValueInitialHandler h = new Texture1TranslateValueInitialHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture1_Translate_Value_Range":
-                    {
-                        Texture1TranslateValueRangeHandler h = new Texture1TranslateValueRangeHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture1_Translate_Speed_Initial":
-                    {
-                        Texture1TranslateSpeedInitialHandler h = new Texture1TranslateSpeedInitialHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture1_Translate_Speed_Range":
-                    {
-                        Texture1TranslateSpeedRangeHandler h = new Texture1TranslateSpeedRangeHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture1_Translate_Acceleration_Initial":
-                    {
-                        Texture1TranslateAccelerationInitialHandler h = new Texture1TranslateAccelerationInitialHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture1_Translate_Acceleration_Range":
-                    {
-                        Texture1TranslateAccelerationRangeHandler h = new Texture1TranslateAccelerationRangeHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture1_Scale_Speed_Range":
-                    {
-                        Texture1ScaleSpeedRangeHandlers h = new Texture1ScaleSpeedRangeHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnValueXChanged;
-                        h.edit.DragEndX += h.OnValueXDragEnd;
-                        h.edit.ValueYChanged += h.OnValueYChanged;
-                        h.edit.DragEndY += h.OnValueYDragEnd;
-                        h.edit.ValueZChanged += h.OnValueZChanged;
-                        h.edit.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture1_Scale_Acceleration_Initial":
-                    {
-                        Texture1ScaleAccelerationInitialHandlers h = new Texture1ScaleAccelerationInitialHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnValueXChanged;
-                        h.edit.DragEndX += h.OnValueXDragEnd;
-                        h.edit.ValueYChanged += h.OnValueYChanged;
-                        h.edit.DragEndY += h.OnValueYDragEnd;
-                        h.edit.ValueZChanged += h.OnValueZChanged;
-                        h.edit.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture1_Scale_Acceleration_Range":
-                    {
-                        Texture1ScaleAccelerationRangeHandlers h = new Texture1ScaleAccelerationRangeHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnValueXChanged;
-                        h.edit.DragEndX += h.OnValueXDragEnd;
-                        h.edit.ValueYChanged += h.OnValueYChanged;
-                        h.edit.DragEndY += h.OnValueYDragEnd;
-                        h.edit.ValueZChanged += h.OnValueZChanged;
-                        h.edit.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture_Layer2_PictureName":
-                    {
-                        TextureLayer2PictureNameHandlers h = new TextureLayer2PictureNameHandlers();
-                        h.selectBox = (InspectorViewResourceSelectBox)control;
-                        h.selectBox.TextChanged += h.OnTextChanged;
-                        return null;
-                    }
-                case "Texture_Layer2_TextureAddressType":
-                    {
-                        TextureLayer2AddressTypeHandlers h = new TextureLayer2AddressTypeHandlers();
-                        h.comboBox = (Fenvarex.Control.ComboBox)control;
-                        h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Texture_Layer2_TextureFilterType":
-                    {
-                        TextureLayer2FilterTypeHandlers h = new TextureLayer2FilterTypeHandlers();
-                        h.comboBox = (Fenvarex.Control.ComboBox)control;
-                        h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Texture2_PivotPoint_Value_Initial":
-                    {
-                        Texture2PivotPointInitialHandlers h = new Texture2PivotPointInitialHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnValueXChanged;
-                        h.edit.DragEndX += h.OnValueXDragEnd;
-                        h.edit.ValueYChanged += h.OnValueYChanged;
-                        h.edit.DragEndY += h.OnValueYDragEnd;
-                        h.edit.ValueZChanged += h.OnValueZChanged;
-                        h.edit.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Texture2_MappingType":
-                    {
-                        Texture2MappingTypeHandlers h = new Texture2MappingTypeHandlers();
-                        h.comboBox = (Fenvarex.Control.ComboBox)control;
-                        h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Texture_Layer2_TextureAnimationType":
-                    {
-                        TextureLayer2AnimationTypeHandlers h = new TextureLayer2AnimationTypeHandlers();
-                        h.comboBox = (Fenvarex.Control.ComboBox)control;
-                        h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.ApplyTypeFilterOnCreate);
-                        return h.ApplyTypeFilterOnUpdate;
-                    }
-                case "Texture2_Animation_TimeScale":
-                    {
-                        NumberEditHandlers h = new NumberEditHandlers();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnMouseUp;
-                        return null;
-                    }
-                case "Texture2_Animation_StartTime_Range":
-                    {
-                        StartTimeRangeEditHandler h = new StartTimeRangeEditHandler();
-                        h.Edit = (NumberEdit)control;
-                        h.Edit.ValueChanged += h.OnValueChanged;
-                        h.Edit.MouseUp += h.OnMouseUp;
-                        return null;
-                    }
-                case "Texture2_Animation_ReverseX_SwitchStateType":
-                    {
-                        ReverseXComboHandler h = new ReverseXComboHandler();
-                        h.Combo = (Fenvarex.Control.ComboBox)control;
-                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Texture2_Animation_ReverseY_SwitchStateType":
-                    {
-                        ReverseYComboHandler h = new ReverseYComboHandler();
-                        h.Combo = (Fenvarex.Control.ComboBox)control;
-                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Texture_Layer2_CropRandom":
-                    {
-                        CropRandomCheckHandler h = new CropRandomCheckHandler();
-                        h.Check = (Fenvarex.Control.CheckBox)control;
-                        h.Check.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Texture_Layer2_TextureCropAnimationType":
-                    {
-                        CropAnimationTypeComboHandler h = new CropAnimationTypeComboHandler();
-                        h.Combo = (Fenvarex.Control.ComboBox)control;
-                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Texture2_Animation_Crop_UnitTime":
-                    {
-                        CropUnitTimeEditHandler h = new CropUnitTimeEditHandler();
-                        h.Edit = (NumberEdit)control;
-                        h.Edit.ValueChanged += h.OnValueChanged;
-                        h.Edit.MouseUp += h.OnMouseUp;
-                        return null;
-                    }
-                case "Texture2_Color_Scale_Rgb_MotionType":
-                    {
-                        RgbMotionTypeComboHandler h = new RgbMotionTypeComboHandler();
-                        h.Combo = (Fenvarex.Control.ComboBox)control;
-                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.OnPanelInitialize);
-                        return h.OnPanelRefresh;
-                    }
-                case "Texture2_Color_Scale_Rgb_Value_Initial":
-                    {
-                        RgbInitialColorHandler h = new RgbInitialColorHandler();
-                        h.Button = (CustomColorSelectButton)control;
-                        h.Button.ColorChange += h.OnColorChanged;
-                        h.Button.PopupClose += h.OnColorCommitted;
-                        return null;
-                    }
-                case "Texture2_Color_Scale_Rgb_Value_Range":
-                    {
-                        RgbRangeColorHandler h = new RgbRangeColorHandler();
-                        h.Button = (CustomColorSelectButton)control;
-                        h.Button.ColorChange += h.OnColorChanged;
-                        h.Button.PopupClose += h.OnColorCommitted;
-                        return null;
-                    }
-                case "Texture2_Color_Scale_Alpha_MotionType":
-                    {
-                        AlphaMotionTypeComboHandler h = new AlphaMotionTypeComboHandler();
-                        h.Combo = (Fenvarex.Control.ComboBox)control;
-                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.OnPanelInitialize);
-                        return h.OnPanelRefresh;
-                    }
-                case "Texture2_Color_Scale_Alpha_Value_Initial":
-                    {
-                        AlphaInitialEditHandler h = new AlphaInitialEditHandler();
-                        h.Edit = (NumberEdit)control;
-                        h.Edit.ValueChanged += h.OnValueChanged;
-                        h.Edit.MouseUp += h.OnMouseUp;
-                        return null;
-                    }
-                case "Texture2_Color_Scale_Alpha_Value_Range":
-                    {
-                        AlphaRangeEditHandler h = new AlphaRangeEditHandler();
-                        h.Edit = (NumberEdit)control;
-                        h.Edit.ValueChanged += h.OnValueChanged;
-                        h.Edit.MouseUp += h.OnMouseUp;
-                        return null;
-                    }
-                case "Texture2_Translate_MotionType":
-                    {
-                        TranslateMotionTypeComboHandler h = new TranslateMotionTypeComboHandler();
-                        h.Combo = (Fenvarex.Control.ComboBox)control;
-                        h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.OnPanelInitialize);
-                        return h.OnPanelRefresh;
-                    }
-                case "Texture2_Translate_Value_Initial":
-                    {
-                        TranslateInitialVectorHandler h = new TranslateInitialVectorHandler();
-                        h.Edit = (VectorEdit)control;
-                        h.Edit.ValueXChanged += h.OnValueXChanged;
-                        h.Edit.MouseUpX += h.OnMouseUpX;
-                        h.Edit.ValueYChanged += h.OnValueYChanged;
-                        h.Edit.MouseUpY += h.OnMouseUpY;
-                        h.Edit.ValueZChanged += h.OnValueZChanged;
-                        h.Edit.MouseUpZ += h.OnMouseUpZ;
-                        return null;
-                    }
-                case "Texture2_Translate_Value_Range":
-                    {
-                        lm h = new lm();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.beg;
-                        h.c.ValueYChanged += h.beh;
-                        h.c.DragEndY += h.bei;
-                        h.c.ValueZChanged += h.bej;
-                        h.c.DragEndZ += h.bek;
-                        return null;
-                    }
-                case "Texture2_Translate_Speed_Initial":
-                    {
-                        ln h = new ln();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bel;
-                        h.c.DragEndX += h.bem;
-                        h.c.ValueYChanged += h.ben;
-                        h.c.DragEndY += h.beo;
-                        h.c.ValueZChanged += h.bep;
-                        h.c.DragEndZ += h.beq;
-                        return null;
-                    }
-                case "Texture2_Translate_Speed_Range":
-                    {
-                        lo h = new lo();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.ber;
-                        h.c.DragEndX += h.bes;
-                        h.c.ValueYChanged += h.bet;
-                        h.c.DragEndY += h.beu;
-                        h.c.ValueZChanged += h.bev;
-                        h.c.DragEndZ += h.bew;
-                        return null;
-                    }
-                case "Texture2_Translate_Acceleration_Initial":
-                    {
-                        lp h = new lp();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bex;
-                        h.c.DragEndX += h.bey;
-                        h.c.ValueYChanged += h.bez;
-                        h.c.DragEndY += h.bfa;
-                        h.c.ValueZChanged += h.bfb;
-                        h.c.DragEndZ += h.bfc;
-                        return null;
-                    }
-                case "Texture2_Translate_Acceleration_Range":
-                    {
-                        lq h = new lq();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bfd;
-                        h.c.DragEndX += h.bfe;
-                        h.c.ValueYChanged += h.bff;
-                        h.c.DragEndY += h.bfg;
-                        h.c.ValueZChanged += h.bfh;
-                        h.c.DragEndZ += h.bfi;
-                        return null;
-                    }
-                case "Texture2_Rotate_MotionType":
-                    {
-                        lr h = new lr();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.bfk;
-                        h.type_filter = h.bfj;
-                        builder.SetOnEndGroupDelegate(h.bfl);
-                        return h.bfm;
-                    }
-                case "Texture2_Rotate_Value_Initial":
-                    {
-                        Texture2RotateValueInitialHandlers h = new Texture2RotateValueInitialHandlers();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bfn;
-                        h.c.DragEndX += h.bfo;
-                        h.c.ValueYChanged += h.bfp;
-                        h.c.DragEndY += h.bfq;
-                        h.c.ValueZChanged += h.OnZChanged;
-                        h.c.MouseUpZ += h.OnZMouseUp;
-                        return null;
-                    }
-                case "Texture2_Rotate_Value_Range":
-                    {
-                        Texture2RotateValueRangeHandlers h = new Texture2RotateValueRangeHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnXChanged;
-                        h.edit.MouseUpX += h.OnXMouseUp;
-                        h.edit.ValueYChanged += h.OnYChanged;
-                        h.edit.MouseUpY += h.OnYMouseUp;
-                        h.edit.ValueZChanged += h.OnZChanged;
-                        h.edit.MouseUpZ += h.OnZMouseUp;
-                        return null;
-                    }
-                case "Texture2_Rotate_Speed_Initial":
-                    {
-                        Texture2RotateSpeedInitialHandlers h = new Texture2RotateSpeedInitialHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnXChanged;
-                        h.edit.MouseUpX += h.OnXMouseUp;
-                        h.edit.ValueYChanged += h.OnYChanged;
-                        h.edit.MouseUpY += h.OnYMouseUp;
-                        h.edit.ValueZChanged += h.OnZChanged;
-                        h.edit.MouseUpZ += h.OnZMouseUp;
-                        return null;
-                    }
-                case "Texture2_Rotate_Speed_Range":
-                    {
-                        Texture2RotateSpeedRangeHandlers h = new Texture2RotateSpeedRangeHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnXChanged;
-                        h.edit.MouseUpX += h.OnXMouseUp;
-                        h.edit.ValueYChanged += h.OnYChanged;
-                        h.edit.MouseUpY += h.OnYMouseUp;
-                        h.edit.ValueZChanged += h.OnZChanged;
-                        h.edit.MouseUpZ += h.OnZMouseUp;
-                        return null;
-                    }
-                case "Texture2_Rotate_Acceleration_Initial":
-                    {
-                        Texture2RotateAccelerationInitialHandlers h = new Texture2RotateAccelerationInitialHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnXChanged;
-                        h.edit.MouseUpX += h.OnXMouseUp;
-                        h.edit.ValueYChanged += h.OnYChanged;
-                        h.edit.MouseUpY += h.OnYMouseUp;
-                        h.edit.ValueZChanged += h.OnZChanged;
-                        h.edit.MouseUpZ += h.OnZMouseUp;
-                        return null;
-                    }
-                case "Texture2_Rotate_Acceleration_Range":
-                    {
-                        Texture2RotateAccelerationRangeHandlers h = new Texture2RotateAccelerationRangeHandlers();
-                        h.edit = (VectorEdit)control;
-                        h.edit.ValueXChanged += h.OnXChanged;
-                        h.edit.MouseUpX += h.OnXMouseUp;
-                        h.edit.ValueYChanged += h.OnYChanged;
-                        h.edit.MouseUpY += h.OnYMouseUp;
-                        h.edit.ValueZChanged += h.OnZChanged;
-                        h.edit.MouseUpZ += h.OnZMouseUp;
-                        return null;
-                    }
-                case "Texture2_Scale_MotionType":
-                    {
-                        Texture2ScaleMotionTypeHandlers h = new Texture2ScaleMotionTypeHandlers();
-                        h.comboBox = (Fenvarex.Control.ComboBox)control;
-                        h.comboBox.SelectedIndexChanged += h.OnMotionTypeChanged;
-                        h.type_filter = h.ApplyMotionTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.RunTypeFilter);
-                        return h.RunTypeFilterForPanel;
-                    }
-                case "Texture2_Scale_Value_Initial":
-                    {
-                        Texture2ScaleValueInitialHandlers h = new Texture2ScaleValueInitialHandlers();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnXChanged;
-                        h.c.DragEndX += h.OnXDragEnded;
-                        h.c.ValueYChanged += h.OnYChanged;
-                        h.c.DragEndY += h.OnYDragEnded;
-                        h.c.ValueZChanged += h.OnZChanged;
-                        h.c.DragEndZ += h.OnZDragEnded;
-                        return null;
-                    }
-                case "Texture2_Scale_Value_Range":
-                    {
-                        ScaleValueRangeHandlers h = new ScaleValueRangeHandlers();
-                        h.vectorEdit = (VectorEdit)control;
-                        h.vectorEdit.ValueXChanged += h.OnXChanged;
-                        h.vectorEdit.DragEndX += h.OnXDragEnded;
-                        h.vectorEdit.ValueYChanged += h.OnYChanged;
-                        h.vectorEdit.DragEndY += h.OnYDragEnded;
-                        h.vectorEdit.ValueZChanged += h.OnZChanged;
-                        h.vectorEdit.DragEndZ += h.OnZDragEnded;
-                        return null;
-                    }
-                case "Texture2_Scale_Speed_Initial":
-                    {
-                        ScaleSpeedInitialHandlers h = new ScaleSpeedInitialHandlers();
-                        h.vectorEdit = (VectorEdit)control;
-                        h.vectorEdit.ValueXChanged += h.OnXChanged;
-                        h.vectorEdit.DragEndX += h.OnXDragEnded;
-                        h.vectorEdit.ValueYChanged += h.OnYChanged;
-                        h.vectorEdit.DragEndY += h.OnYDragEnded;
-                        h.vectorEdit.ValueZChanged += h.OnZChanged;
-                        h.vectorEdit.DragEndZ += h.OnZDragEnded;
-                        return null;
-                    }
-                case "Texture2_Scale_Speed_Range":
-                    {
-                        ScaleSpeedRangeHandlers h = new ScaleSpeedRangeHandlers();
-                        h.vectorEdit = (VectorEdit)control;
-                        h.vectorEdit.ValueXChanged += h.OnXChanged;
-                        h.vectorEdit.DragEndX += h.OnXDragEnded;
-                        h.vectorEdit.ValueYChanged += h.OnYChanged;
-                        h.vectorEdit.DragEndY += h.OnYDragEnded;
-                        h.vectorEdit.ValueZChanged += h.OnZChanged;
-                        h.vectorEdit.DragEndZ += h.OnZDragEnded;
-                        return null;
-                    }
-                case "Texture2_Scale_Acceleration_Initial":
-                    {
-                        ScaleAccelerationInitialHandlers h = new ScaleAccelerationInitialHandlers();
-                        h.vectorEdit = (VectorEdit)control;
-                        h.vectorEdit.ValueXChanged += h.OnXChanged;
-                        h.vectorEdit.DragEndX += h.OnXDragEnded;
-                        h.vectorEdit.ValueYChanged += h.OnYChanged;
-                        h.vectorEdit.DragEndY += h.OnYDragEnded;
-                        h.vectorEdit.ValueZChanged += h.OnZChanged;
-                        h.vectorEdit.DragEndZ += h.OnZDragEnded;
-                        return null;
-                    }
-                case "Texture2_Scale_Acceleration_Range":
-                    {
-                        ScaleAccelerationRangeHandlers h = new ScaleAccelerationRangeHandlers();
-                        h.vectorEdit = (VectorEdit)control;
-                        h.vectorEdit.ValueXChanged += h.OnXChanged;
-                        h.vectorEdit.DragEndX += h.OnXDragEnded;
-                        h.vectorEdit.ValueYChanged += h.OnYChanged;
-                        h.vectorEdit.DragEndY += h.OnYDragEnded;
-                        h.vectorEdit.ValueZChanged += h.OnZChanged;
-                        h.vectorEdit.DragEndZ += h.OnZDragEnded;
-                        return null;
-                    }
-                case "Deformation_Basic_TransformType":
-                    {
-                        mf h = new mf();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.bim;
-                        h.type_filter = h.bil;
-                        builder.SetOnEndGroupDelegate(h.bin);
-                        return h.bio;
-                    }
-                case "Deformation_Basic_CenterPosition":
-                    {
-                        mg h = new mg();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bip;
-                        h.c.DragEndX += h.biq;
-                        h.c.ValueYChanged += h.bir;
-                        h.c.DragEndY += h.bis;
-                        h.c.ValueZChanged += h.bit;
-                        h.c.DragEndZ += h.biu;
-                        return null;
-                    }
-                case "Deformation_Size_Value":
-                    {
-                        mh h = new mh();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.biv;
-                        h.c.DragEndX += h.biw;
-                        h.c.ValueYChanged += h.bix;
-                        h.c.DragEndY += h.biy;
-                        h.c.ValueZChanged += h.biz;
-                        h.c.DragEndZ += h.bja;
-                        return null;
-                    }
-                case "Deformation_VertexLeftTop_Value":
-                    {
-                        mi h = new mi();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bjb;
-                        h.c.DragEndX += h.bjc;
-                        h.c.ValueYChanged += h.bjd;
-                        h.c.DragEndY += h.bje;
-                        h.c.ValueZChanged += h.bjf;
-                        h.c.DragEndZ += h.bjg;
-                        return null;
-                    }
-                case "Deformation_VertexLeftTop_Range":
-                    {
-                        mj h = new mj();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bjh;
-                        h.c.DragEndX += h.bji;
-                        h.c.ValueYChanged += h.bjj;
-                        h.c.DragEndY += h.bjk;
-                        h.c.ValueZChanged += h.bjl;
-                        h.c.DragEndZ += h.bjm;
-                        return null;
-                    }
-                case "Deformation_VertexRightTop_Value":
-                    {
-                        mk h = new mk();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.bjn;
-                        h.c.DragEndX += h.bjo;
-                        h.c.ValueYChanged += h.bjp;
-                        h.c.DragEndY += h.bjq;
-                        h.c.ValueZChanged += h.bjr;
-                        h.c.DragEndZ += h.bjs;
-                        return null;
-                    }
-                case "Deformation_VertexRightTop_Range":
-                    {
-                        ml h = new ml();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Deformation_Smoothing_LimitAngle":
-                    {
-                        DeformationSmoothingLimitAngleHandler h = new DeformationSmoothingLimitAngleHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Deformation_VertexLeftBottom_Value":
-                    {
-                        DeformationVertexLeftBottomValueHandler h = new DeformationVertexLeftBottomValueHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Deformation_VertexLeftBottom_Range":
-                    {
-                        DeformationVertexLeftBottomRangeHandler h = new DeformationVertexLeftBottomRangeHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Deformation_VertexRightBottom_Value":
-                    {
-                        DeformationVertexRightBottomValueHandler h = new DeformationVertexRightBottomValueHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Deformation_VertexRightBottom_Range":
-                    {
-                        DeformationVertexRightBottomRangeHandler h = new DeformationVertexRightBottomRangeHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Deformation_Vertex_Value":
-                    {
-                        DeformationVertexValueHandler h = new DeformationVertexValueHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Detail_Basic_NullType":
-                    {
-                        DetailBasicNullTypeHandler h = new DetailBasicNullTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Detail_Basic_QuadType":
-                    {
-                        QuadTypeHandler h = new QuadTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.FilterPanel);
-                        return h.RefilterPanel;
-                    }
-                case "Detail_Basic_ModelType":
-                    {
-                        ModelTypeHandler h = new ModelTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.FilterPanel);
-                        return h.RefilterPanel;
-                    }
-                case "Detail_Basic_StripeType":
-                    {
-                        StripeTypeHandler h = new StripeTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.FilterPanel);
-                        return h.RefilterPanel;
-                    }
-                case "Detail_Basic_FacingType":
-                    {
-                        FacingTypeHandler h = new FacingTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        return null;
-                    }
-                case "Detail_Soft_EnableSoft":
-                    {
-                        EnableSoftHandler h = new EnableSoftHandler();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Detail_Soft_Threshold":
-                    {
-                        SoftThresholdHandler h = new SoftThresholdHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Goal_Basic_FieldGoalShapeType":
-                    {
-                        FieldGoalShapeTypeHandler h = new FieldGoalShapeTypeHandler();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        h.c.SelectedIndexChanged += h.OnSelectedIndexChanged;
-                        h.type_filter = h.ApplyTypeFilter;
-                        builder.SetOnEndGroupDelegate(h.FilterPanel);
-                        return h.RefilterPanel;
-                    }
-                case "Goal_Basic_ModelName":
-                    {
-                        GoalModelNameHandler h = new GoalModelNameHandler();
-                        h.c = (InspectorViewResourceSelectBox)control;
-                        h.c.TextChanged += h.OnTextChanged;
-                        return null;
-                    }
-                case "Goal_Area_Inside":
-                    {
-                        GoalAreaInsideHandler h = new GoalAreaInsideHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Goal_Area_Outside":
-                    {
-                        GoalAreaOutsideHandler h = new GoalAreaOutsideHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnDragEndX;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnDragEndY;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnDragEndZ;
-                        return null;
-                    }
-                case "Goal_Area_Scale":
-                    {
-                        GoalAreaScaleHandler h = new GoalAreaScaleHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnDragEndX;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnDragEndY;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnDragEndZ;
-                        return null;
-                    }
-                case "Goal_HorizontalArea_StartAngle":
-                    {
-                        GoalHorizontalAreaStartAngleHandler h = new GoalHorizontalAreaStartAngleHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Goal_HorizontalArea_EndAngle":
-                    {
-                        GoalHorizontalAreaEndAngleHandler h = new GoalHorizontalAreaEndAngleHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Goal_VerticalArea_StartAngle":
-                    {
-                        GoalVerticalAreaStartAngleHandler h = new GoalVerticalAreaStartAngleHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Goal_VerticalArea_EndAngle":
-                    {
-                        GoalVerticalAreaEndAngleHandler h = new GoalVerticalAreaEndAngleHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Goal_Term_Start":
-                    {
-                        GoalTermStartHandler h = new GoalTermStartHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Goal_Term_End":
-                    {
-                        GoalTermEndHandler h = new GoalTermEndHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Goal_Position_Initial":
-                    {
-                        GoalPositionInitialHandler h = new GoalPositionInitialHandler();
-                        h.c = (VectorEdit)control;
-                        h.c.ValueXChanged += h.OnValueXChanged;
-                        h.c.DragEndX += h.OnValueXDragEnd;
-                        h.c.ValueYChanged += h.OnValueYChanged;
-                        h.c.DragEndY += h.OnValueYDragEnd;
-                        h.c.ValueZChanged += h.OnValueZChanged;
-                        h.c.DragEndZ += h.OnValueZDragEnd;
-                        return null;
-                    }
-                case "Falloff_EnableFalloff":
-                    {
-                        FalloffEnableFalloffHandler h = new FalloffEnableFalloffHandler();
-                        h.c = (Fenvarex.Control.CheckBox)control;
-                        h.c.CheckedChanged += h.OnCheckedChanged;
-                        return null;
-                    }
-                case "Falloff_Rate_Value_Initial":
-                    {
-                        FalloffRateValueInitialHandler h = new FalloffRateValueInitialHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Falloff_Begin_Rgb_Value_Initial":
-                    {
-                        FalloffBeginRgbValueInitialHandler h = new FalloffBeginRgbValueInitialHandler();
-                        h.c = (CustomColorSelectButton)control;
-                        h.c.ColorChange += h.OnColorChanged;
-                        h.c.PopupClose += h.OnColorCommitted;
-                        return null;
-                    }
-                case "Falloff_Begin_Alpha_Value_Initial":
-                    {
-                        FalloffBeginAlphaValueInitialHandler h = new FalloffBeginAlphaValueInitialHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Falloff_End_Rgb_Value_Initial":
-                    {
-                        FalloffEndRgbValueInitialHandler h = new FalloffEndRgbValueInitialHandler();
-                        h.c = (CustomColorSelectButton)control;
-                        h.c.ColorChange += h.OnColorChanged;
-                        h.c.PopupClose += h.OnColorCommitted;
-                        return null;
-                    }
-                case "Falloff_End_Alpha_Value_Initial":
-                    {
-                        FalloffEndAlphaValueInitialHandler h = new FalloffEndAlphaValueInitialHandler();
-                        h.c = (NumberEdit)control;
-                        h.c.ValueChanged += h.OnValueChanged;
-                        h.c.MouseUp += h.OnDragEnd;
-                        return null;
-                    }
-                case "Field_Basic_FieldCollisionShapeType":
-                    {
-                        gl h = new gl();
-                        h.c = (Fenvarex.Control.ComboBox)control;
-                        binder.BindFieldCollisionShapeType(h.c, out execute, out refresh);
-                        h.type_filter = execute;
-                        builder.SetOnEndGroupDelegate(h.ApplyTypeFilter);
-                        return h.ReapplyTypeFilter;
-                    }
-                case "Field_Size_FieldCollisionSizeType":
-                    binder.BindFieldCollisionSizeType((Fenvarex.Control.ComboBox)control, out execute, out refresh);
-                    builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute));
-                    return new InspectorBuilder.PredicateDelegate(refresh);
-                case "Field_Position_FieldGoalPositionType":
-                    binder.BindFieldGoalPositionType((Fenvarex.Control.ComboBox)control, out execute, out refresh);
-                    builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute));
-                    return new InspectorBuilder.PredicateDelegate(refresh);
-                case "Field_Position_FieldPosType":
-                    binder.BindFieldPosType((Fenvarex.Control.ComboBox)control, out execute, out refresh);
-                    builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute));
-                    return new InspectorBuilder.PredicateDelegate(refresh);
-                case "Field_Axis_FieldAxisType":
-                    binder.BindFieldAxisType((Fenvarex.Control.ComboBox)control, out execute, out refresh);
-                    builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute));
-                    return new InspectorBuilder.PredicateDelegate(refresh);
-                case "Field_Slope_FieldCollisionSlopeType":
-                    binder.BindFieldCollisionSlopeType((Fenvarex.Control.ComboBox)control, out execute, out refresh);
-                    builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute));
-                    return new InspectorBuilder.PredicateDelegate(refresh);
-                case "Field_Basic_FieldPlaneType":
-                    binder.BindFieldPlaneType((Fenvarex.Control.ComboBox)control);
-                    return null;
-                case "Field_Size_Initial":
-                    binder.BindFieldSizeInitial((VectorEdit)control);
-                    return null;
-                case "Field_Position_Initial":
-                    binder.BindFieldPositionInitial((VectorEdit)control);
-                    return null;
-                case "Field_Axis_Initial":
-                    binder.BindFieldAxisInitial((VectorEdit)control);
-                    return null;
-                case "Field_Slope_Initial":
-                    binder.BindFieldSlopeInitial((VectorEdit)control);
-                    return null;
+                case "GenerateShape_Area_Slope": { var h = new dz { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "GenerateShape_Area_Scale": { var h = new AreaScaleEditHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnValueXChanged; h.edit.DragEndX += h.OnValueXDragEnd; h.edit.ValueYChanged += h.OnValueYChanged; h.edit.DragEndY += h.OnValueYDragEnd; h.edit.ValueZChanged += h.OnValueZChanged; h.edit.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "GenerateShape_HorizontalArea_StartAngle": { var h = new HorizontalStartAngleEditHandlers { edit = (NumberEdit)control }; h.edit.ValueChanged += h.OnValueChanged; h.edit.MouseUp += h.OnValueDragEnd; return null; }
+                case "GenerateShape_HorizontalArea_EndAngle": { var h = new HorizontalEndAngleEditHandlers { edit = (NumberEdit)control }; h.edit.ValueChanged += h.OnValueChanged; h.edit.MouseUp += h.OnValueDragEnd; return null; }
+                case "GenerateShape_VerticalArea_StartAngle": { var h = new VerticalStartAngleEditHandlers { edit = (NumberEdit)control }; h.edit.ValueChanged += h.OnValueChanged; h.edit.MouseUp += h.OnValueDragEnd; return null; }
+                case "GenerateShape_VerticalArea_EndAngle": { var h = new VerticalEndAngleEditHandlers { edit = (NumberEdit)control }; h.edit.ValueChanged += h.OnValueChanged; h.edit.MouseUp += h.OnValueDragEnd; return null; }
+                case "Translate_Basic_TranslateType": { var h = new TranslateTypeComboHandlers { combo = (Fenvarex.Control.ComboBox)control }; h.combo.SelectedIndexChanged += h.OnTranslateTypeChanged; h.type_filter = h.FilterTranslateControls; builder.SetOnEndGroupDelegate(h.ApplyTypeFilter); return h.ReapplyTypeFilter; }
+                case "Translate_Value_Initial": { var h = new TranslateValueInitialEditHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnValueXChanged; h.edit.DragEndX += h.OnValueXDragEnd; h.edit.ValueYChanged += h.OnValueYChanged; h.edit.DragEndY += h.OnValueYDragEnd; h.edit.ValueZChanged += h.OnValueZChanged; h.edit.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Translate_Value_Range": { var h = new TranslateValueRangeEditHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnValueXChanged; h.edit.DragEndX += h.OnValueXDragEnd; h.edit.ValueYChanged += h.OnValueYChanged; h.edit.DragEndY += h.OnValueYDragEnd; h.edit.ValueZChanged += h.OnValueZChanged; h.edit.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Translate_Speed_Initial": { var h = new ek { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Basic_Basic_ActiveStart": { var h = new BasicBasicActiveStartHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Basic_Basic_ActiveStartRange": { var h = new BasicBasicActiveStartRangeHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Basic_Basic_RootLife": { var h = new BasicBasicRootLifeHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Basic_Basic_Life": { var h = new BasicBasicLifeHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Basic_Basic_LifeRange": { var h = new BasicBasicLifeRangeHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Basic_Basic_LifeEndlessRepeat": { var h = new BasicBasicLifeEndlessRepeatHandler { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Basic_Basic_ExpirationType": { var h = new BasicBasicExpirationTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Basic_Basic_SortPriority": { var h = new BasicBasicSortPriorityHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Basic_Basic_ZSort": { var h = new BasicBasicZSortHandler { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Basic_Basic_AdvancedFrame": { var h = new BasicBasicAdvancedFrameHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Basic_Basic_WholeZSort": { var h = new BasicBasicWholeZSortHandler { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Basic_Basic_PrioritySort": { var h = new BasicBasicPrioritySortHandler { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Basic_Basic_Version1_5": { var h = new BasicBasicVersion15Handler { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Basic_Basic_Version1_6": { var h = new BasicBasicVersion16Handler { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Basic_Basic_ReferenceNodeName": { var h = new BasicBasicReferenceNodeNameHandler { c = (Fenvarex.Control.TextBox)control }; h.c.TextChanged += h.OnTextChanged; return null; }
+                case "Basic_ParentNodeInfluence_TranslateParentNodeInfluenceType": { var h = new BasicParentNodeInfluenceTranslateParentNodeInfluenceTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Basic_ParentNodeInfluence_RotateParentNodeInfluenceType": { var h = new BasicParentNodeInfluenceRotateParentNodeInfluenceTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Basic_ParentNodeInfluence_ScaleParentNodeInfluenceType": { var h = new BasicParentNodeInfluenceScaleParentNodeInfluenceTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Basic_ParentNodeInfluence_MatrixParentNodeInfluenceType": { var h = new BasicParentNodeInfluenceMatrixParentNodeInfluenceTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Basic_ParentNodeInfluence_FieldTranslateParentNodeInfluenceType": { var h = new BasicParentNodeInfluenceFieldTranslateParentNodeInfluenceTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Basic_ParentNodeInfluence_FieldRotateParentNodeInfluenceType": { var h = new BasicParentNodeInfluenceFieldRotateParentNodeInfluenceTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Basic_ParentNodeInfluence_FieldScaleParentNodeInfluenceType": { var h = new BasicParentNodeInfluenceFieldScaleParentNodeInfluenceTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Basic_ParentNodeInfluence_AlphaParentNodeInfluenceType": { var h = new BasicParentNodeInfluenceAlphaParentNodeInfluenceTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Basic_ParentNodeInfluence_ParentAlphaRate": { var h = new BasicParentNodeInfluenceParentAlphaRateHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Basic_ParentNodeInfluence_ParentColorRate": { var h = new BasicParentNodeInfluenceParentColorRateHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Rotate_Acceleration_Initial": { var h = new ff { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Rotate_Acceleration_InitialX": { var h = new RotationAccelerationInitialXHandler { control_rotation_acceleration_initialx = (NumberEdit)control }; h.control_rotation_acceleration_initialx.ValueChanged += h.OnValueChanged; h.control_rotation_acceleration_initialx.MouseUp += h.OnDragEnd; return null; }
+                case "Rotate_Acceleration_Range": { var h = new RotationAccelerationRangeHandler { control_rotation_acceleration_range = (VectorEdit)control }; h.control_rotation_acceleration_range.ValueXChanged += h.OnValueXChanged; h.control_rotation_acceleration_range.DragEndX += h.OnValueXDragEnd; h.control_rotation_acceleration_range.ValueYChanged += h.OnValueYChanged; h.control_rotation_acceleration_range.DragEndY += h.OnValueYDragEnd; h.control_rotation_acceleration_range.ValueZChanged += h.OnValueZChanged; h.control_rotation_acceleration_range.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Rotate_Acceleration_RangeX": { var h = new RotationAccelerationRangeXHandler { control_rotation_acceleration_rangex = (NumberEdit)control }; h.control_rotation_acceleration_rangex.ValueChanged += h.OnValueChanged; h.control_rotation_acceleration_rangex.MouseUp += h.OnDragEnd; return null; }
+                case "Scale_Basic_ScaleType": { var h = new ScaleTypeHandler { control_scale_basic_scaletype = (Fenvarex.Control.ComboBox)control }; h.control_scale_basic_scaletype.SelectedIndexChanged += h.OnScaleTypeChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.InvokeTypeFilter); return h.InvokeTypeFilterAgain; }
+                case "Scale_Basic_Square": { var h = new ScaleSquareHandler { control_scale_basic_square = (Fenvarex.Control.CheckBox)control }; h.control_scale_basic_square.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Scale_Value_Initial": { var h = new ScaleValueInitialHandler { control_scale_value_initial = (VectorEdit)control }; h.control_scale_value_initial.ValueXChanged += h.OnValueXChanged; h.control_scale_value_initial.DragEndX += h.OnValueXDragEnd; h.control_scale_value_initial.ValueYChanged += h.OnValueYChanged; h.control_scale_value_initial.DragEndY += h.OnValueYDragEnd; h.control_scale_value_initial.ValueZChanged += h.OnValueZChanged; h.control_scale_value_initial.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Scale_Value_InitialX": { var h = new ScaleValueInitialXHandler { control_scale_value_initialx = (NumberEdit)control }; h.control_scale_value_initialx.ValueChanged += h.OnValueChanged; h.control_scale_value_initialx.MouseUp += h.OnDragEnd; return null; }
+                case "Scale_Value_Range": { var h = new ScaleValueRangeHandler { control_scale_value_range = (VectorEdit)control }; h.control_scale_value_range.ValueXChanged += h.OnValueXChanged; h.control_scale_value_range.DragEndX += h.OnValueXDragEnd; h.control_scale_value_range.ValueYChanged += h.OnValueYChanged; h.control_scale_value_range.DragEndY += h.OnValueYDragEnd; h.control_scale_value_range.ValueZChanged += h.OnValueZChanged; h.control_scale_value_range.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Rotate_Basic_RotateType": { var h = new RotateBasicRotateTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Rotate_Value_Initial": { var h = new RotateValueInitialHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Rotate_Value_InitialX": { var h = new RotateValueInitialXHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Rotate_Value_Range": { var h = new RotateValueRangeHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Rotate_Value_RangeX": { var h = new RotateValueRangeXHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Rotate_Speed_Initial": { var h = new RotateSpeedInitialHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Rotate_Speed_InitialX": { var h = new RotateSpeedInitialXHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Rotate_Speed_Range": { var h = new RotateSpeedRangeHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Rotate_Speed_RangeX": { var h = new RotateSpeedRangeXHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Scale_Value_RangeX": { var h = new ValueRangeXHandler { editor = (NumberEdit)control }; h.editor.ValueChanged += h.OnValueChanged; h.editor.MouseUp += h.OnMouseUp; return null; }
+                case "Scale_Speed_Initial": { var h = new SpeedInitialHandler { editor = (VectorEdit)control }; h.editor.ValueXChanged += h.OnValueXChanged; h.editor.MouseUpX += h.OnMouseUpX; h.editor.ValueYChanged += h.OnValueYChanged; h.editor.MouseUpY += h.OnMouseUpY; h.editor.ValueZChanged += h.OnValueZChanged; h.editor.MouseUpZ += h.OnMouseUpZ; return null; }
+                case "Scale_Speed_InitialX": { var h = new SpeedInitialXHandler { editor = (NumberEdit)control }; h.editor.ValueChanged += h.OnValueChanged; h.editor.MouseUp += h.OnMouseUp; return null; }
+                case "Scale_Speed_Range": { var h = new SpeedRangeHandler { editor = (VectorEdit)control }; h.editor.ValueXChanged += h.OnValueXChanged; h.editor.MouseUpX += h.OnMouseUpX; h.editor.ValueYChanged += h.OnValueYChanged; h.editor.MouseUpY += h.OnMouseUpY; h.editor.ValueZChanged += h.OnValueZChanged; h.editor.MouseUpZ += h.OnMouseUpZ; return null; }
+                case "Scale_Speed_RangeX": { var h = new SpeedRangeXHandler { editor = (NumberEdit)control }; h.editor.ValueChanged += h.OnValueChanged; h.editor.MouseUp += h.OnMouseUp; return null; }
+                case "Scale_Acceleration_Initial": { var h = new AccelerationInitialHandler { editor = (VectorEdit)control }; h.editor.ValueXChanged += h.OnValueXChanged; h.editor.MouseUpX += h.OnMouseUpX; h.editor.ValueYChanged += h.OnValueYChanged; h.editor.MouseUpY += h.OnMouseUpY; h.editor.ValueZChanged += h.OnValueZChanged; h.editor.MouseUpZ += h.OnMouseUpZ; return null; }
+                case "Scale_Acceleration_InitialX": { var h = new AccelerationInitialXHandler { editor = (NumberEdit)control }; h.editor.ValueChanged += h.OnValueChanged; h.editor.MouseUp += h.OnMouseUp; return null; }
+                case "Scale_Acceleration_Range": { var h = new AccelerationRangeHandler { editor = (VectorEdit)control }; h.editor.ValueXChanged += h.OnValueXChanged; h.editor.MouseUpX += h.OnMouseUpX; h.editor.ValueYChanged += h.OnValueYChanged; h.editor.MouseUpY += h.OnMouseUpY; h.editor.ValueZChanged += h.OnValueZChanged; h.editor.MouseUpZ += h.OnMouseUpZ; return null; }
+                case "Scale_Acceleration_RangeX": { var h = new AccelerationRangeXHandler { editor = (NumberEdit)control }; h.editor.ValueChanged += h.OnValueChanged; h.editor.MouseUp += h.OnMouseUp; return null; }
+                case "Field_Basic_FieldGoalShapeType": { var h = new ComboFilterState { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnShapeTypeChanged; h.type_filter = h.ApplyShapeTypeFilter; builder.SetOnEndGroupDelegate(h.ApplyTypeFilter); return h.ReapplyTypeFilter; }
+                case "Field_Basic_ModelName": { var h = new ModelNameHandler { selectBox = (InspectorViewResourceSelectBox)control }; h.selectBox.TextChanged += h.OnModelNameChanged; return null; }
+                case "Field_Area_Inside": { var h = new AreaInsideHandler { edit = (NumberEdit)control }; h.edit.ValueChanged += h.OnValueChanged; h.edit.MouseUp += h.OnDragEnd; return null; }
+                case "Field_Area_Outside": { var h = new AreaOutsideHandler { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnValueXChanged; h.edit.DragEndX += h.OnDragEndX; h.edit.ValueYChanged += h.OnValueYChanged; h.edit.DragEndY += h.OnDragEndY; h.edit.ValueZChanged += h.OnValueZChanged; h.edit.DragEndZ += h.OnDragEndZ; return null; }
+                case "Field_Area_Slope": { var h = new AreaSlopeHandler { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnValueXChanged; h.edit.DragEndX += h.OnDragEndX; h.edit.ValueYChanged += h.OnValueYChanged; h.edit.DragEndY += h.OnDragEndY; h.edit.ValueZChanged += h.OnValueZChanged; h.edit.DragEndZ += h.OnDragEndZ; return null; }
+                case "Field_Area_Scale": { var h = new AreaScaleHandler { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnValueXChanged; h.edit.DragEndX += h.OnDragEndX; h.edit.ValueYChanged += h.OnValueYChanged; h.edit.DragEndY += h.OnDragEndY; h.edit.ValueZChanged += h.OnValueZChanged; h.edit.DragEndZ += h.OnDragEndZ; return null; }
+                case "Field_HorizontalArea_StartAngle": { var h = new HorizontalStartAngleHandler { edit = (NumberEdit)control }; h.edit.ValueChanged += h.OnValueChanged; h.edit.MouseUp += h.OnDragEnd; return null; }
+                case "Field_HorizontalArea_EndAngle": { var h = new HorizontalEndAngleHandler { edit = (NumberEdit)control }; h.edit.ValueChanged += h.OnValueChanged; h.edit.MouseUp += h.OnDragEnd; return null; }
+                case "Field_VerticalArea_StartAngle": { var h = new VerticalStartAngleHandler { edit = (NumberEdit)control }; h.edit.ValueChanged += h.OnValueChanged; h.edit.MouseUp += h.OnDragEnd; return null; }
+                case "Field_VerticalArea_EndAngle": { var h = new VerticalEndAngleHandler { edit = (NumberEdit)control }; h.edit.ValueChanged += h.OnValueChanged; h.edit.MouseUp += h.OnDragEnd; return null; }
+                case "Field_Term_Start": { var h = new TermStartHandler { edit = (NumberEdit)control }; h.edit.ValueChanged += h.OnValueChanged; h.edit.MouseUp += h.OnDragEnd; return null; }
+                case "Field_Term_End": { var h = new TermEndHandler { edit = (NumberEdit)control }; h.edit.ValueChanged += h.OnValueChanged; h.edit.MouseUp += h.OnDragEnd; return null; }
+                case "Field_CenterPosition_Initial": { var h = new FieldCenterPositionInitialEvents { c = (VectorEdit)control }; h.c.MouseUpX += h.Field_CenterPosition_Initial_X_MouseUp; h.c.ValueYChanged += h.Field_CenterPosition_Initial_Y_ValueChanged; h.c.MouseUpY += h.Field_CenterPosition_Initial_Y_MouseUp; h.c.ValueZChanged += h.Field_CenterPosition_Initial_Z_ValueChanged; h.c.MouseUpZ += h.Field_CenterPosition_Initial_Z_MouseUp; return null; }
+                case "Field_Influence_FieldInfluenceType": { var h = new FieldInfluenceTypeEvents { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.Field_Influence_FieldInfluenceType_SelectedIndexChanged; return null; }
+                case "Field_Option_Noise": { var h = new FieldOptionNoiseEvents { c = (NumberEdit)control }; h.c.ValueChanged += h.Field_Option_Noise_ValueChanged; h.c.MouseUp += h.Field_Option_Noise_MouseUp; return null; }
+                case "Field_Option_OldV16Compatible": { var h = new FieldOptionOldV16CompatibleEvents { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.Field_Option_OldV16Compatible_CheckedChanged; return null; }
+                case "Color_Basic_ColorType": { var h = new ColorBasicColorTypeEvents { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.Color_Basic_ColorType_SelectedIndexChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.ParentPanel_OnValueChanged); return h.ParentPanel_OnSaveSolutionFieldValueChanging; }
+                case "Color_Basic_Flat": { var h = new ColorBasicFlatEvents { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.Color_Basic_Flat_CheckedChanged; return null; }
+                case "Color_Basic_RandomSync": { var h = new ColorBasicRandomSyncEvents { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.Color_Basic_RandomSync_CheckedChanged; return null; }
+                case "Color_Center_Value": { var h = new ColorCenterValueEvents { c = (CustomColorSelectButton)control }; h.c.ColorChange += h.Color_Center_Value_ValueChanged; h.c.PopupClose += h.Color_Center_Value_PopupColorChanged; return null; }
+                case "Color_Center_Range": { var h = new ColorCenterRangeEvents { c = (CustomColorSelectButton)control }; h.c.ColorChange += h.Color_Center_Range_ValueChanged; h.c.PopupClose += h.Color_Center_Range_PopupColorChanged; return null; }
+                case "Color_Center_RandomChannelSync": { var h = new ColorCenterRandomChannelSyncEvents { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.Color_Center_RandomChannelSync_CheckedChanged; return null; }
+                case "Color_VertexLeftTop_Value": { var h = new ColorVertexLeftTopValueEvents { c = (CustomColorSelectButton)control }; h.c.ColorChange += h.Color_VertexLeftTop_Value_ValueChanged; h.c.PopupClose += h.Color_VertexLeftTop_Value_PopupColorChanged; return null; }
+                case "Color_VertexLeftTop_Range": { var h = new ColorVertexLeftTopRangeEvents { c = (CustomColorSelectButton)control }; h.c.ColorChange += h.Color_VertexLeftTop_Range_ValueChanged; h.c.PopupClose += h.Color_VertexLeftTop_Range_PopupColorChanged; return null; }
+                case "Color_VertexLeftTop_RandomChannelSync": { var h = new ColorVertexLeftTopRandomChannelSyncEvents { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.Color_VertexLeftTop_RandomChannelSync_CheckedChanged; return null; }
+                case "Color_VertexRightTop_Value": { var h = new ColorVertexRightTopValueEvents { c = (CustomColorSelectButton)control }; h.c.ColorChange += h.Color_VertexRightTop_Value_ValueChanged; h.c.PopupClose += h.Color_VertexRightTop_Value_PopupColorChanged; return null; }
+                case "Color_VertexRightTop_Range": { var h = new ColorVertexRightTopRangeEvents { c = (CustomColorSelectButton)control }; h.c.ColorChange += h.Color_VertexRightTop_Range_ValueChanged; h.c.PopupClose += h.Color_VertexRightTop_Range_PopupColorChanged; return null; }
+                case "Color_VertexRightTop_RandomChannelSync": { var h = new ColorVertexRightTopRandomChannelSyncEvents { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.Color_VertexRightTop_RandomChannelSync_CheckedChanged; return null; }
+                case "Color_VertexLeftBottom_Value": { var h = new ColorVertexLeftBottomValueEvents { c = (CustomColorSelectButton)control }; h.c.ColorChange += h.Color_VertexLeftBottom_Value_ValueChanged; h.c.PopupClose += h.OnColorCommitted; return null; }
+                case "Color_VertexLeftBottom_Range": { var h = new VertexLeftBottomRangeHandler { control = (CustomColorSelectButton)control }; h.control.ColorChange += h.OnColorChanged; h.control.PopupClose += h.OnColorCommitted; return null; }
+                case "Color_VertexLeftBottom_RandomChannelSync": { var h = new VertexLeftBottomRandomChannelSyncHandler { control = (Fenvarex.Control.CheckBox)control }; h.control.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Color_VertexRightBottom_Value": { var h = new VertexRightBottomValueHandler { control = (CustomColorSelectButton)control }; h.control.ColorChange += h.OnColorChanged; h.control.PopupClose += h.OnColorCommitted; return null; }
+                case "Color_VertexRightBottom_Range": { var h = new VertexRightBottomRangeHandler { control = (CustomColorSelectButton)control }; h.control.ColorChange += h.OnColorChanged; h.control.PopupClose += h.OnColorCommitted; return null; }
+                case "Color_VertexRightBottom_RandomChannelSync": { var h = new VertexRightBottomRandomChannelSyncHandler { control = (Fenvarex.Control.CheckBox)control }; h.control.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Blend_Basic_BlendType": { var h = new BlendTypeHandler { control = (Fenvarex.Control.ComboBox)control }; h.control.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Blend_Basic_BlendAlphaType": { var h = new BlendAlphaTypeHandler { control = (Fenvarex.Control.ComboBox)control }; h.control.SelectedIndexChanged += h.OnSelectedIndexChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.OnPanelBuilt); return h.OnPanelUpdated; }
+                case "Blend_Basic_Alpha": { var h = new BlendAlphaHandler { control = (NumberEdit)control }; h.control.ValueChanged += h.OnValueChanged; h.control.MouseUp += h.OnDragEnd; return null; }
+                case "Blend_Basic_Range": { var h = new BlendRangeHandler { control = (NumberEdit)control }; h.control.ValueChanged += h.OnValueChanged; h.control.MouseUp += h.OnDragEnd; return null; }
+                case "Blend_Basic_StartTimeRange": { var h = new BlendStartTimeRangeHandler { control = (NumberEdit)control }; h.control.ValueChanged += h.OnValueChanged; h.control.MouseUp += h.OnDragEnd; return null; }
+                case "Blend_Basic_AlphaTest": { var h = new AlphaTestHandler { control = (Fenvarex.Control.CheckBox)control }; h.control.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Blend_Basic_AlphaTestType": { var h = new AlphaTestTypeHandler { control = (Fenvarex.Control.ComboBox)control }; h.control.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Blend_Basic_AlphaRef": { var h = new AlphaRefHandler { control = (NumberEdit)control }; h.control.ValueChanged += h.OnValueChanged; h.control.MouseUp += h.OnDragEnd; return null; }
+                case "Material_DrawControl_Culling": { var h = new CullingHandler { control = (Fenvarex.Control.CheckBox)control }; h.control.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Material_DrawControl_DepthWrite": { var h = new DepthWriteHandler { control = (Fenvarex.Control.CheckBox)control }; h.control.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Material_DrawControl_DepthTestType": { var h = new DepthTestTypeHandler { control = (Fenvarex.Control.ComboBox)control }; h.control.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Material_DrawControl_FogEffect": { var h = new FogEffectHandler { control = (NumberEdit)control }; h.control.ValueChanged += h.OnValueChanged; h.control.MouseUp += h.OnDragEnd; return null; }
+                case "Material_DrawControl_Lighting": { var h = new LightingHandler { control = (Fenvarex.Control.CheckBox)control }; h.control.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Texture_Basic_TextureDrawType": { var h = new TextureDrawTypeHandler { control = (Fenvarex.Control.ComboBox)control }; h.control.SelectedIndexChanged += h.OnSelectedIndexChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.OnPanelBuilt); return h.OnPanelUpdated; }
+                case "Texture_Basic_SpecularFactor": { var h = new SpecularFactorHandler { control = (NumberEdit)control }; h.control.ValueChanged += h.OnValueChanged; h.control.MouseUp += h.OnDragEnd; return null; }
+                case "Texture_Basic_SpecularColor": { var h = new SpecularColorHandler { control = (CustomColorSelectButton)control }; h.control.ColorChange += h.OnColorChanged; h.control.PopupClose += h.OnColorCommitted; return null; }
+                case "Texture_Material_Distortion_DisplacementMap_MidValue_Value_Initial": { var h = new VectorEditHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture1_Rotate_Speed_Range": { var h = new kg { c = (VectorEdit)control }; h.c.ValueXChanged += h.bab; h.c.DragEndX += h.bac; h.c.ValueYChanged += h.bad; h.c.DragEndY += h.bae; h.c.ValueZChanged += h.baf; h.c.DragEndZ += h.bag; return null; }
+                case "Texture1_Rotate_Acceleration_Initial": { var h = new kh { c = (VectorEdit)control }; h.c.ValueXChanged += h.bah; h.c.DragEndX += h.bai; h.c.ValueYChanged += h.baj; h.c.DragEndY += h.bak; h.c.ValueZChanged += h.bal; h.c.DragEndZ += h.bam; return null; }
+                case "Texture1_Rotate_Acceleration_Range": { var h = new ki { c = (VectorEdit)control }; h.c.ValueXChanged += h.ban; h.c.DragEndX += h.bao; h.c.ValueYChanged += h.bap; h.c.DragEndY += h.baq; h.c.ValueZChanged += h.bar; h.c.DragEndZ += h.bas; return null; }
+                case "Texture1_Scale_MotionType": { var h = new kj { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.bau; h.type_filter = h.bat; builder.SetOnEndGroupDelegate(h.bav); return h.baw; }
+                case "Texture1_Scale_Value_Initial": { var h = new kk { c = (VectorEdit)control }; h.c.ValueXChanged += h.bax; h.c.DragEndX += h.bay; h.c.ValueYChanged += h.baz; h.c.DragEndY += h.bba; h.c.ValueZChanged += h.bbb; h.c.DragEndZ += h.bbc; return null; }
+                case "Texture1_Scale_Value_Range": { var h = new kl { c = (VectorEdit)control }; h.c.ValueXChanged += h.bbd; h.c.DragEndX += h.bbe; h.c.ValueYChanged += h.bbf; h.c.DragEndY += h.bbg; h.c.ValueZChanged += h.bbh; h.c.DragEndZ += h.bbi; return null; }
+                case "Texture1_Scale_Speed_Initial": { var h = new Texture1ScaleSpeedInitialHandlers { c = (VectorEdit)control }; h.c.ValueXChanged += h.bbj; h.c.DragEndX += h.bbk; h.c.ValueYChanged += h.bbl; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture1_Color_Scale_Rgb_Value_Initial": { var h = new Texture1ColorScaleRgbValueInitialHandler { c = (CustomColorSelectButton)control }; h.c.ColorChange += h.OnColorChanged; h.c.PopupClose += h.OnColorCommitted; return null; }
+                case "Texture1_Color_Scale_Rgb_Value_Range": { var h = new Texture1ColorScaleRgbValueRangeHandler { c = (CustomColorSelectButton)control }; h.c.ColorChange += h.OnColorChanged; h.c.PopupClose += h.OnColorCommitted; return null; }
+                case "Texture1_Color_Scale_Alpha_MotionType": { var h = new Texture1ColorScaleAlphaMotionTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Texture1_Color_Scale_Alpha_Value_Initial": { var h = new Texture1ColorScaleAlphaValueInitialHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Texture1_Color_Scale_Alpha_Value_Range": { var h = new Texture1ColorScaleAlphaValueRangeHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Texture1_Translate_MotionType": { var h = new Texture1TranslateMotionTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Texture1_Translate_Value_Initial": { var h = new Texture1TranslateValueInitialHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture1_Translate_Value_Range": { var h = new Texture1TranslateValueRangeHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture1_Translate_Speed_Initial": { var h = new Texture1TranslateSpeedInitialHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture1_Translate_Speed_Range": { var h = new Texture1TranslateSpeedRangeHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture1_Translate_Acceleration_Initial": { var h = new Texture1TranslateAccelerationInitialHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture1_Translate_Acceleration_Range": { var h = new Texture1TranslateAccelerationRangeHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture1_Scale_Speed_Range": { var h = new Texture1ScaleSpeedRangeHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnValueXChanged; h.edit.DragEndX += h.OnValueXDragEnd; h.edit.ValueYChanged += h.OnValueYChanged; h.edit.DragEndY += h.OnValueYDragEnd; h.edit.ValueZChanged += h.OnValueZChanged; h.edit.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture1_Scale_Acceleration_Initial": { var h = new Texture1ScaleAccelerationInitialHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnValueXChanged; h.edit.DragEndX += h.OnValueXDragEnd; h.edit.ValueYChanged += h.OnValueYChanged; h.edit.DragEndY += h.OnValueYDragEnd; h.edit.ValueZChanged += h.OnValueZChanged; h.edit.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture1_Scale_Acceleration_Range": { var h = new Texture1ScaleAccelerationRangeHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnValueXChanged; h.edit.DragEndX += h.OnValueXDragEnd; h.edit.ValueYChanged += h.OnValueYChanged; h.edit.DragEndY += h.OnValueYDragEnd; h.edit.ValueZChanged += h.OnValueZChanged; h.edit.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture_Layer2_PictureName": { var h = new TextureLayer2PictureNameHandlers { selectBox = (InspectorViewResourceSelectBox)control }; h.selectBox.TextChanged += h.OnTextChanged; return null; }
+                case "Texture_Layer2_TextureAddressType": { var h = new TextureLayer2AddressTypeHandlers { comboBox = (Fenvarex.Control.ComboBox)control }; h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Texture_Layer2_TextureFilterType": { var h = new TextureLayer2FilterTypeHandlers { comboBox = (Fenvarex.Control.ComboBox)control }; h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Texture2_PivotPoint_Value_Initial": { var h = new Texture2PivotPointInitialHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnValueXChanged; h.edit.DragEndX += h.OnValueXDragEnd; h.edit.ValueYChanged += h.OnValueYChanged; h.edit.DragEndY += h.OnValueYDragEnd; h.edit.ValueZChanged += h.OnValueZChanged; h.edit.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Texture2_MappingType": { var h = new Texture2MappingTypeHandlers { comboBox = (Fenvarex.Control.ComboBox)control }; h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Texture_Layer2_TextureAnimationType": { var h = new TextureLayer2AnimationTypeHandlers { comboBox = (Fenvarex.Control.ComboBox)control }; h.comboBox.SelectedIndexChanged += h.OnSelectedIndexChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.ApplyTypeFilterOnCreate); return h.ApplyTypeFilterOnUpdate; }
+                case "Texture2_Animation_TimeScale": { var h = new NumberEditHandlers { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnMouseUp; return null; }
+                case "Texture2_Animation_StartTime_Range": { var h = new StartTimeRangeEditHandler { Edit = (NumberEdit)control }; h.Edit.ValueChanged += h.OnValueChanged; h.Edit.MouseUp += h.OnMouseUp; return null; }
+                case "Texture2_Animation_ReverseX_SwitchStateType": { var h = new ReverseXComboHandler { Combo = (Fenvarex.Control.ComboBox)control }; h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Texture2_Animation_ReverseY_SwitchStateType": { var h = new ReverseYComboHandler { Combo = (Fenvarex.Control.ComboBox)control }; h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Texture_Layer2_CropRandom": { var h = new CropRandomCheckHandler { Check = (Fenvarex.Control.CheckBox)control }; h.Check.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Texture_Layer2_TextureCropAnimationType": { var h = new CropAnimationTypeComboHandler { Combo = (Fenvarex.Control.ComboBox)control }; h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Texture2_Animation_Crop_UnitTime": { var h = new CropUnitTimeEditHandler { Edit = (NumberEdit)control }; h.Edit.ValueChanged += h.OnValueChanged; h.Edit.MouseUp += h.OnMouseUp; return null; }
+                case "Texture2_Color_Scale_Rgb_MotionType": { var h = new RgbMotionTypeComboHandler { Combo = (Fenvarex.Control.ComboBox)control }; h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.OnPanelInitialize); return h.OnPanelRefresh; }
+                case "Texture2_Color_Scale_Rgb_Value_Initial": { var h = new RgbInitialColorHandler { Button = (CustomColorSelectButton)control }; h.Button.ColorChange += h.OnColorChanged; h.Button.PopupClose += h.OnColorCommitted; return null; }
+                case "Texture2_Color_Scale_Rgb_Value_Range": { var h = new RgbRangeColorHandler { Button = (CustomColorSelectButton)control }; h.Button.ColorChange += h.OnColorChanged; h.Button.PopupClose += h.OnColorCommitted; return null; }
+                case "Texture2_Color_Scale_Alpha_MotionType": { var h = new AlphaMotionTypeComboHandler { Combo = (Fenvarex.Control.ComboBox)control }; h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.OnPanelInitialize); return h.OnPanelRefresh; }
+                case "Texture2_Color_Scale_Alpha_Value_Initial": { var h = new AlphaInitialEditHandler { Edit = (NumberEdit)control }; h.Edit.ValueChanged += h.OnValueChanged; h.Edit.MouseUp += h.OnMouseUp; return null; }
+                case "Texture2_Color_Scale_Alpha_Value_Range": { var h = new AlphaRangeEditHandler { Edit = (NumberEdit)control }; h.Edit.ValueChanged += h.OnValueChanged; h.Edit.MouseUp += h.OnMouseUp; return null; }
+                case "Texture2_Translate_MotionType": { var h = new TranslateMotionTypeComboHandler { Combo = (Fenvarex.Control.ComboBox)control }; h.Combo.SelectedIndexChanged += h.OnSelectedIndexChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.OnPanelInitialize); return h.OnPanelRefresh; }
+                case "Texture2_Translate_Value_Initial": { var h = new TranslateInitialVectorHandler { Edit = (VectorEdit)control }; h.Edit.ValueXChanged += h.OnValueXChanged; h.Edit.MouseUpX += h.OnMouseUpX; h.Edit.ValueYChanged += h.OnValueYChanged; h.Edit.MouseUpY += h.OnMouseUpY; h.Edit.ValueZChanged += h.OnValueZChanged; h.Edit.MouseUpZ += h.OnMouseUpZ; return null; }
+                case "Texture2_Translate_Value_Range": { var h = new lm { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.beg; h.c.ValueYChanged += h.beh; h.c.DragEndY += h.bei; h.c.ValueZChanged += h.bej; h.c.DragEndZ += h.bek; return null; }
+                case "Texture2_Translate_Speed_Initial": { var h = new ln { c = (VectorEdit)control }; h.c.ValueXChanged += h.bel; h.c.DragEndX += h.bem; h.c.ValueYChanged += h.ben; h.c.DragEndY += h.beo; h.c.ValueZChanged += h.bep; h.c.DragEndZ += h.beq; return null; }
+                case "Texture2_Translate_Speed_Range": { var h = new lo { c = (VectorEdit)control }; h.c.ValueXChanged += h.ber; h.c.DragEndX += h.bes; h.c.ValueYChanged += h.bet; h.c.DragEndY += h.beu; h.c.ValueZChanged += h.bev; h.c.DragEndZ += h.bew; return null; }
+                case "Texture2_Translate_Acceleration_Initial": { var h = new lp { c = (VectorEdit)control }; h.c.ValueXChanged += h.bex; h.c.DragEndX += h.bey; h.c.ValueYChanged += h.bez; h.c.DragEndY += h.bfa; h.c.ValueZChanged += h.bfb; h.c.DragEndZ += h.bfc; return null; }
+                case "Texture2_Translate_Acceleration_Range": { var h = new lq { c = (VectorEdit)control }; h.c.ValueXChanged += h.bfd; h.c.DragEndX += h.bfe; h.c.ValueYChanged += h.bff; h.c.DragEndY += h.bfg; h.c.ValueZChanged += h.bfh; h.c.DragEndZ += h.bfi; return null; }
+                case "Texture2_Rotate_MotionType": { var h = new lr { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.bfk; h.type_filter = h.bfj; builder.SetOnEndGroupDelegate(h.bfl); return h.bfm; }
+                case "Texture2_Rotate_Value_Initial": { var h = new Texture2RotateValueInitialHandlers { c = (VectorEdit)control }; h.c.ValueXChanged += h.bfn; h.c.DragEndX += h.bfo; h.c.ValueYChanged += h.bfp; h.c.DragEndY += h.bfq; h.c.ValueZChanged += h.OnZChanged; h.c.MouseUpZ += h.OnZMouseUp; return null; }
+                case "Texture2_Rotate_Value_Range": { var h = new Texture2RotateValueRangeHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnXChanged; h.edit.MouseUpX += h.OnXMouseUp; h.edit.ValueYChanged += h.OnYChanged; h.edit.MouseUpY += h.OnYMouseUp; h.edit.ValueZChanged += h.OnZChanged; h.edit.MouseUpZ += h.OnZMouseUp; return null; }
+                case "Texture2_Rotate_Speed_Initial": { var h = new Texture2RotateSpeedInitialHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnXChanged; h.edit.MouseUpX += h.OnXMouseUp; h.edit.ValueYChanged += h.OnYChanged; h.edit.MouseUpY += h.OnYMouseUp; h.edit.ValueZChanged += h.OnZChanged; h.edit.MouseUpZ += h.OnZMouseUp; return null; }
+                case "Texture2_Rotate_Speed_Range": { var h = new Texture2RotateSpeedRangeHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnXChanged; h.edit.MouseUpX += h.OnXMouseUp; h.edit.ValueYChanged += h.OnYChanged; h.edit.MouseUpY += h.OnYMouseUp; h.edit.ValueZChanged += h.OnZChanged; h.edit.MouseUpZ += h.OnZMouseUp; return null; }
+                case "Texture2_Rotate_Acceleration_Initial": { var h = new Texture2RotateAccelerationInitialHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnXChanged; h.edit.MouseUpX += h.OnXMouseUp; h.edit.ValueYChanged += h.OnYChanged; h.edit.MouseUpY += h.OnYMouseUp; h.edit.ValueZChanged += h.OnZChanged; h.edit.MouseUpZ += h.OnZMouseUp; return null; }
+                case "Texture2_Rotate_Acceleration_Range": { var h = new Texture2RotateAccelerationRangeHandlers { edit = (VectorEdit)control }; h.edit.ValueXChanged += h.OnXChanged; h.edit.MouseUpX += h.OnXMouseUp; h.edit.ValueYChanged += h.OnYChanged; h.edit.MouseUpY += h.OnYMouseUp; h.edit.ValueZChanged += h.OnZChanged; h.edit.MouseUpZ += h.OnZMouseUp; return null; }
+                case "Texture2_Scale_MotionType": { var h = new Texture2ScaleMotionTypeHandlers { comboBox = (Fenvarex.Control.ComboBox)control }; h.comboBox.SelectedIndexChanged += h.OnMotionTypeChanged; h.type_filter = h.ApplyMotionTypeFilter; builder.SetOnEndGroupDelegate(h.RunTypeFilter); return h.RunTypeFilterForPanel; }
+                case "Texture2_Scale_Value_Initial": { var h = new Texture2ScaleValueInitialHandlers { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnXChanged; h.c.DragEndX += h.OnXDragEnded; h.c.ValueYChanged += h.OnYChanged; h.c.DragEndY += h.OnYDragEnded; h.c.ValueZChanged += h.OnZChanged; h.c.DragEndZ += h.OnZDragEnded; return null; }
+                case "Texture2_Scale_Value_Range": { var h = new ScaleValueRangeHandlers { vectorEdit = (VectorEdit)control }; h.vectorEdit.ValueXChanged += h.OnXChanged; h.vectorEdit.DragEndX += h.OnXDragEnded; h.vectorEdit.ValueYChanged += h.OnYChanged; h.vectorEdit.DragEndY += h.OnYDragEnded; h.vectorEdit.ValueZChanged += h.OnZChanged; h.vectorEdit.DragEndZ += h.OnZDragEnded; return null; }
+                case "Texture2_Scale_Speed_Initial": { var h = new ScaleSpeedInitialHandlers { vectorEdit = (VectorEdit)control }; h.vectorEdit.ValueXChanged += h.OnXChanged; h.vectorEdit.DragEndX += h.OnXDragEnded; h.vectorEdit.ValueYChanged += h.OnYChanged; h.vectorEdit.DragEndY += h.OnYDragEnded; h.vectorEdit.ValueZChanged += h.OnZChanged; h.vectorEdit.DragEndZ += h.OnZDragEnded; return null; }
+                case "Texture2_Scale_Speed_Range": { var h = new ScaleSpeedRangeHandlers { vectorEdit = (VectorEdit)control }; h.vectorEdit.ValueXChanged += h.OnXChanged; h.vectorEdit.DragEndX += h.OnXDragEnded; h.vectorEdit.ValueYChanged += h.OnYChanged; h.vectorEdit.DragEndY += h.OnYDragEnded; h.vectorEdit.ValueZChanged += h.OnZChanged; h.vectorEdit.DragEndZ += h.OnZDragEnded; return null; }
+                case "Texture2_Scale_Acceleration_Initial": { var h = new ScaleAccelerationInitialHandlers { vectorEdit = (VectorEdit)control }; h.vectorEdit.ValueXChanged += h.OnXChanged; h.vectorEdit.DragEndX += h.OnXDragEnded; h.vectorEdit.ValueYChanged += h.OnYChanged; h.vectorEdit.DragEndY += h.OnYDragEnded; h.vectorEdit.ValueZChanged += h.OnZChanged; h.vectorEdit.DragEndZ += h.OnZDragEnded; return null; }
+                case "Texture2_Scale_Acceleration_Range": { var h = new ScaleAccelerationRangeHandlers { vectorEdit = (VectorEdit)control }; h.vectorEdit.ValueXChanged += h.OnXChanged; h.vectorEdit.DragEndX += h.OnXDragEnded; h.vectorEdit.ValueYChanged += h.OnYChanged; h.vectorEdit.DragEndY += h.OnYDragEnded; h.vectorEdit.ValueZChanged += h.OnZChanged; h.vectorEdit.DragEndZ += h.OnZDragEnded; return null; }
+                case "Deformation_Basic_TransformType": { var h = new mf { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.bim; h.type_filter = h.bil; builder.SetOnEndGroupDelegate(h.bin); return h.bio; }
+                case "Deformation_Basic_CenterPosition": { var h = new mg { c = (VectorEdit)control }; h.c.ValueXChanged += h.bip; h.c.DragEndX += h.biq; h.c.ValueYChanged += h.bir; h.c.DragEndY += h.bis; h.c.ValueZChanged += h.bit; h.c.DragEndZ += h.biu; return null; }
+                case "Deformation_Size_Value": { var h = new mh { c = (VectorEdit)control }; h.c.ValueXChanged += h.biv; h.c.DragEndX += h.biw; h.c.ValueYChanged += h.bix; h.c.DragEndY += h.biy; h.c.ValueZChanged += h.biz; h.c.DragEndZ += h.bja; return null; }
+                case "Deformation_VertexLeftTop_Value": { var h = new mi { c = (VectorEdit)control }; h.c.ValueXChanged += h.bjb; h.c.DragEndX += h.bjc; h.c.ValueYChanged += h.bjd; h.c.DragEndY += h.bje; h.c.ValueZChanged += h.bjf; h.c.DragEndZ += h.bjg; return null; }
+                case "Deformation_VertexLeftTop_Range": { var h = new mj { c = (VectorEdit)control }; h.c.ValueXChanged += h.bjh; h.c.DragEndX += h.bji; h.c.ValueYChanged += h.bjj; h.c.DragEndY += h.bjk; h.c.ValueZChanged += h.bjl; h.c.DragEndZ += h.bjm; return null; }
+                case "Deformation_VertexRightTop_Value": { var h = new mk { c = (VectorEdit)control }; h.c.ValueXChanged += h.bjn; h.c.DragEndX += h.bjo; h.c.ValueYChanged += h.bjp; h.c.DragEndY += h.bjq; h.c.ValueZChanged += h.bjr; h.c.DragEndZ += h.bjs; return null; }
+                case "Deformation_VertexRightTop_Range": { var h = new ml { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Deformation_Smoothing_LimitAngle": { var h = new DeformationSmoothingLimitAngleHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Deformation_VertexLeftBottom_Value": { var h = new DeformationVertexLeftBottomValueHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Deformation_VertexLeftBottom_Range": { var h = new DeformationVertexLeftBottomRangeHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Deformation_VertexRightBottom_Value": { var h = new DeformationVertexRightBottomValueHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Deformation_VertexRightBottom_Range": { var h = new DeformationVertexRightBottomRangeHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Deformation_Vertex_Value": { var h = new DeformationVertexValueHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Detail_Basic_NullType": { var h = new DetailBasicNullTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Detail_Basic_QuadType": { var h = new QuadTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.FilterPanel); return h.RefilterPanel; }
+                case "Detail_Basic_ModelType": { var h = new ModelTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.FilterPanel); return h.RefilterPanel; }
+                case "Detail_Basic_StripeType": { var h = new StripeTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.FilterPanel); return h.RefilterPanel; }
+                case "Detail_Basic_FacingType": { var h = new FacingTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; return null; }
+                case "Detail_Soft_EnableSoft": { var h = new EnableSoftHandler { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Detail_Soft_Threshold": { var h = new SoftThresholdHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Goal_Basic_FieldGoalShapeType": { var h = new FieldGoalShapeTypeHandler { c = (Fenvarex.Control.ComboBox)control }; h.c.SelectedIndexChanged += h.OnSelectedIndexChanged; h.type_filter = h.ApplyTypeFilter; builder.SetOnEndGroupDelegate(h.FilterPanel); return h.RefilterPanel; }
+                case "Goal_Basic_ModelName": { var h = new GoalModelNameHandler { c = (InspectorViewResourceSelectBox)control }; h.c.TextChanged += h.OnTextChanged; return null; }
+                case "Goal_Area_Inside": { var h = new GoalAreaInsideHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Goal_Area_Outside": { var h = new GoalAreaOutsideHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnDragEndX; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnDragEndY; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnDragEndZ; return null; }
+                case "Goal_Area_Scale": { var h = new GoalAreaScaleHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnDragEndX; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnDragEndY; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnDragEndZ; return null; }
+                case "Goal_HorizontalArea_StartAngle": { var h = new GoalHorizontalAreaStartAngleHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Goal_HorizontalArea_EndAngle": { var h = new GoalHorizontalAreaEndAngleHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Goal_VerticalArea_StartAngle": { var h = new GoalVerticalAreaStartAngleHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Goal_VerticalArea_EndAngle": { var h = new GoalVerticalAreaEndAngleHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Goal_Term_Start": { var h = new GoalTermStartHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Goal_Term_End": { var h = new GoalTermEndHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Goal_Position_Initial": { var h = new GoalPositionInitialHandler { c = (VectorEdit)control }; h.c.ValueXChanged += h.OnValueXChanged; h.c.DragEndX += h.OnValueXDragEnd; h.c.ValueYChanged += h.OnValueYChanged; h.c.DragEndY += h.OnValueYDragEnd; h.c.ValueZChanged += h.OnValueZChanged; h.c.DragEndZ += h.OnValueZDragEnd; return null; }
+                case "Falloff_EnableFalloff": { var h = new FalloffEnableFalloffHandler { c = (Fenvarex.Control.CheckBox)control }; h.c.CheckedChanged += h.OnCheckedChanged; return null; }
+                case "Falloff_Rate_Value_Initial": { var h = new FalloffRateValueInitialHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Falloff_Begin_Rgb_Value_Initial": { var h = new FalloffBeginRgbValueInitialHandler { c = (CustomColorSelectButton)control }; h.c.ColorChange += h.OnColorChanged; h.c.PopupClose += h.OnColorCommitted; return null; }
+                case "Falloff_Begin_Alpha_Value_Initial": { var h = new FalloffBeginAlphaValueInitialHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Falloff_End_Rgb_Value_Initial": { var h = new FalloffEndRgbValueInitialHandler { c = (CustomColorSelectButton)control }; h.c.ColorChange += h.OnColorChanged; h.c.PopupClose += h.OnColorCommitted; return null; }
+                case "Falloff_End_Alpha_Value_Initial": { var h = new FalloffEndAlphaValueInitialHandler { c = (NumberEdit)control }; h.c.ValueChanged += h.OnValueChanged; h.c.MouseUp += h.OnDragEnd; return null; }
+                case "Field_Basic_FieldCollisionShapeType": { var h = new gl { c = (Fenvarex.Control.ComboBox)control }; binder.BindFieldCollisionShapeType(h.c, out execute, out refresh); h.type_filter = execute; builder.SetOnEndGroupDelegate(h.ApplyTypeFilter); return h.ReapplyTypeFilter; }
+                case "Field_Size_FieldCollisionSizeType": binder.BindFieldCollisionSizeType((Fenvarex.Control.ComboBox)control, out execute, out refresh); builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute)); return new InspectorBuilder.PredicateDelegate(refresh);
+                case "Field_Position_FieldGoalPositionType": binder.BindFieldGoalPositionType((Fenvarex.Control.ComboBox)control, out execute, out refresh); builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute)); return new InspectorBuilder.PredicateDelegate(refresh);
+                case "Field_Position_FieldPosType": binder.BindFieldPosType((Fenvarex.Control.ComboBox)control, out execute, out refresh); builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute)); return new InspectorBuilder.PredicateDelegate(refresh);
+                case "Field_Axis_FieldAxisType": binder.BindFieldAxisType((Fenvarex.Control.ComboBox)control, out execute, out refresh); builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute)); return new InspectorBuilder.PredicateDelegate(refresh);
+                case "Field_Slope_FieldCollisionSlopeType": binder.BindFieldCollisionSlopeType((Fenvarex.Control.ComboBox)control, out execute, out refresh); builder.SetOnEndGroupDelegate(new InspectorBuilder.PredicateDelegate(execute)); return new InspectorBuilder.PredicateDelegate(refresh);
+                case "Field_Basic_FieldPlaneType": binder.BindFieldPlaneType((Fenvarex.Control.ComboBox)control); return null;
+                case "Field_Size_Initial": binder.BindFieldSizeInitial((VectorEdit)control); return null;
+                case "Field_Position_Initial": binder.BindFieldPositionInitial((VectorEdit)control); return null;
+                case "Field_Axis_Initial": binder.BindFieldAxisInitial((VectorEdit)control); return null;
+                case "Field_Slope_Initial": binder.BindFieldSlopeInitial((VectorEdit)control); return null;
                 default:
                     has_handler = false;
                     return null;

@@ -51,8 +51,8 @@ namespace Fenvarex.Tests.Editor
                     ApplicationManager.Instance.MainForm = new MainForm();
                     main_ = ApplicationManager.Instance.MainForm;
                     main_.Show();
-                    // A database folder, as the saved settings give one, so the start's check finds it.
-                    DatabaseManager.Instance.DatabaseDir = DatabaseManager.Instance.CheckAndCreateDatabaseDir(Path.Combine(Path.GetTempPath(), "fenvarex-tests-db"));
+                    // A database folder of this run, as the saved settings give one, so the start's check finds it.
+                    DatabaseManager.Instance.DatabaseDir = DatabaseManager.Instance.CheckAndCreateDatabaseDir(Path.Combine(Path.GetTempPath(), "fenvarex-tests-db-" + System.Diagnostics.Process.GetCurrentProcess().Id));
                     DatabaseManager.Instance.CreateAllDatabaseDirs();
                     Application.DoEvents();
                 }

@@ -124,6 +124,8 @@ namespace Fenvarex.Tests.Editor
                 File.WriteAllLines(file, new[] { "front 0 0 10", "side 10 0 0" });
                 try
                 {
+                    PlayManager.Instance.IsPlaying = false;
+                    PlayManager.Instance.StartFrame = 0;
                     PlayManager.Instance.CurrentFrame = 0;
                     Modal(() => Menu("ImportCameraMenuItem").PerformClick(), f =>
                     {
