@@ -77,8 +77,9 @@ public class GUIControlPluginParameter : IGUIControlPluginParameter
 			set
 			{
 				this.LayoutLockButton.Checked = value; 
-				// A locked layout stops the user from dragging or re-docking tool windows.
-				this.DockPanel.AllowEndUserDocking = !this.LayoutLockButton.Checked;
+				// A locked layout stops the user from dragging or re-docking tool windows. Mono's DockPanel
+				// allows only false.
+				this.DockPanel.AllowEndUserDocking = !this.LayoutLockButton.Checked && !Win32Helper.IsRunningOnMono;
 			}
 		}
 

@@ -59,7 +59,7 @@ namespace Fenvarex.Tests.Editor
             return browser.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         }
 
-        [Fact(Skip = "WIP")]
+        [Fact]
         public void DatabaseView_BrowsesTheTextureModelAndSolutionFolders()
         {
             EditorDomain.Run(() =>
@@ -70,9 +70,11 @@ namespace Fenvarex.Tests.Editor
                 TreeView textures = F<TreeView>(view, "treeViewTexture");
                 Assert.Equal("texture", textures.Nodes[0].Text);
                 Assert.Equal("model", F<TreeView>(view, "treeViewModel").Nodes[0].Text);
+                F<TabControl>(view, "tabControl").SelectedIndex = 1; // the texture tab, as the user opens it
                 textures.SelectedNode = textures.Nodes[0].Nodes[0];
                 Assert.Equal(new[] { "wood.png" }, Listed(F<AssetBrowserControl>(view, "assetBrowser_Texture")));
-                Assert.Equal(new Uri(Path.Combine(db, "bmsln")), F<System.Windows.Forms.WebBrowser>(view, "browserBmsln").Url);
+                // Mono's WebBrowser has no engine here, so its Url stays null: the folder it is sent to is checked
+                Assert.Equal(new Uri(Path.Combine(db, "bmsln")), F<Uri>(view, "uriBmsln"));
                 view.FindForm().Close();
             });
         }
@@ -90,7 +92,7 @@ namespace Fenvarex.Tests.Editor
             });
         }
 
-        [Fact(Skip = "WIP")]
+        [Fact]
         public void DatabaseView_ChangesTheDatabaseFolderFromItsHistory()
         {
             EditorDomain.Run(() =>
@@ -102,7 +104,9 @@ namespace Fenvarex.Tests.Editor
                 DatabaseView view = OpenDatabaseView();
                 ToolStripComboBox urls = F<ToolStripComboBox>(view, "UrlTextBox");
                 Assert.Equal(new object[] { a, b }, urls.Items.Cast<object>().ToArray());
-                urls.SelectedIndex = 1;
+                // picked in the drop-down list, as the user does (Mono's ToolStripComboBox.SelectedIndex
+                // then also sets Text from the reordered list, which picks the old folder again)
+                urls.ComboBox.SelectedIndex = 1;
                 Assert.Equal(b, DatabaseManager.Instance.DatabaseDir);
                 Assert.Equal(new[] { b, a }, DatabaseManager.Instance.DatabaseDirHistory);
                 Assert.Contains("<DatabaseDir>" + b + "</DatabaseDir>", SettingXml("SettingXmlFilepath"));
@@ -158,7 +162,7 @@ namespace Fenvarex.Tests.Editor
             ((Button)dialog.AcceptButton).PerformClick();
         }
 
-        [Fact(Skip = "WIP")]
+        [Fact]
         public void TexgenView_SavesAndLoadsTheGeneratorFromItsButtons()
         {
             EditorDomain.Run(() =>

@@ -14,10 +14,6 @@ namespace Fenvarex.Tests.Editor
     // The File and Edit menus of the running editor, its undo keys, the command history and /language=.
     public class FileEditJobTests
     {
-        // The first run of this class hung (no test finished in 400 s) before the dialogs were answered
-        // through BeginInvoke; until a run shows the class passes, its tests stay skipped so that a
-        // modal dialog left open cannot hang the shared suite.
-        const string Unverified = "not yet run green: see the 007 File/Edit helper's report";
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         static ToolStripMenuItem Menu(string name)
@@ -219,16 +215,16 @@ namespace Fenvarex.Tests.Editor
             });
         }
 
-        [Fact(Skip = "WIP")]
+        [Fact]
         public void FileExportToFolder_CopiesTheSolutionWithItsTexturesModelsAndModelTextures()
         {
             EditorDomain.Run(() =>
             {
-                string db = DatabaseManager.Instance.DatabaseDir;
+                EditorDomain.Main.GetType();
+                // a database folder of its own, so no other test's refresh converts the stand-in model
+                DatabaseManager.Instance.DatabaseDir = DatabaseManager.Instance.CheckAndCreateDatabaseDir(TempDir());
+                DatabaseManager.Instance.CreateAllDatabaseDirs();
                 string id = Guid.NewGuid().ToString("N").Substring(0, 6);
-                Directory.CreateDirectory(DatabaseManager.Instance.TextureDatabaseDir);
-                Directory.CreateDirectory(DatabaseManager.Instance.ModelDatabaseDir);
-                Directory.CreateDirectory(DatabaseManager.Instance.IdeWorkModelDatabaseDir);
                 File.WriteAllText(DatabaseManager.Instance.TextureDatabaseDir + "t" + id + ".tga", "t");
                 File.WriteAllText(DatabaseManager.Instance.ModelDatabaseDir + "m" + id + ".dae", "m");
                 File.WriteAllText(DatabaseManager.Instance.ModelDatabaseDir + "mt" + id + ".tga", "mt");
@@ -321,22 +317,42 @@ namespace Fenvarex.Tests.Editor
             });
         }
 
-        [Fact(Skip = "WIP")]
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern int XSetInputFocus(IntPtr display, IntPtr window, int revert_to, IntPtr time);
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+        // Xvfb has no window manager to activate a window, so Form.ActiveForm (which Mono reads from
+        // the X input focus) stays null; the keys reach the editor only while its window is active.
+        // Gives the X input focus to the window, as a window manager would.
+        static void XFocus(IntPtr window)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XSetInputFocus(display, window, 2, IntPtr.Zero);
+            XCloseDisplay(display);
+            Application.DoEvents();
+        }
+
+        [Fact]
         public void EditKeys_CtrlZUndoes_CtrlYAndCtrlShiftZRedo()
         {
             EditorDomain.Run(() =>
             {
                 NewSavedSolution();
                 AddEffect();
-                EditorDomain.Main.Activate();
-                bool Key(Keys k) => (bool)Call(EditorDomain.Main, "ProcessCmdKey", new System.Windows.Forms.Message(), k);
-                Assert.True(Key(Keys.Control | Keys.Z));
-                Assert.Equal(1, Effects);
-                Assert.True(Key(Keys.Control | Keys.Y));
-                Assert.Equal(2, Effects);
-                Key(Keys.Control | Keys.Z);
-                Assert.True(Key(Keys.Control | Keys.Shift | Keys.Z));
-                Assert.Equal(2, Effects);
+                XFocus(EditorDomain.Main.Handle);
+                try
+                {
+                    Assert.Same(EditorDomain.Main, Form.ActiveForm);
+                    bool Key(Keys k) => (bool)Call(EditorDomain.Main, "ProcessCmdKey", new System.Windows.Forms.Message(), k);
+                    Assert.True(Key(Keys.Control | Keys.Z));
+                    Assert.Equal(1, Effects);
+                    Assert.True(Key(Keys.Control | Keys.Y));
+                    Assert.Equal(2, Effects);
+                    Key(Keys.Control | Keys.Z);
+                    Assert.True(Key(Keys.Control | Keys.Shift | Keys.Z));
+                    Assert.Equal(2, Effects);
+                }
+                finally { XFocus((IntPtr)1); } // PointerRoot, X's default: keys go to the window under the pointer again
             });
         }
 
@@ -359,11 +375,12 @@ namespace Fenvarex.Tests.Editor
             });
         }
 
-        [Fact(Skip = "WIP")]
+        [Fact]
         public void LanguageOption_SelectsTheCulture_AnUnknownCodeKeepsTheSavedOne()
         {
             EditorDomain.Run(() =>
             {
+                EditorDomain.Main.GetType(); // settings are saved only once the editor exists
                 var culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
                 var saved = LocalizationManager.Instance.Language;
                 try

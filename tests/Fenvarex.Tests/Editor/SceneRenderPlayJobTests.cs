@@ -94,6 +94,7 @@ namespace Fenvarex.Tests.Editor
             PlayManager.Instance.StartFrame = 0;
             PlayManager.Instance.FramePerSecond = 30;
             PlayManager.Instance.RefreshCurrentFrame();
+            ApplicationManager.Instance.ViewSize = new Size(400, 300); // the captures' size, as Settings gives it
         }
 
         static void Mouse(System.Windows.Forms.Control panel, string what, MouseButtons button, int x, int y)
@@ -106,7 +107,7 @@ namespace Fenvarex.Tests.Editor
             Field<ToolStripButton>(o, button).PerformClick();
         }
 
-        [Fact(Skip = "WIP")]
+        [Fact]
         public void SceneView_PlaysTogglesMovesTheCameraAndCaptures()
         {
             EditorDomain.Run(() =>
@@ -124,10 +125,9 @@ namespace Fenvarex.Tests.Editor
                     PlayManager.Instance.IsPlaying = false;
                     Assert.True(PlayManager.Instance.StartFrameCount > starts); // played round the range
 
-                    bool grid = view.VisibleGrid;
+                    var was = new[] { view.VisibleGrid, view.VisibleDepthObject, view.VisibleFog, view.VisibleProfile }; // fog and profile start on
                     Click(view, "GridButton"); Click(view, "DepthObjectButton"); Click(view, "FogButton"); Click(view, "ProfileButton");
-                    Assert.Equal(!grid, view.renderer.VisibleGrid);
-                    Assert.True(view.renderer.VisibleDepthObject && view.VisibleFog && view.VisibleProfile);
+                    Assert.Equal(was.Select(b => !b), new[] { view.renderer.VisibleGrid, view.renderer.VisibleDepthObject, view.VisibleFog, view.VisibleProfile });
                     Field<ToolStripComboBox>(view, "DrawModeList").SelectedIndex = 1;
                     Assert.Equal(SceneViewEffectObject.DrawModeType.Line, view.renderer.DrawMode);
 
@@ -161,7 +161,7 @@ namespace Fenvarex.Tests.Editor
     
         static ToolStripItem Menu(string name)
         {
-            return EditorDomain.Main.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Find(name, true)).First();
+            return Field<ToolStripItem>(EditorDomain.Main, name);
         }
 
         static void Key(Keys key)
@@ -170,7 +170,7 @@ namespace Fenvarex.Tests.Editor
             typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(EditorDomain.Main, new object[] { msg, key });
         }
 
-        [Fact(Skip = "WIP")]
+        [Fact]
         public void RenderView_ListsTheImportedCamerasAndSavesFrameSequenceAndMovie()
         {
             EditorDomain.Run(() =>
@@ -192,6 +192,7 @@ namespace Fenvarex.Tests.Editor
                     cameras.SelectedIndex = 1;
                     Assert.Equal("front", ApplicationManager.Instance.CameraAnimationManager.Current.Name);
 
+                    Field<TabControl>(view, "tabControl").SelectedIndex = 1; // the save tab
                     Field<TextBox>(view, "FolderTextBox").Text = dir + "/";
                     Field<TextBox>(view, "FileNameTextBox").Text = "fx";
                     Field<System.Windows.Forms.Button>(view, "SaveActiveFrameButton").PerformClick();
@@ -266,7 +267,7 @@ namespace Fenvarex.Tests.Editor
             });
         }
     
-        [Fact(Skip = "WIP")]
+        [Fact]
         public void GIFBuilder_JoinsTwoPngFramesIntoAGifThroughConvert()
         {
             EditorDomain.Run(() =>
