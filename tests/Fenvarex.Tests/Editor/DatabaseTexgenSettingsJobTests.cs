@@ -11,6 +11,7 @@ using Fenvarex.BM.Texgen;
 using Xunit;
 using static Fenvarex.Tests.Editor.HelpJobTests;
 using TexControl = Fenvarex.BM.Texgen.Control;
+using static Fenvarex.Tests.Editor.EditorDomain;
 
 namespace Fenvarex.Tests.Editor
 {
@@ -18,8 +19,6 @@ namespace Fenvarex.Tests.Editor
     public class DatabaseTexgenSettingsJobTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-        static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
 
         static T Open<T>() where T : Form
         {
@@ -67,14 +66,14 @@ namespace Fenvarex.Tests.Editor
                 EditorDomain.Main.GetType();
                 string db = NewDatabase();
                 DatabaseView view = OpenDatabaseView();
-                TreeView textures = F<TreeView>(view, "treeViewTexture");
+                TreeView textures = Field<TreeView>(view, "treeViewTexture");
                 Assert.Equal("texture", textures.Nodes[0].Text);
-                Assert.Equal("model", F<TreeView>(view, "treeViewModel").Nodes[0].Text);
-                F<TabControl>(view, "tabControl").SelectedIndex = 1; // the texture tab, as the user opens it
+                Assert.Equal("model", Field<TreeView>(view, "treeViewModel").Nodes[0].Text);
+                Field<TabControl>(view, "tabControl").SelectedIndex = 1; // the texture tab, as the user opens it
                 textures.SelectedNode = textures.Nodes[0].Nodes[0];
-                Assert.Equal(new[] { "wood.png" }, Listed(F<AssetBrowserControl>(view, "assetBrowser_Texture")));
+                Assert.Equal(new[] { "wood.png" }, Listed(Field<AssetBrowserControl>(view, "assetBrowser_Texture")));
                 // Mono's WebBrowser has no engine here, so its Url stays null: the folder it is sent to is checked
-                Assert.Equal(new Uri(Path.Combine(db, "bmsln")), F<Uri>(view, "uriBmsln"));
+                Assert.Equal(new Uri(Path.Combine(db, "bmsln")), Field<Uri>(view, "uriBmsln"));
                 view.FindForm().Close();
             });
         }
@@ -102,7 +101,7 @@ namespace Fenvarex.Tests.Editor
                 DatabaseManager.Instance.DatabaseDir = a;
                 DatabaseManager.Instance.DatabaseDirHistory = new List<string> { a, b };
                 DatabaseView view = OpenDatabaseView();
-                ToolStripComboBox urls = F<ToolStripComboBox>(view, "UrlTextBox");
+                ToolStripComboBox urls = Field<ToolStripComboBox>(view, "UrlTextBox");
                 Assert.Equal(new object[] { a, b }, urls.Items.Cast<object>().ToArray());
                 // picked in the drop-down list, as the user does (Mono's ToolStripComboBox.SelectedIndex
                 // then also sets Text from the reordered list, which picks the old folder again)
@@ -121,7 +120,7 @@ namespace Fenvarex.Tests.Editor
             TexControl texgen = Open<TexgenViewForm>().Controls.Find("BasePanel", true)[0].Controls.OfType<TexControl>().Single();
             Mouse(texgen, "Down", MouseButtons.Right, 40, 60);
             Mouse(texgen, "Up", MouseButtons.Right, 40, 60);
-            F<ToolStripMenuItem>(texgen, "Menu_Painter_Circle").PerformClick();
+            Field<ToolStripMenuItem>(texgen, "Menu_Painter_Circle").PerformClick();
             Application.DoEvents();
             return texgen;
         }
@@ -129,19 +128,19 @@ namespace Fenvarex.Tests.Editor
         static void Mouse(TexControl texgen, string what, MouseButtons b, int x, int y)
         {
             typeof(System.Windows.Forms.Control).GetMethod("OnMouse" + what, Any)
-                .Invoke(F<Panel>(texgen, "GraphPanel"), new object[] { new MouseEventArgs(b, 1, x, y, 0) });
+                .Invoke(Field<Panel>(texgen, "GraphPanel"), new object[] { new MouseEventArgs(b, 1, x, y, 0) });
             Application.DoEvents();
         }
 
         static Color CircleColor(TexControl texgen)
         {
-            return ((Fenvarex.BM.Texgen.Painter.Circle)F<CompositionGraph>(texgen, "composition_graph_").NodeList.Single().Element).Color.Value;
+            return ((Fenvarex.BM.Texgen.Painter.Circle)Field<CompositionGraph>(texgen, "composition_graph_").NodeList.Single().Element).Color.Value;
         }
 
         // What the property grid does when the user commits a colour on the selected circle.
         static void EditColor(TexControl texgen, Color color)
         {
-            PropertyGrid grid = F<PropertyGrid>(texgen, "PropertyGrid");
+            PropertyGrid grid = Field<PropertyGrid>(texgen, "PropertyGrid");
             GridItem root = grid.SelectedGridItem;
             while (root.Parent != null) root = root.Parent;
             GridItem item = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).First(i => i.PropertyDescriptor.Name == "Color");
@@ -171,10 +170,10 @@ namespace Fenvarex.Tests.Editor
                 TexControl texgen = OpenTexgen();
                 TexgenView view = (TexgenView)texgen.Parent.Parent;
                 string file = Path.Combine(Path.GetTempPath(), "fenvarex-texgen-" + Guid.NewGuid().ToString("N") + ".xml");
-                Answer(() => F<ToolStripButton>(view, "SaveFile").PerformClick(), f => ChooseFile(f, file));
+                Answer(() => Field<ToolStripButton>(view, "SaveFile").PerformClick(), f => ChooseFile(f, file));
                 Assert.True(File.Exists(file));
                 EditColor(texgen, Color.Red);
-                Answer(() => F<ToolStripButton>(view, "LoadFile").PerformClick(), f => ChooseFile(f, file));
+                Answer(() => Field<ToolStripButton>(view, "LoadFile").PerformClick(), f => ChooseFile(f, file));
                 Assert.Equal(Color.White.ToArgb(), CircleColor(texgen).ToArgb());
                 view.FindForm().Close();
             });
@@ -259,9 +258,9 @@ namespace Fenvarex.Tests.Editor
                 int count = CustomColorManager.Instance.Count;
                 Answer(() => Item("CustomColorEdit_MenuItem").PerformClick(), f =>
                 {
-                    F<Fenvarex.Control.ColorSelectButton>(f, "CustomColorSelectButton").Color = new Fenvarex.Control.DecimalColor(0.2m, 0.4m, 0.6m);
-                    F<Button>(f, "CustomColorAddButton").PerformClick();
-                    F<Button>(f, "OK_Button").PerformClick();
+                    Field<Fenvarex.Control.ColorSelectButton>(f, "CustomColorSelectButton").Color = new Fenvarex.Control.DecimalColor(0.2m, 0.4m, 0.6m);
+                    Field<Button>(f, "CustomColorAddButton").PerformClick();
+                    Field<Button>(f, "OK_Button").PerformClick();
                 });
                 Assert.Equal(count + 1, CustomColorManager.Instance.Count);
                 CustomColor added = (CustomColor)CustomColorManager.Instance.ColorList()[count];

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Fenvarex.BM.IdeCore;
 using Fenvarex.Control;
@@ -58,6 +61,27 @@ namespace Fenvarex.Tests.Editor
                 }
                 return main_;
             }
+        }
+
+        // A field of an editor object (its own or a base class's), as the tests reach the controls a user sees.
+        public static T Field<T>(object o, string name)
+        {
+            for (var t = o.GetType(); ; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+        }
+
+        public static object Field(object o, string name)
+        {
+            return Field<object>(o, name);
+        }
+
+        // The control and all controls inside it.
+        public static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
+        {
+            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
     }
 }

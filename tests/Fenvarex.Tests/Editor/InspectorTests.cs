@@ -8,17 +8,13 @@ using Fenvarex.BM.IdeCore;
 using Fenvarex.BM.IDEParam;
 using Fenvarex.Control;
 using Xunit;
+using static Fenvarex.Tests.Editor.EditorDomain;
 
 namespace Fenvarex.Tests.Editor
 {
     // The inspector as InspectorView builds it (IdeNodeInspectorBuilder.Build) for a solution's selected nodes.
     public class InspectorTests
     {
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         // A new solution holding a project with the given nodes, all selected, shown in the editor's inspector.
         static InspectorView Show(params NodeBase[] nodes)
         {

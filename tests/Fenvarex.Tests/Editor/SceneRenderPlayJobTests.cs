@@ -6,20 +6,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using Fenvarex.BM.IdeCore;
 using Xunit;
+using static Fenvarex.Tests.Editor.EditorDomain;
 
 namespace Fenvarex.Tests.Editor
 {
     public class SceneRenderPlayJobTests
     {
-        static T Field<T>(object o, string name)
-        {
-            for (var t = o.GetType(); ; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-        }
-
         static void Call(object o, string name, params object[] args)
         {
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
@@ -43,11 +35,6 @@ namespace Fenvarex.Tests.Editor
         {
             var until = DateTime.Now.AddMilliseconds(ms);
             while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
-        }
-
-        static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
-        {
-            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         // Runs open while answering the file dialog it shows as the user does: the file type whose

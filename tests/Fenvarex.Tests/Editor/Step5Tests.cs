@@ -8,6 +8,7 @@ using Fenvarex.BM.IdeCore;
 using Fenvarex.BM.Plugin;
 using Fenvarex.BM.Plugin.Animation;
 using Xunit;
+using static Fenvarex.Tests.Editor.EditorDomain;
 
 namespace Fenvarex.Tests.Editor
 {
@@ -35,11 +36,6 @@ namespace Fenvarex.Tests.Editor
                 timer.Start();
                 open();
             }
-        }
-
-        static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
-        {
-            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         static T Find<T>(System.Windows.Forms.Control parent)

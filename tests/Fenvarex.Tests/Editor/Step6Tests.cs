@@ -5,17 +5,13 @@ using System.Windows.Forms;
 using Fenvarex.BM.IdeCore;
 using Fenvarex.BM.IDEParam;
 using Xunit;
+using static Fenvarex.Tests.Editor.EditorDomain;
 
 namespace Fenvarex.Tests.Editor
 {
     // The timeline holder and the inspector's pattern and element forms, through the running editor.
     public class Step6Tests
     {
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         static void Raise(System.Windows.Forms.Control c, string method, EventArgs e)
         {
             typeof(System.Windows.Forms.Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
