@@ -13,7 +13,9 @@ namespace Fenvarex.BM.IdeCore
         {
             foreach (IDockContent content in contents.ToArray())
             {
-                content.DockHandler.Close();
+                // DockContentHandler.Close closes the form whatever HideOnClose says, which would
+                // dispose a single-instance view; one that only hides on close is hidden instead.
+                if (content.DockHandler.HideOnClose) content.DockHandler.Hide(); else content.DockHandler.Close();
                 if (content.DockHandler.DockPanel != null)
                 {
                     content.DockHandler.DockPanel = null;

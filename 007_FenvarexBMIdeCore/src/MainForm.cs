@@ -99,7 +99,7 @@ public class GUIControlPluginParameter : IGUIControlPluginParameter
 
         private void LayoutLockButton_CheckedChanged(object sender, EventArgs e)
         {
-            this.DockPanel.AllowEndUserDocking = !this.LayoutLockButton.Checked;
+            this.DockPanel.AllowEndUserDocking = !this.LayoutLockButton.Checked && !Win32Helper.IsRunningOnMono;
         }
 
 
@@ -599,9 +599,20 @@ public class GUIControlPluginParameter : IGUIControlPluginParameter
 
         private void MainMenu_View_CommandHistory_Click(object sender, EventArgs e)
         {
-            // Single-instance forms use Show without a dock state, so they keep wherever they are
-            // already docked.
-            CommandHistoryForm.Instance.Show(this.DockPanel);
+            ShowSingleInstance(CommandHistoryForm.Instance);
+        }
+
+        /// <summary>
+        /// Single-instance forms use Show without a dock state, so they keep wherever they are
+        /// already docked. One that a layout switch took off the panel has no place to return to,
+        /// and opens floating as the other views do.
+        /// </summary>
+        private void ShowSingleInstance(DockContent form)
+        {
+            if (form.DockPanel == null)
+                form.Show(this.DockPanel, DockState.Float);
+            else
+                form.Show(this.DockPanel);
         }
 
         private void MainMenu_View_Texgen_Click(object sender, EventArgs e)
@@ -622,7 +633,7 @@ public class GUIControlPluginParameter : IGUIControlPluginParameter
 
         private void MainMenu_View_Debug_Click(object sender, EventArgs e)
         {
-            DebugForm.Instance.Show(this.DockPanel);
+            ShowSingleInstance(DebugForm.Instance);
         }
 
         private void MainMenu_View_SchematicView_Click(object sender, EventArgs e)
@@ -770,7 +781,7 @@ public class GUIControlPluginParameter : IGUIControlPluginParameter
 
         private void MainMenu_Help_About_Click(object sender, EventArgs e)
         {
-            AboutForm.Instance.Show(this.DockPanel);
+            ShowSingleInstance(AboutForm.Instance);
         }
 
         private void MainMenu_Help_OnlineManual_Click(object sender, EventArgs e)

@@ -83,5 +83,36 @@ namespace Fenvarex.Tests.Editor
         {
             return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
+
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern int XSetInputFocus(IntPtr display, IntPtr window, int revert_to, IntPtr time);
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+        // Xvfb has no window manager, so no window is ever active (Form.ActiveForm, which Mono reads from the
+        // X input focus, is null) and the editor takes only its global keys. The test gives the X input focus
+        // to the window as a window manager would, and gives it back to the pointer (PointerRoot) after.
+        static void XFocus(IntPtr window)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XSetInputFocus(display, window, 2, IntPtr.Zero);
+            XCloseDisplay(display);
+            Application.DoEvents();
+        }
+
+        // A key pressed in the editor with its main form active, into the focused view.
+        public static bool Key(Keys key)
+        {
+            // Mono marks a form closed whenever Close is called, even when FormClosing cancels it (as File > Exit
+            // answered with Cancel does), and Form.ActiveForm then passes over it; the editor is still open.
+            typeof(Form).GetField("closed", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(EditorDomain.Main, false);
+            XFocus(EditorDomain.Main.Handle);
+            try
+            {
+                var m = new Message();
+                return (bool)typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(EditorDomain.Main, new object[] { m, key });
+            }
+            finally { XFocus((IntPtr)1); }
+        }
     }
 }

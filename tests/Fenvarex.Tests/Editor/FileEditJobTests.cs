@@ -317,21 +317,6 @@ namespace Fenvarex.Tests.Editor
             });
         }
 
-        [System.Runtime.InteropServices.DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
-        [System.Runtime.InteropServices.DllImport("libX11")] static extern int XSetInputFocus(IntPtr display, IntPtr window, int revert_to, IntPtr time);
-        [System.Runtime.InteropServices.DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
-
-        // Xvfb has no window manager to activate a window, so Form.ActiveForm (which Mono reads from
-        // the X input focus) stays null; the keys reach the editor only while its window is active.
-        // Gives the X input focus to the window, as a window manager would.
-        static void XFocus(IntPtr window)
-        {
-            IntPtr display = XOpenDisplay(IntPtr.Zero);
-            XSetInputFocus(display, window, 2, IntPtr.Zero);
-            XCloseDisplay(display);
-            Application.DoEvents();
-        }
-
         [Fact]
         public void EditKeys_CtrlZUndoes_CtrlYAndCtrlShiftZRedo()
         {
@@ -339,20 +324,13 @@ namespace Fenvarex.Tests.Editor
             {
                 NewSavedSolution();
                 AddEffect();
-                XFocus(EditorDomain.Main.Handle);
-                try
-                {
-                    Assert.Same(EditorDomain.Main, Form.ActiveForm);
-                    bool Key(Keys k) => (bool)Call(EditorDomain.Main, "ProcessCmdKey", new System.Windows.Forms.Message(), k);
-                    Assert.True(Key(Keys.Control | Keys.Z));
-                    Assert.Equal(1, Effects);
-                    Assert.True(Key(Keys.Control | Keys.Y));
-                    Assert.Equal(2, Effects);
-                    Key(Keys.Control | Keys.Z);
-                    Assert.True(Key(Keys.Control | Keys.Shift | Keys.Z));
-                    Assert.Equal(2, Effects);
-                }
-                finally { XFocus((IntPtr)1); } // PointerRoot, X's default: keys go to the window under the pointer again
+                Assert.True(EditorDomain.Key(Keys.Control | Keys.Z));
+                Assert.Equal(1, Effects);
+                Assert.True(EditorDomain.Key(Keys.Control | Keys.Y));
+                Assert.Equal(2, Effects);
+                EditorDomain.Key(Keys.Control | Keys.Z);
+                Assert.True(EditorDomain.Key(Keys.Control | Keys.Shift | Keys.Z));
+                Assert.Equal(2, Effects);
             });
         }
 

@@ -12,8 +12,9 @@ using Fenvarex.Tests.Licence;
 
 namespace Fenvarex.Tests.Launcher
 {
-    // The built launcher, bin/Fenvarex.BM.exe, run as its own process on the test's X display and driven
-    // from outside with xdotool (clicks, keys) and xclip (the licence log, copied out with Ctrl+A, Ctrl+C).
+    // The built launcher, bin/Fenvarex.BM.exe, run as its own process on an X display of its own (Xvfb), so the
+    // editor tests' windows and keyboard focus don't stand in its way, and driven from outside with xdotool
+    // (clicks, keys) and xclip (the licence log, copied out with Ctrl+A, Ctrl+C).
     public class LauncherTests
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
@@ -52,13 +53,18 @@ namespace Fenvarex.Tests.Launcher
             string settings = Path.Combine(Bin, "user_input.settings");
             string saved = File.Exists(settings) ? File.ReadAllText(settings) : null;
             File.WriteAllText(settings, "{\"use_fs\":true,\"fs_ip_address\":\"127.0.0.1\",\"fs_port\":\"" + port + "\"}");
+            int n = 50;
+            while (File.Exists("/tmp/.X" + n + "-lock")) n++;
+            Display = ":" + n;
+            var xvfb = Process.Start(new ProcessStartInfo("Xvfb", Display + " -screen 0 1280x1024x24 -nolisten tcp") { UseShellExecute = false });
+            WaitFor(() => File.Exists("/tmp/.X11-unix/X" + n) ? "up" : null, 10);
             var psi = new ProcessStartInfo("mono", "Fenvarex.BM.exe") { WorkingDirectory = Bin, UseShellExecute = false };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            psi.EnvironmentVariables["DISPLAY"] = Display;
             var launcher = Process.Start(psi);
             try
             {
                 string dialog = WaitFor(() => Run("xdotool", "search --onlyvisible --name '^Licence$'"), 60).Split('\n')[0];
-                Run("xdotool", "windowraise " + dialog); // above the editor tests' windows on the same display
                 string button = Run("xdotool", "search --onlyvisible --name '^" + Strings.ACTIVATION + "$'").Split('\n')[0];
                 Run("xdotool", "mousemove --window " + button + " 20 10 click 1");
                 // The log lies just above the Activation button; its messages end in an error code (0020....).
@@ -80,14 +86,18 @@ namespace Fenvarex.Tests.Launcher
             {
                 if (!launcher.HasExited) { launcher.Kill(); launcher.WaitForExit(5000); }
                 launcher.Dispose();
+                xvfb.Kill();
+                xvfb.Dispose();
                 if (saved != null) File.WriteAllText(settings, saved); else File.Delete(settings);
             }
         }
 
-        // Runs a tool for at most 10 s and returns its output.
+        static string Display;
+
+        // Runs a tool on the launcher's display for at most 10 s and returns its output.
         static string Run(string tool, string args)
         {
-            using (var p = Process.Start(new ProcessStartInfo("sh", "-c \"" + tool + " " + args + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+            using (var p = Process.Start(new ProcessStartInfo("sh", "-c \"DISPLAY=" + Display + " " + tool + " " + args + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
             {
                 var output = p.StandardOutput.ReadToEndAsync();
                 if (!p.WaitForExit(10000)) { p.Kill(); throw new TimeoutException(tool + " " + args); }

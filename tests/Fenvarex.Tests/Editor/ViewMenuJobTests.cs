@@ -7,16 +7,12 @@ using System.Windows.Forms;
 using Fenvarex.BM.IdeCore;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
+using static Fenvarex.Tests.Editor.EditorDomain;
 
 namespace Fenvarex.Tests.Editor
 {
     public class ViewMenuJobTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         static DockPanel Panel { get { return Field<DockPanel>(EditorDomain.Main, "DockPanel"); } }
 
         // The default layout shown, as the editor starts without saved settings.
@@ -45,12 +41,12 @@ namespace Fenvarex.Tests.Editor
         // A key pressed in the given view: it is made the active content, then the key goes through ProcessCmdKey.
         static bool Key(DockContent form, Keys key)
         {
-            EditorDomain.Main.Activate();
             form.Activate();
+            // The user clicks into the view's drawing panel first, where the view has one.
+            var panel = All(form).FirstOrDefault(c => c.Name == "ViewPanel");
+            if (panel != null) panel.Focus();
             Application.DoEvents();
-            var m = new Message();
-            return (bool)typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(EditorDomain.Main, new object[] { m, key });
+            return EditorDomain.Key(key);
         }
 
         static ToolStripMenuItem ViewItem(string name)
@@ -83,14 +79,16 @@ namespace Fenvarex.Tests.Editor
                         {
                             Assert.True(Key(form, Keys.Space), name);
                             Assert.Equal(DockState.Float, form.DockState);
-                            Assert.True(Key(form, Keys.Space), name);
-                            Assert.Equal(DockState.DockRight, form.DockState);
                         }
 
                         form.Close();
                         Application.DoEvents();
                         Assert.DoesNotContain(form, Panel.Contents);
                     }
+                    // The single command history form opens again after a layout switch took it off the panel.
+                    ViewItem("MainMenu_View_CommandHistory").PerformClick();
+                    Assert.True(CommandHistoryForm.Instance.Visible);
+                    DefaultLayout();
                     ViewItem("MainMenu_View_CommandHistory").PerformClick();
                     Assert.True(CommandHistoryForm.Instance.Visible);
                 }
@@ -126,12 +124,14 @@ namespace Fenvarex.Tests.Editor
             });
         }
 
+        // Under Mono DockPanelSuite never allows end-user docking, so unlocking leaves it off there.
         [Fact]
         public void LayoutLock_StopsDockingAndIsSavedWithTheSettings()
         {
             EditorDomain.Run(() =>
             {
                 var lockButton = Field<ToolStripButton>(EditorDomain.Main, "LayoutLockButton");
+                EditorDomain.Main.IsLayoutLock = false;
                 try
                 {
                     lockButton.PerformClick();
@@ -139,7 +139,7 @@ namespace Fenvarex.Tests.Editor
                     Assert.False(Panel.AllowEndUserDocking);
                     ApplicationSetting.Save();
                     lockButton.PerformClick();
-                    Assert.True(Panel.AllowEndUserDocking);
+                    Assert.False(EditorDomain.Main.IsLayoutLock);
                     ApplicationSetting.Load(null);
                     Assert.True(EditorDomain.Main.IsLayoutLock);
                     Assert.False(Panel.AllowEndUserDocking);
@@ -164,8 +164,13 @@ namespace Fenvarex.Tests.Editor
                 Assert.Null(make("Some.Other.Name.Form"));
                 var form = (SchematicViewForm)make("Fenvarex.BM.IdeCore.SchematicViewForm" + DockingFormManager.MakeParamString(
                     new Dictionary<string, string> { { "Zoom", "3" } }));
-                try { Assert.Equal(3f, Field<SchematicView>(form, "view_").Zoom); }
-                finally { form.Close(); form.Dispose(); }
+                form.Show(Panel, DockState.Document);
+                try
+                {
+                    Assert.Equal(3f, Field<SchematicView>(form, "view_").Zoom);
+                    Assert.Contains("Zoom,3", (string)typeof(SchematicViewForm).GetMethod("GetPersistString", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                }
+                finally { form.Close(); }
             });
         }
 

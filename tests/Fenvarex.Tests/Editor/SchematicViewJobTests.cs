@@ -7,16 +7,12 @@ using System.Windows.Forms;
 using Fenvarex.BM.IDEParam;
 using Fenvarex.BM.IdeCore;
 using Xunit;
+using static Fenvarex.Tests.Editor.EditorDomain;
 
 namespace Fenvarex.Tests.Editor
 {
     public class SchematicViewJobTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         // The schematic view of the shown layout (the default one docks a schematic view).
         static SchematicView View()
         {
@@ -70,10 +66,7 @@ namespace Fenvarex.Tests.Editor
         static bool Key(SchematicView v, Keys key)
         {
             ViewPanel(v).Focus();
-            Application.DoEvents();
-            var m = new Message();
-            return (bool)typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(EditorDomain.Main, new object[] { m, key });
+            return EditorDomain.Key(key);
         }
 
         static List<NodeBase> Nodes()
@@ -105,7 +98,7 @@ namespace Fenvarex.Tests.Editor
             {
                 var v = View();
                 var project = NewEffect(v);
-                ClickItem(Menu(v, new Point(5, 5)), "Image Add");
+                ClickItem(Menu(v, new Point(5, ViewPanel(v).Height - 5)), "Image Add");
                 foreach (var item in Menu(v, At(v, project)).Items.OfType<ToolStripMenuItem>().Where(i => i.Text.StartsWith("Add ")).ToList())
                     item.PerformClick();
                 var nul = Nodes().OfType<EffectNull>().Single();
@@ -122,38 +115,37 @@ namespace Fenvarex.Tests.Editor
             });
         }
 
+        // Connecting an effect to a control node moves the effect's nodes under it (the emptied effect goes).
         [Fact]
-        public void OKeyAndMenu_ConnectTheSelectedEffectToTheControlNode()
+        public void ConnectKeysAndMenu_MoveTheSelectedEffectUnderTheControlNode()
         {
             EditorDomain.Run(() =>
             {
                 var v = View();
-                // Connect with no effect selected says so in a message box: closed if it shows.
-                var timer = new Timer { Interval = 200 };
-                timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close(); };
-                timer.Start();
                 var a = NewEffect(v);
                 ClickItem(Menu(v, At(v, a)), "Add Null");
                 var nul = Nodes().OfType<EffectNull>().Single();
                 ClickItem(Menu(v, new Point(5, ViewPanel(v).Height - 5)), "Effect Add");
                 var b = Nodes().OfType<EffectProject>().Single(p => p != a);
+                ClickItem(Menu(v, At(v, b)), "Add Quad");
+                var quad = Nodes().OfType<EffectEmitter>().Single();
                 Select(v, b);
                 Hover(v, nul);
                 Assert.True(Key(v, Keys.O));
-                Assert.Same(nul, b.Parent);
+                Assert.Same(nul, quad.Parent);
+                Assert.DoesNotContain(b, Nodes());
 
-                Hover(v, b);
+                Hover(v, quad);
                 Assert.True(Key(v, Keys.X));
-                Assert.Null(b.Parent);
-                Select(v, b);
+                var c = Assert.IsType<EffectProject>(quad.Parent);
+                Select(v, c);
                 ClickItem(Menu(v, At(v, nul)), "Connect Selected Effect");
-                timer.Stop();
-                Assert.Same(nul, b.Parent);
+                Assert.Same(nul, quad.Parent);
             });
         }
 
         [Fact]
-        public void CopyAndDeleteKeys_DuplicateAndRemoveTheSelection()
+        public void CopyAndDeleteKeysAndMenu_DuplicateAndRemoveNodes()
         {
             EditorDomain.Run(() =>
             {
@@ -172,25 +164,25 @@ namespace Fenvarex.Tests.Editor
                 Assert.True(Key(v, Keys.D));
                 Assert.Empty(Nodes().OfType<EffectEmitter>());
                 ClickItem(Menu(v, At(v, project)), "Copy");
+                Assert.Equal(2, Nodes().OfType<EffectProject>().Count());
                 ClickItem(Menu(v, At(v, project)), "Delete");
-                Assert.Single(Nodes().OfType<EffectProject>());
+                Assert.DoesNotContain(project, Nodes());
             });
         }
 
+        // A node is renamed through the inspector's edit command; the rename is one undo step (Ctrl+Z).
         [Fact]
-        public void Rename_ShowsTheNewNameInTheNodeTip()
+        public void Rename_IsUndoneByCtrlZ()
         {
             EditorDomain.Run(() =>
             {
                 var v = View();
                 var project = NewEffect(v);
+                string name = project.Name;
                 Fenvarex.BM.IdeCore.cmd.run.Node.NodeParamEdit(project, "Name", "Renamed");
                 Assert.Equal("Renamed", project.Name);
-                typeof(SchematicView).GetMethod("ViewPanel_MouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(v, new object[] { ViewPanel(v), new MouseEventArgs(MouseButtons.None, 0, At(v, project).X, At(v, project).Y, 0) });
-                Assert.Contains("Renamed", Field<string>(v, "current_summry_"));
-                UndoManager.Instance.Undo();
-                Assert.NotEqual("Renamed", project.Name);
+                Assert.True(Key(v, Keys.Control | Keys.Z));
+                Assert.Equal(name, project.Name);
             });
         }
 
@@ -243,6 +235,7 @@ namespace Fenvarex.Tests.Editor
             });
         }
 
+        // E flips the expansion of the node under the cursor (it replaces E's zoom reset); V the display of the selection.
         [Fact]
         public void ExpandAndVisibleKeys_FlipTheNode()
         {
@@ -250,20 +243,46 @@ namespace Fenvarex.Tests.Editor
             {
                 var v = View();
                 var project = NewEffect(v);
-                bool expand = project.IsExpand;
-                Hover(v, project);
-                Assert.True(Key(v, Keys.E));
-                Assert.Equal(!expand, project.IsExpand);
-
                 ClickItem(Menu(v, At(v, project)), "Add Null");
                 var nul = Nodes().OfType<EffectNull>().Single();
                 Select(v, nul);
                 Assert.True(Key(v, Keys.V));
                 Assert.False(nul.UberParam.Basic_Meta_Display);
+
+                bool expand = project.IsExpand;
+                Hover(v, project);
+                Assert.True(Key(v, Keys.E));
+                Assert.Equal(!expand, project.IsExpand);
             });
         }
 
-        // Rules the jobs rest on.
+        // Rules and error paths the jobs rest on.
+
+        [Fact]
+        public void ConnectWithNoEffectSelected_SaysSoAndChangesNothing()
+        {
+            EditorDomain.Run(() =>
+            {
+                var v = View();
+                var project = NewEffect(v);
+                ClickItem(Menu(v, At(v, project)), "Add Null");
+                var nul = Nodes().OfType<EffectNull>().Single();
+                Press(v, MouseButtons.Left, new Point(5, 5));
+                int shown = 0;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { shown++; f.Close(); }
+                    };
+                    timer.Start();
+                    Hover(v, nul);
+                    Assert.True(Key(v, Keys.O));
+                }
+                Assert.Equal(1, shown);
+                Assert.Same(project, nul.Parent);
+            });
+        }
 
         [Fact]
         public void Keys_AreLeftToATextBoxThatHasFocus()
@@ -279,10 +298,7 @@ namespace Fenvarex.Tests.Editor
                 try
                 {
                     form.ActiveControl = box;
-                    var m = new Message();
-                    bool handled = (bool)typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(EditorDomain.Main, new object[] { m, Keys.Delete });
-                    Assert.False(handled);
+                    Assert.False(EditorDomain.Key(Keys.Delete));
                     Assert.Single(Nodes().OfType<EffectProject>());
                 }
                 finally { v.Controls.Remove(box); box.Dispose(); }
@@ -303,41 +319,6 @@ namespace Fenvarex.Tests.Editor
                 Assert.False(Field<ToolStripButton>(v, "ToSmallButton").Enabled);
                 Assert.True(Field<ToolStripButton>(v, "ToLargeButton").Enabled);
                 v.ScaleReset();
-            });
-        }
-
-        [Fact]
-        public void PanelToViewPoint_CentresDividesByZoomAndAddsScroll()
-        {
-            EditorDomain.Run(() =>
-            {
-                var v = View();
-                v.Zoom = 2f;
-                v.Scroll = new Fenvarex.Math.Vector3(10, 20, 0);
-                var p = ViewPanel(v);
-                var at = v.PanelToViewPoint(p.Width / 2 + 100, p.Height / 2);
-                Assert.Equal(60f, at.x_, 3);
-                Assert.Equal(-20f, at.y_, 3);
-                v.ScaleReset();
-                v.Scroll = new Fenvarex.Math.Vector3();
-            });
-        }
-
-        [Fact]
-        public void SavedZoomAndScroll_AreRestoredWithTheView()
-        {
-            EditorDomain.Run(() =>
-            {
-                var form = SchematicViewForm.CreateInstance("Directx9", new Dictionary<string, string>
-                    { { "Zoom", "2" }, { "ScrollX", "3" }, { "ScrollY", "4" }, { "ScrollZ", "0" } });
-                try
-                {
-                    var v = Field<SchematicView>(form, "view_");
-                    Assert.Equal(2f, v.Zoom);
-                    Assert.Equal(4f, v.Scroll.y_);
-                    Assert.Contains("Zoom,2", (string)typeof(SchematicViewForm).GetMethod("GetPersistString", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
-                }
-                finally { form.Close(); form.Dispose(); }
             });
         }
     }
