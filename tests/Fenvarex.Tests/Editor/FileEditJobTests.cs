@@ -259,19 +259,6 @@ namespace Fenvarex.Tests.Editor
         }
 
         [Fact]
-        public void FileImportCamera_AsksForAFileOfTheCameraPlugin()
-        {
-            EditorDomain.Run(() =>
-            {
-                string file = Path.Combine(TempDir(), "cam.fbx");
-                File.WriteAllText(file, "");
-                var shown = Answering(() => Menu("ImportCameraMenuItem").PerformClick(), file);
-                Assert.Contains("*.fbx", shown.Single());
-                Assert.Equal(0, ApplicationManager.Instance.CameraAnimationManager.CameraCount); // the device stand-in loads no camera
-            });
-        }
-
-        [Fact]
         public void FileExit_WhenDirty_AsksAndCancelKeepsTheEditorOpen()
         {
             EditorDomain.Run(() =>

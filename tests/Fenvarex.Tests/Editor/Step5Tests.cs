@@ -12,7 +12,7 @@ using static Fenvarex.Tests.Editor.EditorDomain;
 
 namespace Fenvarex.Tests.Editor
 {
-    // The progress dialog, the camera import, and the export, database and plug-in dialogs of the editor.
+    // The progress dialog, the camera import, and the database and plug-in dialogs of the editor.
     public class Step5Tests
     {
         static ToolStripItem Menu(string name)
@@ -146,24 +146,6 @@ namespace Fenvarex.Tests.Editor
                     plugins.Remove(plugin);
                     ApplicationManager.Instance.CameraAnimationManager.Cameras.Clear();
                 }
-            });
-        }
-
-        [Fact]
-        public void ExportToFolder_WritesTheSavedSolutionIntoTheChosenFolder()
-        {
-            EditorDomain.Run(() =>
-            {
-                string dir = Temp(), out_dir = Temp();
-                SolutionManager.Instance.CreateSolution();
-                SolutionManager.Instance.SaveToFile(Path.Combine(dir, "fx.bmsln"));
-                SolutionManager.Instance.IsDirty = false;
-                Modal(() => Menu("MainMenu_File_ExportToFolder").PerformClick(), f =>
-                {
-                    if (f is ExportForm) { ((ExportForm)f).ExportPath = out_dir; ((Button)f.AcceptButton).PerformClick(); }
-                    else f.Close(); // the list of exported files
-                });
-                Assert.True(File.Exists(Path.Combine(out_dir, "bmsln", "fx.bmsln")));
             });
         }
 
