@@ -272,6 +272,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 vector.MinimumX = vector.MinimumY = vector.MinimumZ = (decimal)-10000000000;
                 vector.MaximumX = vector.MaximumY = vector.MaximumZ = (decimal)10000000000;
+                vector.DecimalPlaces = 3;
+                vector.Increment = (decimal)0.1;
             }
         }
 
@@ -369,16 +371,20 @@ namespace Fenvarex.BM.IdeCore
                 var c = (Fenvarex.Control.TextBox)control;
                 c.Validated += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(true, key, c.Text); Repaint(); } };
             }
+            else if (control is InspectorViewResourceSelectBox)
+            {
+                var c = (InspectorViewResourceSelectBox)control;
+                c.TextChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(true, key, (object)c.Text); c.ValueValidate = ValueValidateType.Validate; Repaint(); } };
+            }
             else if (control is VectorEdit)
             {
                 var c = (VectorEdit)control;
-                Func<Fenvarex.Math.Vector3> current = () => new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ);
-                c.ValueXChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(!c.InDragging, key, current(), true, false, false); Repaint(); } };
-                c.ValueYChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(!c.InDragging, key, current(), false, true, false); Repaint(); } };
-                c.ValueZChanged += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer) { SolutionManager.Instance.SetValue(!c.InDragging, key, current(), false, false, true); Repaint(); } };
-                c.DragEndX += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueX != c.ValueX) { SolutionManager.Instance.SetValue(false, key, new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false); SolutionManager.Instance.SetValue(true, key, current(), true, false, false); Repaint(); } };
-                c.DragEndY += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueY != c.ValueY) { SolutionManager.Instance.SetValue(false, key, new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false); SolutionManager.Instance.SetValue(true, key, current(), false, true, false); Repaint(); } };
-                c.DragEndZ += (s, e) => { if (!ApplicationManager.Instance.InRefreshInspectorContainer && c.DragBeginValueZ != c.ValueZ) { SolutionManager.Instance.SetValue(false, key, new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true); SolutionManager.Instance.SetValue(true, key, current(), false, false, true); Repaint(); } };
+                c.ValueXChanged += (s, e) => InspectorEditCommit.OnVectorChanged(c, key, true, false, false);
+                c.ValueYChanged += (s, e) => InspectorEditCommit.OnVectorChanged(c, key, false, true, false);
+                c.ValueZChanged += (s, e) => InspectorEditCommit.OnVectorChanged(c, key, false, false, true);
+                c.DragEndX += (s, e) => InspectorEditCommit.OnVectorDragEnd(c, key, true, false, false);
+                c.DragEndY += (s, e) => InspectorEditCommit.OnVectorDragEnd(c, key, false, true, false);
+                c.DragEndZ += (s, e) => InspectorEditCommit.OnVectorDragEnd(c, key, false, false, true);
             }
         }
 
@@ -522,6 +528,7 @@ namespace Fenvarex.BM.IdeCore
             { "Texture1_Scale_Speed_Range", typeof(VectorEdit) },
             { "Texture1_Scale_Acceleration_Initial", typeof(VectorEdit) },
             { "Texture1_Scale_Acceleration_Range", typeof(VectorEdit) },
+            { "Texture_Layer1_PictureName", typeof(InspectorViewResourceSelectBox) },
             { "Texture_Layer2_PictureName", typeof(InspectorViewResourceSelectBox) },
             { "Texture_Layer2_TextureAddressType", typeof(Fenvarex.Control.ComboBox) },
             { "Texture_Layer2_TextureFilterType", typeof(Fenvarex.Control.ComboBox) },

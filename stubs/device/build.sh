@@ -4,4 +4,4 @@
 set -euo pipefail
 OUT="${OUT:-$(cd "$(dirname "$0")/../.." && pwd)/bin}"
 mkdir -p "$OUT/Plugins"
-gcc -shared -fPIC -O2 -Wall -Wno-unused-parameter -o "$OUT/Plugins/JalnoDorNative.dll" "$(dirname "$0")/device.c"
+gcc -shared -fPIC -O2 -Wall -Wno-unused-parameter -o "$OUT/Plugins/JalnoDorNative.dll" "$(dirname "$0")/device.c" -lm

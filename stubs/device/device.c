@@ -3,11 +3,15 @@
  * Nothing is rendered and no effect is simulated; it only lets the code run:
  * Initialize and SetRenderTargetWindow succeed, every Create* gives a distinct non-zero handle,
  * the view and projection matrices set are the ones got back (identity at first), the viewport
- * has a fixed size, profile counters are 0, no camera or preview model is ever loaded, name
- * getters write an empty name, Capture/CaptureFlush write a blank PNG (format 0) or TGA
- * (format 1) of the asked size, and AVICaptureStart/AVICapture/AVICaptureEnd write an
- * uncompressed AVI of blank frames. The char[]/byte[] name arguments are not zero-terminated,
- * so they are never read, except the capture file names, which the caller ends with a zero. */
+ * has a fixed size, profile counters are 0, no preview model is ever loaded, Camera_Load reads
+ * the cameras of a COLLADA (.dae) file (name, yfov, aspect, near/far, and the instancing node's
+ * own matrix or translate; not animation, parent transforms or FBX), other name getters write
+ * an empty name, Capture/CaptureFlush write a blank PNG (format 0) or TGA (format 1) of the
+ * asked size, and AVICaptureStart/AVICapture/AVICaptureEnd write an uncompressed AVI of blank
+ * frames. The char[]/byte[] name arguments are not zero-terminated, so they are never read,
+ * except the capture and camera file names and Camera_SetActive's name, which the caller ends
+ * with a zero. */
+#include <math.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -216,18 +220,207 @@ void RenderStateManager_SetLightDirection(int32_t no, float x, float y, float z)
 void RenderStateManager_SetLightColor(int32_t no, float r, float g, float b) {}
 void RenderStateManager_SetAmbientLightColor(float r, float g, float b) {}
 void Fog_SetInfo(int32_t enable, const float *color4, float start, float end, float near_z, float far_z) {}
-void Camera_Load(const char *file) {}
-void Camera_Release(void) {}
-/* A fixed camera: position, target, up vector, aspect, fovY (radians), near and far. */
+/* ---- camera: the cameras of a COLLADA (.dae) file ---- */
+#define MAX_CAMS 64
+#define MAX_DEPTH 64
+
+/* cam: position, target, up vector, aspect, fovY (radians), near and far, as Camera_Update writes. */
+typedef struct { char name[512], id[512]; float cam[13]; } Camera;
+static Camera cams[MAX_CAMS];
+static int cam_count, cam_active;
+
+/* A tag: its name (len chars), its attributes up to stop (the '>'), the text after it. */
+typedef struct { const char *name, *attrs, *stop; size_t len; int end, empty; } Tag;
+
+static int tag_is(const Tag *t, const char *name) { return t->len == strlen(name) && !memcmp(t->name, name, t->len); }
+
+/* Moves *p past the next element tag and fills t; skips comments, CDATA, <?...?> and <!...>. */
+static int next_tag(const char **p, Tag *t)
+{
+    const char *s = *p, *e;
+    while ((s = strchr(s, '<'))) {
+        if (!strncmp(s, "<!--", 4) || !strncmp(s, "<![CDATA[", 9)) {
+            if (!(s = strstr(s, s[2] == '-' ? "-->" : "]]>"))) return 0;
+            continue;
+        }
+        char q = 0;
+        for (e = s + 1; *e && (q || *e != '>'); e++)
+            if (q) { if (*e == q) q = 0; } else if (*e == '"' || *e == '\'') q = *e;
+        if (!*e) return 0;
+        *p = e + 1;
+        if (s[1] == '?' || s[1] == '!') { s = e; continue; }
+        t->end = s[1] == '/';
+        t->name = s + 1 + t->end;
+        t->len = strcspn(t->name, " \t\r\n/>");
+        t->attrs = t->name + t->len;
+        t->stop = e;
+        t->empty = e[-1] == '/';
+        return 1;
+    }
+    return 0;
+}
+
+/* Copies attribute key of t (either quote) into out, truncated to n - 1 chars; 0 when t has none. */
+static int attr(const Tag *t, const char *key, char *out, size_t n)
+{
+    const char *s = t->attrs, *ws = " \t\r\n";
+    while (s < t->stop) {
+        const char *a = s += strspn(s, ws);
+        while (s < t->stop && !strchr(" \t\r\n=", *s)) s++;
+        size_t alen = s - a;
+        s += strspn(s, ws);
+        if (s >= t->stop || *s != '=') continue;
+        s++; s += strspn(s, ws);
+        if (*s != '"' && *s != '\'') continue;
+        const char *v = s + 1, *ve = memchr(v, *s, t->stop - v);
+        if (!ve) return 0;
+        s = ve + 1;
+        if (alen == strlen(key) && !memcmp(a, key, alen)) {
+            size_t k = (size_t)(ve - v) < n - 1 ? (size_t)(ve - v) : n - 1;
+            memcpy(out, v, k); out[k] = 0;
+            return 1;
+        }
+    }
+    return 0;
+}
+
+/* Reads a decimal number at *s in the C format whatever the process locale; 0 when none. */
+static int number(const char **s, float *v)
+{
+    const char *p = *s + strspn(*s, " \t\r\n");
+    double x = 0, f = 1;
+    int neg = *p == '-', digits = 0, e = 0;
+    if (*p == '-' || *p == '+') p++;
+    for (; *p >= '0' && *p <= '9'; p++, digits++) x = x * 10 + (*p - '0');
+    if (*p == '.') for (p++; *p >= '0' && *p <= '9'; p++, digits++) x += (*p - '0') * (f /= 10);
+    if (!digits) return 0;
+    const char *q = *p == 'e' || *p == 'E' ? p + 1 + (p[1] == '-' || p[1] == '+') : p;
+    if (q > p && *q >= '0' && *q <= '9') {
+        int eneg = p[1] == '-';
+        for (p = q; *p >= '0' && *p <= '9'; p++) if (e < 400) e = e * 10 + (*p - '0');
+        while (e--) x = eneg ? x / 10 : x * 10;
+    }
+    *v = (float)(neg ? -x : x);
+    *s = p;
+    return 1;
+}
+
+static int numbers(const char *s, float *v, int n) { int i = 0; while (i < n && number(&s, &v[i])) i++; return i; }
+
+/* Scales v to length 1. */
+static void unit(float *v)
+{
+    float d = sqrtf(v[0] * v[0] + v[1] * v[1] + v[2] * v[2]);
+    if (d > 0) for (int i = 0; i < 3; i++) v[i] /= d;
+}
+
+/* Poses c from the node's row-major matrix m: it looks down its -Z axis with +Y up. */
+static void set_pose(Camera *c, const float *m)
+{
+    float z[3] = {m[2], m[6], m[10]}, y[3] = {m[1], m[5], m[9]};
+    unit(z); unit(y);
+    for (int i = 0; i < 3; i++) { c->cam[i] = m[4 * i + 3]; c->cam[3 + i] = c->cam[i] - z[i]; c->cam[6 + i] = y[i]; }
+}
+
+/* The <camera> elements: name (else id), yfov in degrees, aspect_ratio, znear, zfar. */
+static void read_cameras(const char *p)
+{
+    static const float fixed[13] = {0, 0, 0, 0, 0, -1, 0, 1, 0, (float)VIEW_W / VIEW_H, 0.785398f, 1, 1000};
+    Camera *c = NULL;
+    Tag t;
+    float v;
+    while (next_tag(&p, &t)) {
+        if (tag_is(&t, "camera")) {
+            c = NULL;
+            if (t.end || cam_count == MAX_CAMS) continue;
+            c = &cams[cam_count++];
+            memcpy(c->cam, fixed, sizeof fixed);
+            if (!attr(&t, "id", c->id, sizeof c->id)) c->id[0] = 0;
+            if (!attr(&t, "name", c->name, sizeof c->name)) strcpy(c->name, c->id);
+            if (t.empty) c = NULL;
+        } else if (c && !t.end && !t.empty) {
+            const char *body = t.stop + 1;
+            if (tag_is(&t, "yfov") && numbers(body, &v, 1)) c->cam[10] = v * (float)(3.14159265358979 / 180);
+            else if (tag_is(&t, "aspect_ratio") && numbers(body, &v, 1) && v > 0) c->cam[9] = v;
+            else if (tag_is(&t, "znear") && numbers(body, &v, 1)) c->cam[11] = v;
+            else if (tag_is(&t, "zfar") && numbers(body, &v, 1)) c->cam[12] = v;
+        }
+    }
+}
+
+/* Poses each camera instanced by a <node> from that node's own <matrix>, else its <translate>. */
+static void read_nodes(const char *p)
+{
+    struct { float m[16]; int has_m, has_t; uint64_t cams; } nodes[MAX_DEPTH], *n;
+    int depth = 0;
+    char url[513];
+    float v[16];
+    Tag t;
+    while (next_tag(&p, &t)) {
+        const char *body = t.empty ? "" : t.stop + 1;
+        n = depth > 0 && depth <= MAX_DEPTH ? &nodes[depth - 1] : NULL;
+        if (tag_is(&t, "node") && t.end) {
+            if (n) for (int i = 0; i < cam_count; i++) if (n->cams >> i & 1) set_pose(&cams[i], n->m);
+            if (depth > 0) depth--;
+        } else if (tag_is(&t, "node") && !t.empty) {
+            if (++depth > MAX_DEPTH) continue;
+            n = &nodes[depth - 1];
+            memset(n, 0, sizeof *n);
+            n->m[0] = n->m[5] = n->m[10] = n->m[15] = 1;
+        } else if (!n || t.end) {
+            continue;
+        } else if (tag_is(&t, "matrix") && numbers(body, v, 16) == 16) {
+            memcpy(n->m, v, sizeof v);
+            n->has_m = 1;
+        } else if (tag_is(&t, "translate") && !n->has_m && !n->has_t && numbers(body, v, 3) == 3) {
+            n->m[3] = v[0]; n->m[7] = v[1]; n->m[11] = v[2];
+            n->has_t = 1;
+        } else if (tag_is(&t, "instance_camera") && attr(&t, "url", url, sizeof url) && url[0] == '#') {
+            for (int i = 0; i < cam_count; i++) if (cams[i].id[0] && !strcmp(cams[i].id, url + 1)) n->cams |= 1ull << i;
+        }
+    }
+}
+
+void Camera_Release(void) { cam_count = cam_active = 0; }
+
+void Camera_Load(const char *file)
+{
+    Camera_Release();
+    FILE *f = fopen(file, "rb");
+    /* The caller strips the root of a Linux path with "file:///": "/tmp/a.dae" comes as "tmp/a.dae". */
+    if (!f && file[0] != '/') {
+        char path[4096];
+        snprintf(path, sizeof path, "/%s", file);
+        f = fopen(path, "rb");
+    }
+    if (!f) return;
+    char *text = NULL;
+    long size = fseek(f, 0, SEEK_END) ? -1 : ftell(f); /* LONG_MAX for a directory */
+    if (size >= 0 && size < 1L << 30 && !fseek(f, 0, SEEK_SET) && (text = malloc(size + 1))) {
+        text[fread(text, 1, size, f)] = 0;
+        read_cameras(text);
+        read_nodes(text);
+        free(text);
+    }
+    fclose(f);
+}
+
+/* The active camera, which does not move with the frame; a fixed camera when none is loaded. */
 void Camera_Update(int64_t result, float frame)
 {
     const float cam[13] = {0, 0, 10, 0, 0, 0, 0, 1, 0, (float)VIEW_W / VIEW_H, 0.785398f, 1, 1000};
-    memcpy((void *)(intptr_t)result, cam, sizeof cam);
+    memcpy((void *)(intptr_t)result, cam_count ? cams[cam_active].cam : cam, sizeof cam);
 }
-int Camera_IsLoaded(void) { return 0; }
-int32_t Camera_GetCount(void) { return 0; }
-void Camera_GetName(int32_t index, char *result) { result[0] = 0; }
-void Camera_SetActive(const char *name) {}
+int Camera_IsLoaded(void) { return cam_count > 0; }
+int32_t Camera_GetCount(void) { return cam_count; }
+void Camera_GetName(int32_t index, char *result)
+{
+    snprintf(result, 512, "%s", index >= 0 && index < cam_count ? cams[index].name : "");
+}
+void Camera_SetActive(const char *name)
+{
+    for (int i = 0; i < cam_count; i++) if (!strcmp(cams[i].name, name)) { cam_active = i; return; }
+}
 int PreviewModel_IsLoaded(const uint8_t *file) { return 0; }
 void PreviewModel_Load(const uint8_t *file) {}
 void PreviewModel_LoadAnimation(const uint8_t *file, const uint8_t *motion) {}

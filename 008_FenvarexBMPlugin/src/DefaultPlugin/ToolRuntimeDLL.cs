@@ -288,7 +288,8 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin
 		{
 			lock (thislock)
 			{
-				Camera_Load(FileName.Replace("file:///", "").ToCharArray());
+				// The native side reads the names up to a zero, which ToCharArray does not add.
+				Camera_Load((FileName.Replace("file:///", "") + "\0").ToCharArray());
 			}
 		}
 
@@ -353,7 +354,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin
 		{
 			lock (thislock)
 			{
-				Camera_SetActive(name.ToCharArray());
+				Camera_SetActive((name + "\0").ToCharArray());
 			}
 		}
 

@@ -84,6 +84,34 @@ namespace Fenvarex.Tests.Editor
             return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
+        // Runs open while answering the file dialog it shows as the user does: the file type whose
+        // text holds ext, the typed name, then the accept button. Any other modal form is closed. The
+        // answer waits half a second, for Mono's dialog to finish its thumbnails (closing it while it
+        // makes them deadlocks).
+        public static void WithFileDialog(Action open, string path, string ext)
+        {
+            int ticks = 0, seen = 0;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (++ticks > 600) timer.Stop();
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal && o.Visible);
+                    if (f == null || ++seen < 10) return;
+                    seen = 0;
+                    var boxes = All(f).OfType<System.Windows.Forms.ComboBox>().Where(c => c.GetType() == typeof(System.Windows.Forms.ComboBox)).ToList();
+                    var type = boxes.FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDownList);
+                    var name = boxes.FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (type == null || name == null || !(f.AcceptButton is System.Windows.Forms.Button)) { f.Close(); return; }
+                    type.SelectedIndex = type.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains(ext));
+                    name.Text = path;
+                    ((System.Windows.Forms.Button)f.AcceptButton).PerformClick();
+                };
+                timer.Start();
+                open();
+            }
+        }
+
         [System.Runtime.InteropServices.DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
         [System.Runtime.InteropServices.DllImport("libX11")] static extern int XSetInputFocus(IntPtr display, IntPtr window, int revert_to, IntPtr time);
         [System.Runtime.InteropServices.DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);

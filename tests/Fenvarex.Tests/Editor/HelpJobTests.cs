@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Fenvarex.BM.IdeCore;
 using Xunit;
@@ -58,9 +59,16 @@ namespace Fenvarex.Tests.Editor
             EditorDomain.Run(() =>
             {
                 string user = null;
-                int dialogs = Answer(() => Item("MainMenu_Help_License").PerformClick(), f => { user = Find(f, "labelUserID"); f.Close(); });
+                int[] x = null;
+                int dialogs = Answer(() => Item("MainMenu_Help_License").PerformClick(), f =>
+                {
+                    user = Find(f, "labelUserID");
+                    x = new[] { "label2", "labelUserID", "label3", "labelSerialID" }.Select(n => f.Controls.Find(n, true)[0].Left).ToArray();
+                    f.Close();
+                });
                 Assert.Equal(1, dialogs);
                 Assert.Equal("No licence information", user);
+                Assert.True(x[0] < x[1] && x[2] < x[3]); // each caption stands left of its value
             });
         }
 

@@ -92,6 +92,72 @@ namespace Fenvarex.Tests.Editor
             });
         }
 
+        // Types text into one field (x_, y_ or z_) of a vector row and confirms it with Enter, as the user does.
+        static void Type(VectorEdit row, string field, string text)
+        {
+            NumberEdit edit = Field<NumberEdit>(row, field);
+            edit.Text = text;
+            typeof(NumberEdit).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edit, new object[] { new KeyEventArgs(Keys.Return) });
+        }
+
+        static float[] Xyz(Fenvarex.Math.Vector3 v)
+        {
+            return new[] { v.x_, v.y_, v.z_ };
+        }
+
+        [Fact]
+        public void AVectorRow_KeepsTheTypedDecimals_Undoably()
+        {
+            EditorDomain.Run(() =>
+            {
+                EffectEmitter emitter = Emitter(60);
+                InspectorView view = Show(emitter);
+                var row = Row<VectorEdit>(view, "Translate", "Translate_Value_Initial");
+                float z = emitter.UberParam.Translate_Value_Initial.z_;
+                Type(row, "x_", "1+0.5");
+                Type(row, "y_", "0.25");
+                Type(row, "z_", "-2.125");
+                Assert.Equal(new[] { 1.5f, 0.25f, -2.125f }, Xyz(emitter.UberParam.Translate_Value_Initial));
+                ((ToolStripMenuItem)Field(EditorDomain.Main, "MainMenu_Edit_Undo")).PerformClick();
+                Assert.Equal(new[] { 1.5f, 0.25f, z }, Xyz(emitter.UberParam.Translate_Value_Initial));
+            });
+        }
+
+        [Fact]
+        public void AVectorRowWithNoHandlerClass_SetsEverySelectedNode_AndClearsItsMark()
+        {
+            EditorDomain.Run(() =>
+            {
+                EffectEmitter a = Emitter(60), b = Emitter(60);
+                b.UberParam.Translate_Speed_Range = new Fenvarex.Math.Vector3(1, 2, 3);
+                InspectorView view = Show(a, b);
+                var row = Row<VectorEdit>(view, "Translate", "Translate_Speed_Range");
+                Assert.Equal(ValueValidateType.Invalidate, row.ValueValidateX);
+                Type(row, "x_", "4.5");
+                Assert.Equal(4.5f, a.UberParam.Translate_Speed_Range.x_);
+                Assert.Equal(new[] { 4.5f, 2f, 3f }, Xyz(b.UberParam.Translate_Speed_Range));
+                Assert.Equal(ValueValidateType.Validate, row.ValueValidateX);
+            });
+        }
+
+        [Fact]
+        public void TheFirstTexturesPicture_IsChosenFromTheTextureDatabase()
+        {
+            EditorDomain.Run(() =>
+            {
+                EffectEmitter emitter = Emitter(60);
+                InspectorView view = Show(emitter);
+                var box = Row<Fenvarex.BM.InspectorViewResourceSelectBox>(view, "Texture1", "Texture_Layer1_PictureName");
+                var open = Field<System.Windows.Forms.Button>(box, "FileopenButton");
+                Assert.Equal("...", open.Text);
+                string file = DatabaseManager.Instance.TextureDatabaseDir.Replace('\\', '/') + "spark.png";
+                using (var picture = new System.Drawing.Bitmap(4, 4)) picture.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                WithFileDialog(() => open.PerformClick(), file, ".png");
+                Assert.Equal("spark", emitter.UberParam.Texture_Layer1_PictureName);
+                Assert.Equal("spark", box.Text);
+            });
+        }
+
         [Fact]
         public void AMultiSelection_MarksTheDifferingValuesInvalidate()
         {

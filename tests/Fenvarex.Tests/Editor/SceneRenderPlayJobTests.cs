@@ -37,31 +37,6 @@ namespace Fenvarex.Tests.Editor
             while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
         }
 
-        // Runs open while answering the file dialog it shows as the user does: the file type whose
-        // text holds ext, the typed name, then the accept button. Any other modal form is closed.
-        static void WithFileDialog(Action open, string path, string ext)
-        {
-            int ticks = 0;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    if (++ticks > 600) timer.Stop();
-                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal && o.Visible);
-                    if (f == null) return;
-                    var boxes = All(f).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ToList();
-                    var type = boxes.FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDownList);
-                    var name = boxes.FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (type == null || name == null || !(f.AcceptButton is Button)) { f.Close(); return; }
-                    type.SelectedIndex = type.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains(ext));
-                    name.Text = path;
-                    ((Button)f.AcceptButton).PerformClick();
-                };
-                timer.Start();
-                open();
-            }
-        }
-
         static string NewDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "srp_" + Guid.NewGuid().ToString("N"));
@@ -157,28 +132,86 @@ namespace Fenvarex.Tests.Editor
             typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(EditorDomain.Main, new object[] { msg, key });
         }
 
+        // A COLLADA file with the given cameras and the nodes that place them.
+        static string Dae(string file, string cameras, string nodes)
+        {
+            File.WriteAllText(file, "<?xml version=\"1.0\"?>\n<COLLADA><library_cameras>" + cameras + "</library_cameras>\n<library_visual_scenes><visual_scene id=\"scene\">"
+                + nodes + "</visual_scene></library_visual_scenes></COLLADA>");
+            return file;
+        }
+
+        static string Perspective(string id, string name, string values)
+        {
+            return "<camera id=\"" + id + "\"" + name + "><optics><technique_common><perspective>" + values + "</perspective></technique_common></optics></camera>";
+        }
+
+        // The point p as the device's view matrix (row vectors, translation in row 3) sees it.
+        static float[] Seen(float[] m, float x, float y, float z)
+        {
+            return Enumerable.Range(0, 3).Select(j => (float)System.Math.Round(x * m[j] + y * m[4 + j] + z * m[8 + j] + m[12 + j], 4)).ToArray();
+        }
+
         [Fact]
-        public void RenderView_ListsTheImportedCamerasAndSavesFrameSequenceAndMovie()
+        public void ImportCamera_ListsADaesCamerasInTheRenderView_AndEachGivesTheDeviceItsView()
+        {
+            EditorDomain.Run(() =>
+            {
+                NewSolutionWithEffect();
+                var form = OpenView<RenderViewForm>("MainMenu_View_RenderView");
+                var cameras = Field<ComboBox>(Field<RenderView>(form, "view_"), "CameraComboBox");
+                var device = Fenvarex.BM.Plugin.RenderDevice.RenderDeviceInterfaceManager.Interface;
+                string dir = NewDir(), free = (string)cameras.Items[0];
+                try
+                {
+                    string none = Dae(Path.Combine(dir, "none.dae"), "", "<node><translate>1 2 3</translate></node>"), fbx = Path.Combine(dir, "shot.fbx");
+                    File.WriteAllBytes(fbx, new byte[] { 0x4b, 0x61, 0x79, 0x64, 0x61, 0x72, 0x61, 0, 0x1a, 0, 0xe8, 0x1c, 0, 0 });
+                    foreach (string file in new[] { none, fbx })
+                    {
+                        WithFileDialog(() => Menu("ImportCameraMenuItem").PerformClick(), file, Path.GetExtension(file));
+                        Assert.Equal(new[] { free }, cameras.Items.Cast<string>());
+                    }
+                    // "Side" stands at (10, 0, 0) turned 90 degrees about Y, so it looks down -X; "Top" (named by its id) at (0, 2, 8).
+                    string two = Dae(Path.Combine(dir, "two.dae"),
+                        Perspective("side", " name=\"Side\"", "<yfov>30</yfov><aspect_ratio>1.5</aspect_ratio><znear>0.5</znear><zfar>500</zfar>") + Perspective("Top", "", "<yfov>60</yfov>"),
+                        "<node id=\"n1\"><matrix>0 0 1 10\n0 1 0 0\n-1 0 0 0\n0 0 0 1</matrix><instance_camera url=\"#side\"/></node><node><translate>0 2 8</translate><instance_camera url=\"#Top\"/></node>");
+                    WithFileDialog(() => Menu("ImportCameraMenuItem").PerformClick(), two, ".dae");
+                    Assert.Equal(new[] { free, "Side", "Top" }, cameras.Items.Cast<string>());
+                    float[] view = new float[16], projection = new float[16];
+
+                    cameras.SelectedIndex = 1;
+                    device.GetViewMatrix(ref view);
+                    device.GetProjectionMatrix(ref projection);
+                    Assert.Equal(new[] { 0f, 0f, 0f }, Seen(view, 10, 0, 0));
+                    Assert.Equal(new[] { 0f, 0f, -1f }, Seen(view, 9, 0, 0));
+                    Assert.Equal(1 / System.Math.Tan(System.Math.PI / 12), projection[5], 4);
+                    Assert.Equal(projection[5] / 1.5, projection[0], 4);
+
+                    cameras.SelectedIndex = 2;
+                    device.GetViewMatrix(ref view);
+                    device.GetProjectionMatrix(ref projection);
+                    Assert.Equal(new[] { 0f, 0f, 0f }, Seen(view, 0, 2, 8));
+                    Assert.Equal(new[] { 0f, 0f, -1f }, Seen(view, 0, 2, 7));
+                    Assert.Equal(1 / System.Math.Tan(System.Math.PI / 6), projection[5], 4);
+                }
+                finally
+                {
+                    ApplicationManager.Instance.CameraAnimationManager.Cameras.Clear();
+                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void RenderView_SavesFrameSequenceAndMovie()
         {
             EditorDomain.Run(() =>
             {
                 NewSolutionWithEffect();
                 var form = OpenView<RenderViewForm>("MainMenu_View_RenderView");
                 var view = Field<RenderView>(form, "view_");
-                var plugins = Field<System.Collections.Generic.List<Fenvarex.BM.Plugin.Animation.ICameraAnimationPlugin>>(PluginManager.Instance.AnimationPlugins, "m_container");
-                var plugin = new Step5Tests.LinesCameraPlugin();
-                plugins.Insert(0, plugin);
-                string dir = NewDir(), cam = Path.Combine(dir, "shot.cam");
-                File.WriteAllLines(cam, new[] { "front 0 0 10" });
+                string dir = NewDir();
                 try
                 {
-                    WithFileDialog(() => Menu("ImportCameraMenuItem").PerformClick(), cam, ".cam");
-                    var cameras = Field<ComboBox>(view, "CameraComboBox");
-                    Assert.True(cameras.Enabled);
-                    Assert.Equal("front", cameras.Items[1]);
-                    cameras.SelectedIndex = 1;
-                    Assert.Equal("front", ApplicationManager.Instance.CameraAnimationManager.Current.Name);
-
                     Field<TabControl>(view, "tabControl").SelectedIndex = 1; // the save tab
                     Field<TextBox>(view, "FolderTextBox").Text = dir + "/";
                     Field<TextBox>(view, "FileNameTextBox").Text = "fx";
@@ -186,15 +219,12 @@ namespace Fenvarex.Tests.Editor
                     Field<System.Windows.Forms.Button>(view, "SaveButton").PerformClick();
                     Field<ComboBox>(view, "FormatComboBox").SelectedIndex = 2;
                     Field<System.Windows.Forms.Button>(view, "SaveButton").PerformClick();
-                    Console.WriteLine(string.Join(" ", Directory.GetFiles(dir).Select(f => Path.GetFileName(f) + ":" + new FileInfo(f).Length)));
                     Assert.True(File.Exists(Path.Combine(dir, "fx.png")));
                     Assert.Equal(4, Directory.GetFiles(dir, "fx_*.png").Length);
                     Assert.Equal("RIFF", new string(File.ReadAllBytes(Path.Combine(dir, "fx")).Take(4).Select(b => (char)b).ToArray()));
                 }
                 finally
                 {
-                    plugins.Remove(plugin);
-                    ApplicationManager.Instance.CameraAnimationManager.Cameras.Clear();
                     form.Close();
                 }
             });
@@ -208,12 +238,15 @@ namespace Fenvarex.Tests.Editor
                 NewSolutionWithEffect();
                 var form = OpenView<PlayControlViewForm>("MainMenu_View_PlayControl");
                 var view = Field<PlayControlView>(form, "view_");
+                var other = OpenView<PlayControlViewForm>("MainMenu_View_PlayControl");
                 var pm = PlayManager.Instance;
                 try
                 {
                     Field<Fenvarex.Control.NumberEdit>(view, "EndFrameEdit").Value = 10;
                     Field<Fenvarex.Control.NumberEdit>(view, "StartFrameEdit").Value = 2;
                     Assert.Equal(new[] { 2, 10 }, new[] { pm.StartFrame, pm.EndFrame });
+                    Field<ComboBox>(view, "FpsComboBox").SelectedIndex = 0;
+                    Assert.Equal(0, Field<ComboBox>(Field<PlayControlView>(other, "view_"), "FpsComboBox").SelectedIndex); // a second play control follows
                     Field<ComboBox>(view, "FpsComboBox").SelectedIndex = 2;
                     Assert.Equal(30m, pm.FramePerSecond);
 
@@ -249,6 +282,7 @@ namespace Fenvarex.Tests.Editor
                 {
                     pm.IsPlaying = false;
                     pm.IsRepeat = true;
+                    other.Close();
                     form.Close();
                 }
             });

@@ -10,7 +10,7 @@ using static Fenvarex.Tests.Editor.EditorDomain;
 namespace Fenvarex.Tests.Editor
 {
     // The timeline holder and the inspector's pattern and element forms, through the running editor.
-    public class Step6Tests
+    public class TimelinePatternUserDataJobTests
     {
         static void Raise(System.Windows.Forms.Control c, string method, EventArgs e)
         {

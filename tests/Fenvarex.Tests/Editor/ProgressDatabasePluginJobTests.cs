@@ -6,14 +6,13 @@ using System.Threading;
 using System.Windows.Forms;
 using Fenvarex.BM.IdeCore;
 using Fenvarex.BM.Plugin;
-using Fenvarex.BM.Plugin.Animation;
 using Xunit;
 using static Fenvarex.Tests.Editor.EditorDomain;
 
 namespace Fenvarex.Tests.Editor
 {
-    // The progress dialog, the camera import, and the database and plug-in dialogs of the editor.
-    public class Step5Tests
+    // The progress dialog, and the database and plug-in dialogs of the editor.
+    public class ProgressDatabasePluginJobTests
     {
         static ToolStripItem Menu(string name)
         {
@@ -45,7 +44,7 @@ namespace Fenvarex.Tests.Editor
 
         static string Temp()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "fvx_step5_" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "fvx_pdp_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
         }
@@ -71,81 +70,6 @@ namespace Fenvarex.Tests.Editor
                 Assert.Equal(500, bar);
                 Assert.Equal("half way", log);
                 Assert.True(stopped);
-            });
-        }
-
-        // The camera plug-in that ships reads no camera (its native runtime is a stand-in), so this test's
-        // plug-in reads "name x y z" lines: a camera at that position looking at the origin.
-        public class LinesCameraPlugin : ICameraAnimationPlugin
-        {
-            List<string[]> cameras_ = new List<string[]>();
-            string[] active_;
-            public bool Enable { get; set; } = true;
-            public string ID { get { return "LinesCamera"; } }
-            public string DisplayName { get { return ID; } }
-            public string PluginVersion { get { return "1"; } }
-            public string Description { get { return ID; } }
-            public System.Drawing.Image Image { get { return null; } }
-            public bool HasConfigDialog { get { return false; } }
-            public void ShowConfigDialog() { }
-            public bool Initialize() { return true; }
-            public void Dispose() { }
-            public string FileExt { get { return ".cam"; } }
-            public string FileExtFillter { get { return "*.cam|*.cam"; } }
-            public System.Drawing.Image Import(Uri file) { cameras_ = File.ReadAllLines(file.LocalPath).Select(l => l.Split(' ')).ToList(); return null; }
-            public bool IsLoaded() { return cameras_.Count > 0; }
-            public int GetCount() { return cameras_.Count; }
-            public string GetName(int index) { return cameras_[index][0]; }
-            public void SetActive(string name) { active_ = cameras_.First(c => c[0] == name); }
-            public CameraParam Update(float frame)
-            {
-                return new CameraParam
-                {
-                    position = PODVector3.Create(float.Parse(active_[1]), float.Parse(active_[2]), float.Parse(active_[3]) + frame),
-                    upVector = PODVector3.Create(0, 1, 0), aspect = 1, fovY = (float)System.Math.PI / 2, nearZ = 1, farZ = 100,
-                };
-            }
-        }
-
-        [Fact]
-        public void ImportCamera_ListsTheFilesCameras_AndUpdateGivesTheirMatrices()
-        {
-            EditorDomain.Run(() =>
-            {
-                var container = typeof(PluginContainer<ICameraAnimationPlugin>).GetField("m_container", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                var plugins = (List<ICameraAnimationPlugin>)container.GetValue(PluginManager.Instance.AnimationPlugins);
-                var plugin = new LinesCameraPlugin();
-                plugins.Insert(0, plugin);
-                string file = Path.Combine(Temp(), "shot.cam");
-                File.WriteAllLines(file, new[] { "front 0 0 10", "side 10 0 0" });
-                try
-                {
-                    PlayManager.Instance.IsPlaying = false;
-                    PlayManager.Instance.StartFrame = 0;
-                    PlayManager.Instance.CurrentFrame = 0;
-                    Modal(() => Menu("ImportCameraMenuItem").PerformClick(), f =>
-                    {
-                        // the file dialog's editable file-name box
-                        ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                        if (name == null) return;
-                        name.Text = file;
-                        All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-                    });
-                    var manager = ApplicationManager.Instance.CameraAnimationManager;
-                    Assert.Equal(new[] { "front", "side" }, manager.Cameras.Select(c => c.Name));
-                    Assert.True(manager.Update("front"));
-                    Assert.Equal(new[] { 0f, 0f, -10f }, manager.Current.View.m_.Skip(12).Take(3));
-                    Assert.Equal(-1f, manager.Current.Projection.m_[11]);
-                    string free = new System.Resources.ResourceManager("Fenvarex.BM.IdeCore.Resources.SceneViewString", typeof(MainForm).Assembly).GetString("Camera_FreeCamera");
-                    Assert.False(manager.Update(free));
-                    Assert.True(manager.IsFreeCamera(free));
-                    Assert.False(manager.IsFreeCamera("front"));
-                }
-                finally
-                {
-                    plugins.Remove(plugin);
-                    ApplicationManager.Instance.CameraAnimationManager.Cameras.Clear();
-                }
             });
         }
 
