@@ -240,12 +240,17 @@ namespace Fenvarex.Tests.Editor
             EditorDomain.Run(() =>
             {
                 EditorDomain.Main.GetType();
-                Answer(() => Item("MainMenu_Solution_Setting").PerformClick(), f =>
+                decimal range = ApplicationManager.Instance.Range;
+                try
                 {
-                    ((ComboBox)f.Controls.Find("RangeEdit", true)[0]).SelectedIndex = 1;
-                    f.DialogResult = DialogResult.OK;
-                });
-                Assert.Equal(0.01m, ApplicationManager.Instance.Range);
+                    Answer(() => Item("MainMenu_Solution_Setting").PerformClick(), f =>
+                    {
+                        ((ComboBox)f.Controls.Find("RangeEdit", true)[0]).SelectedIndex = 1;
+                        f.DialogResult = DialogResult.OK;
+                    });
+                    Assert.Equal(0.01m, ApplicationManager.Instance.Range);
+                }
+                finally { ApplicationManager.Instance.Range = range; } // the other tests type values at the start's range
             });
         }
 

@@ -78,6 +78,19 @@ namespace Fenvarex.Tests.Editor
             return Field<object>(o, name);
         }
 
+        // A menu item or button of the main form, by its field name.
+        public static ToolStripItem Menu(string name)
+        {
+            return Field<ToolStripItem>(Main, name);
+        }
+
+        // A View menu item, or the first item under it where it opens a list of views.
+        public static ToolStripMenuItem ViewItem(string name)
+        {
+            var item = Field<ToolStripMenuItem>(Main, name);
+            return item.DropDownItems.Count > 0 ? (ToolStripMenuItem)item.DropDownItems[0] : item;
+        }
+
         // The control and all controls inside it.
         public static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
         {

@@ -14,11 +14,6 @@ namespace Fenvarex.Tests.Editor
     // The progress dialog, and the database and plug-in dialogs of the editor.
     public class ProgressDatabasePluginJobTests
     {
-        static ToolStripItem Menu(string name)
-        {
-            return (ToolStripItem)typeof(MainForm).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(EditorDomain.Main);
-        }
-
         // Runs open; on each tick the top modal dialog is handed to answer, which closes it when it is done
         // (after 20 s it is closed here).
         static void Modal(Action open, Action<Form> answer)

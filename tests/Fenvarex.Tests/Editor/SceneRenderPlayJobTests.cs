@@ -17,12 +17,6 @@ namespace Fenvarex.Tests.Editor
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
-        static ToolStripMenuItem ViewItem(string name)
-        {
-            var item = Field<ToolStripMenuItem>(EditorDomain.Main, name);
-            return item.DropDownItems.Count > 0 ? (ToolStripMenuItem)item.DropDownItems[0] : item;
-        }
-
         // Opens a view from the View menu as the user does and gives back its form.
         static T OpenView<T>(string menu) where T : Form
         {
@@ -121,17 +115,6 @@ namespace Fenvarex.Tests.Editor
             });
         }
     
-        static ToolStripItem Menu(string name)
-        {
-            return Field<ToolStripItem>(EditorDomain.Main, name);
-        }
-
-        static void Key(Keys key)
-        {
-            var msg = new Message();
-            typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(EditorDomain.Main, new object[] { msg, key });
-        }
-
         // A COLLADA file with the given cameras and the nodes that place them.
         static string Dae(string file, string cameras, string nodes)
         {

@@ -49,12 +49,6 @@ namespace Fenvarex.Tests.Editor
             return EditorDomain.Key(key);
         }
 
-        static ToolStripMenuItem ViewItem(string name)
-        {
-            var item = Field<ToolStripMenuItem>(EditorDomain.Main, name);
-            return item.DropDownItems.Count > 0 ? (ToolStripMenuItem)item.DropDownItems[0] : item;
-        }
-
         [Fact]
         public void EveryView_OpensDocksFloatsWithSpaceAndCloses()
         {
