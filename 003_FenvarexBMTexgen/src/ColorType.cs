@@ -32,9 +32,9 @@ namespace Fenvarex.BM.Texgen
                     return new ColorType(Color.FromArgb((int)(v >> 24) & 0xff, (int)(v >> 16) & 0xff, (int)(v >> 8) & 0xff, (int)v & 0xff));
                 }
                 catch {
-                    // Returns the shared last-formatted instance rather than a copy, so bad input
+                    // Returns a copy of the last-formatted colour, so bad input
                     // reverts to the text shown before.
-                    return current_;
+                    return new ColorType(current_.Value);
                 }
             }
             return base.ConvertFrom(context, culture, value);
