@@ -439,6 +439,10 @@ namespace Fenvarex.BM.Texgen
 			{
 				composition_graph_.Remove( SelectedNode );
 				SelectedNode = null;
+				if ( PreviewNode != null && !composition_graph_.IsExist( PreviewNode ) )
+				{
+					PreviewNode = null;
+				}
 				RefreshAll();
 			}
 		}

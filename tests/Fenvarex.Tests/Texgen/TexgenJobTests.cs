@@ -104,8 +104,12 @@ namespace Fenvarex.Tests.Texgen
                 Assert.Equal(circle.ViewY + circle.ViewH + 16, copy.ViewY);
 
                 h.Click(MouseButtons.Right, new Point(circle.ViewX + 40, circle.ViewY + 60));
+                h.Field<ToolStripMenuItem>("NodeContextMenu_PreviewSet").PerformClick();
+                Assert.NotEqual(0, ((Bitmap)h.Field<Panel>("Preview1Panel").BackgroundImage).GetPixel(128, 128).A);
                 h.Field<ToolStripMenuItem>("NodeContextMenu_Delete").PerformClick();
                 Assert.Equal(new[] { nop, copy }, h.Graph.NodeList);
+                // The deleted node was the preview node, so the preview is empty.
+                Assert.Equal(0, ((Bitmap)h.Field<Panel>("Preview1Panel").BackgroundImage).GetPixel(128, 128).A);
                 Assert.Equal(0, h.Graph.Generate(nop).GetPixel(128, 128).A);
             }
         }
