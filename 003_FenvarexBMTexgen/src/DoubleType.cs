@@ -47,9 +47,9 @@ namespace Fenvarex.BM.Texgen
                     return new DoubleType(Double.Parse((string)value), minimum, maximum);
                 }
                 catch {
-                    // Returns the shared last-formatted instance. Only its Value is ever updated,
-                    // so its range stays 0..100.
-                    return current_;
+                    // Returns a new instance with the fallback range 0..100. Text that does not
+                    // parse throws here and is reported to the caller.
+                    return new DoubleType(Double.Parse((string)value), current_.Minimum, current_.Maximum);
                 }
             }
             return base.ConvertFrom(context, culture, value);
