@@ -230,7 +230,7 @@ namespace Fenvarex.BM.Texgen
                     {
                         // When the target directory does not exist, nothing is written and no
                         // error is raised.
-                        if (System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(OutputImageFilename_.Value)))
+                        if (string.IsNullOrEmpty(System.IO.Path.GetDirectoryName(OutputImageFilename_.Value)) || System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(OutputImageFilename_.Value)))
                         {
                             Image.Bitmap.Save(OutputImageFilename_.Value);
                         }
@@ -240,7 +240,7 @@ namespace Fenvarex.BM.Texgen
                         Fenvarex.BM.Texgen.Engine.Image buff = new Engine.Image(OutputImageWidth, OutputImageHeight);
                         Fenvarex.BM.Texgen.Engine.Utility.Copy(buff, Image.Bitmap);
 
-                        if (System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(OutputImageFilename_.Value)))
+                        if (string.IsNullOrEmpty(System.IO.Path.GetDirectoryName(OutputImageFilename_.Value)) || System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(OutputImageFilename_.Value)))
                         {
                             buff.Bitmap.Save(OutputImageFilename_.Value);
                         }
