@@ -47,9 +47,11 @@ namespace Fenvarex.BM.Texgen
                 }
                 catch
                 {
-                    // Returns the shared last-formatted instance. Only its Value is ever updated,
-                    // so its range stays 0..100.
-                    return current_;
+                    // Returns a copy of the property's present value, or of the last-formatted
+                    // instance when that cannot be read.
+                    IntType existing = (context != null && context.Instance != null && context.PropertyDescriptor != null) ? context.PropertyDescriptor.GetValue(context.Instance) as IntType : null;
+                    IntType source = existing ?? current_;
+                    return new IntType(source.Value, source.Minimum, source.Maximum);
                 }
             }
             return base.ConvertFrom(context, culture, value);
