@@ -218,8 +218,8 @@ namespace Fenvarex.BM.Texgen.Painter
             System.DateTime file_date = System.IO.File.Exists(this.Filename_.Value) == false ? new DateTime() : System.IO.File.GetLastWriteTime( this.Filename_.Value );
 
             if ( this.cache_bmp_ == null 
-                || this.cache_bmp_.Width != dst.Width
-                || this.cache_bmp_.Height != dst.Height
+                || this.cache_bmp_.Width != (int)ImageWidthPercentToImageWidth(this.Width_.Value, dst)
+                || this.cache_bmp_.Height != (int)ImageHeightPercentToImageHeight(this.Height_.Value, dst)
                 || this.cache_filename_ != this.Filename_.Value
                 || this.cache_file_date_ != file_date )
             {
@@ -228,7 +228,7 @@ namespace Fenvarex.BM.Texgen.Painter
                 this.cache_file_date_ = file_date;
                 // The cache is sized as a percentage of dst. For example, Width 50 on a
                 // 256-pixel-wide destination gives a 128-pixel-wide cache. Changing Width or
-                // Height alone does not trigger a reload.
+                // Height changes the expected cache size and so triggers a reload.
                 this.cache_bmp_
                     = new Fenvarex.BM.Texgen.Engine.Image(
                             (int)ImageWidthPercentToImageWidth(this.Width_.Value, dst),
