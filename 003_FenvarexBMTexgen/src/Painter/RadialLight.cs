@@ -329,10 +329,10 @@ namespace Fenvarex.BM.Texgen.Painter
         /** [実装必須]プロジェクトのロード時に呼ばれるメソッドです */
         public override void OnLoadProject()
         {
-            // On load, X and Y are clamped to 0..100, while the field initializers and the
-            // attributes use -100..100. A negative position is raised to 0 here.
-            this.X_.SetClamp(0.0, 100.0);
-            this.Y_.SetClamp(0.0, 100.0);
+            // On load, X and Y are clamped to -100..100, matching the field initializers and the
+            // attributes.
+            this.X_.SetClamp(-100.0, 100.0);
+            this.Y_.SetClamp(-100.0, 100.0);
             this.Width_.SetClamp(0.0, 10.0);
             this.AngleBegin_.SetClamp(0.0, 360.0);
             this.AngleRange_.SetClamp(0.0, 360.0);
