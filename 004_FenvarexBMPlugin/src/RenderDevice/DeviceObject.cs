@@ -203,7 +203,7 @@ namespace Fenvarex.BM.Plugin.RenderDevice
             {
                 // A strip of n points yields n - 2 primitives, so count must be at least 2 for the
                 // subtraction not to wrap around as an unsigned value.
-                primitive_count_ = count - 2;
+                primitive_count_ = count >= 2 ? count - 2 : 0;
                 UInt32 VB_size = (sizeof(Single) * 5 + sizeof(UInt32)) * count;
 
                 if (vertex_buffer_ == 0)
