@@ -8,6 +8,7 @@ namespace Fenvarex.Control {
 		private DecimalColor Color_ = new DecimalColor();
 		private bool VisibleAlpha_;
 		private bool VisibleEdit_ = true;
+		private bool ViewColorSelectButton_ = true;
 		private System.ComponentModel.IContainer components;
 		private NumberEdit RedEdit;
 		private ColorBar RedBar;
@@ -37,6 +38,9 @@ namespace Fenvarex.Control {
 			Color_.G = GreenBar.Position;
 			Color_.B = BlueBar.Position;
 			Color_.A = AlphaBar.Position;
+			DisableEvent();
+			AlphaEdit.Value = Color_.A;
+			EnableEvent();
 			SetBarColor();
 			
 			//îzíußFê›íË
@@ -108,8 +112,9 @@ namespace Fenvarex.Control {
 			}
 		}
 		public bool ViewColorSelectButton {
-			get {return ColorSelectButton.Visible;}
+			get {return ViewColorSelectButton_;}
 			set {
+				ViewColorSelectButton_ = value;
 				//ï\é¶ê›íË
 				ColorSelectButton.Visible = value;
 				
