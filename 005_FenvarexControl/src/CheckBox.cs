@@ -49,6 +49,7 @@ namespace Fenvarex.Control
 			{
 				base.OnCheckedChanged(e);
 			}
+			UpdateBackColor();
 		}
 		private bool ThreeStateOnClickTwoState_;
 		public bool ThreeStateOnClickTwoState
