@@ -134,9 +134,9 @@ namespace Fenvarex.Control
                 SizeF size = g.MeasureString("■", Font);
                 float scrollBarWidth = size.Width;
 
-                // The loop casts every item to string, so items of any other type throw.
-                foreach (string item in Items)
-                    width = Math.Max(width, g.MeasureString(item, Font).Width + scrollBarWidth);
+                // Each item is measured by the text the control displays for it.
+                foreach (object item in Items)
+                    width = Math.Max(width, g.MeasureString(GetItemText(item), Font).Width + scrollBarWidth);
             }
             DropDownWidth = (int)width;
             base.OnDropDown(e);
