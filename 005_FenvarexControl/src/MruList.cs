@@ -210,6 +210,19 @@ namespace Fenvarex.Control
             else
             {
                 Available = true;
+                // Items inserted into the parent while expanded are removed, as in the expanded case.
+                List<ToolStripItem> temp = new List<ToolStripItem>();
+                foreach ( ToolStripItem item in parent_.DropDownItems )
+                {
+                    if ( item.Tag != null )
+                    {
+                        temp.Add( item );
+                    }
+                }
+                foreach ( ToolStripItem item in temp )
+                {
+                    parent_.DropDownItems.Remove( item );
+                }
 				//既存項目をクリア
 				DropDownItems.Clear( );
 				int count = 1;
