@@ -40,6 +40,7 @@ namespace Fenvarex.Control
 		private decimal drag_value_ = 0;		// ドラッグ中の値.
 		private decimal drag_begin_value_ = 0;	// ドラッグ開始位置の値
 		private Dir old_button_dir_ = Dir.No;	// 最後にクリックしたボタン.
+		private decimal button_prev_value_ = 0;	// ボタンを押す前の値.
 		private Cursor drag_cursor_ = null;		// ドラッグ前のカーソル.
 		private decimal Minimum_ = 0;			// 最小値.
 		private decimal Maximum_ = 100;			// 最大値.
@@ -82,7 +83,7 @@ namespace Fenvarex.Control
 						// Undo the increment that UpButton already applied, unless the value was
 						// stopped at Maximum, so the result is the value before the click.
 						// Example: Increment 1, begin value 6 after a click from 5, gives 5.
-						if (result != Maximum)
+						if (button_prev_value_ != Maximum)
 						{
 							result -= Increment;
 						}
@@ -91,7 +92,7 @@ namespace Fenvarex.Control
 					// Same as Up but reversed: add back the Increment unless the value was stopped
 					// at Minimum.
 					case Dir.Down:
-						if (result != Minimum)
+						if (button_prev_value_ != Minimum)
 						{
 							result += Increment;
 						}
@@ -774,6 +775,7 @@ namespace Fenvarex.Control
 		public override void UpButton()
 		{
 			old_button_dir_ = Dir.Up;
+			button_prev_value_ = Value;
 			if (up_button_click_ != null)
 			{
 				up_button_click_(this, EventArgs.Empty);
@@ -791,6 +793,7 @@ namespace Fenvarex.Control
 		public override void DownButton()
 		{
 			old_button_dir_ = Dir.Down;
+			button_prev_value_ = Value;
 			if (down_button_click_ != null)
 			{
 				down_button_click_(this , EventArgs.Empty);
