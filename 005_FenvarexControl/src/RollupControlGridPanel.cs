@@ -595,9 +595,8 @@ namespace Fenvarex.Control {
         private void MItemCopy_Click(object sender, EventArgs e) {
             using (MemoryStream stream = new MemoryStream()) {
                 SeriarizeUtility.SerializeXmlForGroup(stream, Controls, Name, false);
-                // GetBuffer returns the whole internal buffer, which can be longer than the
-                // written data, so the stored bytes may end in unused zeros.
-                Clipboard.SetData(CLIPBOARD_ID + "_" + Name, stream.GetBuffer());
+                // ToArray copies only the written data, without the unused part of the buffer.
+                Clipboard.SetData(CLIPBOARD_ID + "_" + Name, stream.ToArray());
             }
         }
         private void MItemPaste_Click(object sender, EventArgs e) {
@@ -632,6 +631,7 @@ namespace Fenvarex.Control {
                 }
             } catch (Exception ex) {
                 Console.Error.WriteLine("ERROR:" + ex.Message);
+                MessageBox.Show(ex.Message, Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -675,13 +675,21 @@ namespace Fenvarex.Control {
             //ファイル名配列の取得
             string[] fileName = (string[])e.Data.GetData(DataFormats.FileDrop, false);
 
-            // Every dropped file is opened, including those that are not .bmgrp. An error while
-            // opening is not caught here.
+            // Only dropped .bmgrp files are opened. A file that cannot be opened is skipped.
             foreach (string i in fileName) {
+                if (Path.GetExtension(i).ToLower() != ".bmgrp") {
+                    continue;
+                }
                 //bmgrp_modeで動いてるの考慮でクローンウィンドウからの呼び出しでもファイルオープンできるようにするため、
                 //ファイルストリームを変更した。
                 //新しいファイルストリームでファイル指定。
-                FileStream stream = new FileStream(i, FileMode.Open, FileAccess.Read, FileShare.Read);
+                FileStream stream;
+                try {
+                    stream = new FileStream(i, FileMode.Open, FileAccess.Read, FileShare.Read);
+                } catch (Exception ex) {
+                    Console.Error.WriteLine("ERROR:" + ex.Message);
+                    continue;
+                }
 
                 try {
                     //ここで、ドラッグ&ドロップで追加したファイルのseriarizeをコントロールに対して行う

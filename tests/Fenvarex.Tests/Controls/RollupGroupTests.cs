@@ -88,6 +88,18 @@ namespace Fenvarex.Tests.Controls
 					SetValues(source);
 					Assert.True(layout.PassDragFileToOtherGroup(color, new MemoryStream(Export(source))));
 					AssertValues(emitter);
+
+					// A folder dropped together with a group file is skipped.
+					string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+					Directory.CreateDirectory(dir);
+					string file = Path.Combine(dir, "emitter.bmgrp");
+					File.WriteAllBytes(file, Export(source));
+					var target = MakeGroup("Emitter");
+					layout.Controls.Add(target);
+					var drop = new System.Windows.Forms.DataObject(System.Windows.Forms.DataFormats.FileDrop, new[] { dir, file });
+					typeof(System.Windows.Forms.Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+						.Invoke(target, new object[] { new System.Windows.Forms.DragEventArgs(drop, 0, 0, 0, System.Windows.Forms.DragDropEffects.Copy, System.Windows.Forms.DragDropEffects.Copy) });
+					AssertValues(target);
 				}
 			}
 		}
