@@ -227,9 +227,8 @@ namespace Fenvarex.Control
             if (this.Expand_)
             {
                 MakeChildControlEnable(this.Expand_);
-                // The width comes from HeaderWidth, which only this class's Width setter assigns.
-                // Setting Size or the base Width leaves it unchanged.
-                this.Size = new Size(HeaderWidth, org_height_);
+                // The width is kept as the panel's current width, however it was set.
+                this.Size = new Size(this.Width, org_height_);
             }
             // 収容
             else
@@ -238,7 +237,7 @@ namespace Fenvarex.Control
                 org_height_ = this.Size.Height;
 
                 // 折りたたみ
-                this.Size = new Size(HeaderWidth, HeaderHeight + 1);
+                this.Size = new Size(this.Width, HeaderHeight + 1);
 
                 MakeChildControlEnable(this.Expand_);
             }
