@@ -238,14 +238,14 @@ namespace Fenvarex.Control
                     while (true)
                     {
                         bool isEOF = false;
-                        // A Read that throws is swallowed and counts as not at end, so the loop
-                        // goes on with the next node.
+                        // A Read that throws ends the load and the method returns false.
                         try // アトリビュートを無視すると発生する
                         {
                             isEOF = !reader.Read();
                         }
                         catch
                         {
+                            return false;
                         }
                         if (isEOF)
                             break; // Read()==falseでループ終了
@@ -288,8 +288,13 @@ namespace Fenvarex.Control
                             // repeat.
                             if (roll != null && roll.ResName == reader.Name && !roll.IsIgnoreAtSerialize)
                             {
-                                // Moves from the element to its text node; an empty element leaves
-                                // Value empty or the next node's value.
+                                // Moves from the element to its text node; an empty element gives
+                                // an empty value.
+                                if (reader.IsEmptyElement)
+                                {
+                                    roll.ResValue = string.Empty;
+                                    break;
+                                }
                                 reader.Read();
                                 roll.ResValue = reader.Value;
                                 break;
