@@ -81,12 +81,12 @@ namespace Fenvarex.BM.IdeCore
         internal static uint AB_CreateTextureResourceHandle(string filename)
         {
             // A null filename throws NullReferenceException here before any native call is made.
-            return AssetBrowser_CreateTextureResourceHandle(filename.ToCharArray());
+            return AssetBrowser_CreateTextureResourceHandle(filename.PadRight(filename.Length + 1, '\0').ToCharArray());
         }
 
         internal static uint AB_CreateModelResourceHandle(string filename, bool is_collada)
         {
-            return AssetBrowser_CreateModelResourceHandle(filename.ToCharArray(), is_collada);
+            return AssetBrowser_CreateModelResourceHandle(filename.PadRight(filename.Length + 1, '\0').ToCharArray(), is_collada);
         }
 
         /// <summary>
