@@ -58,19 +58,25 @@ namespace Fenvarex.BM.IdeCore
 
             //実行
             WaitCursor();
-            Begin();
-            result = DoExecute();
-            End();
-            //設定を復元
-            view.CheckFitButton = isFit;
-            view.CheckGridButton = isGrid;
-            view.CheckProfilerButton = isProf;
+            try
+            {
+                Begin();
+                result = DoExecute();
+                End();
+            }
+            finally
+            {
+                //設定を復元
+                view.CheckFitButton = isFit;
+                view.CheckGridButton = isGrid;
+                view.CheckProfilerButton = isProf;
 
-            // The builders overwrite the main form's title with progress text, and UpdateTitle
-            // puts the normal title back.
-            ApplicationManager.Instance.MainForm.UpdateTitle();
-            ApplicationManager.Instance.MainForm.Enabled = true;
-            RestoreCursor();
+                // The builders overwrite the main form's title with progress text, and UpdateTitle
+                // puts the normal title back.
+                ApplicationManager.Instance.MainForm.UpdateTitle();
+                ApplicationManager.Instance.MainForm.Enabled = true;
+                RestoreCursor();
+            }
 
             return result;
         }
@@ -120,8 +126,8 @@ namespace Fenvarex.BM.IdeCore
 
             Process process = Process.Start(info);
 
-            process.WaitForExit();
             string output = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
 
             return output;
         }
