@@ -101,6 +101,8 @@ namespace Fenvarex.BM.IdeCore
     private void CommandListBox_SelectedIndexChanged(object sender, System.EventArgs e)
     {
       // With 3 undoable commands, picking index 1 undoes 2 and picking 5 redoes 2.
+      if (this.CommandListBox.SelectedIndex < 0)
+        return;
       int history_index = this.undo_list_.Count;
       if (this.CommandListBox.SelectedIndex < history_index)
         cmd.run.UndoManager.Undo(history_index - this.CommandListBox.SelectedIndex);
