@@ -660,10 +660,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 using (var p = Process.Start(psInfo))
                 {
-                    // Waiting for exit before reading the redirected output can block if the child
-                    // process fills the pipe buffer, because the child then never exits.
-                    p.WaitForExit();
                     ret_lines = p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
                 }
             }
             catch ( System.Exception ex )
@@ -751,7 +749,7 @@ namespace Fenvarex.BM.IdeCore
                 System.Uri src_file_uri = new Uri(src_uri, file.FullName);
 
                 // 相対URLを取得
-                string src_file_relative_url = src_uri.MakeRelativeUri(src_file_uri).ToString();
+                string src_file_relative_url = HttpUtility.UrlDecode(src_uri.MakeRelativeUri(src_file_uri).ToString());
                 string dst_file = IdeWorkModelDatabaseDir + src_file_relative_url;
                 dst_file = Path.ChangeExtension(dst_file, ".m3r");
 
@@ -764,7 +762,7 @@ namespace Fenvarex.BM.IdeCore
                 System.Uri src_file_uri = new Uri(src_uri, file.FullName);
 
                 // 相対URLを取得
-                string src_file_relative_url = src_uri.MakeRelativeUri(src_file_uri).ToString();
+                string src_file_relative_url = HttpUtility.UrlDecode(src_uri.MakeRelativeUri(src_file_uri).ToString());
                 string dst_file = IdeWorkModelDatabaseDir + src_file_relative_url;
                 dst_file = Path.ChangeExtension(dst_file, ".m3r");
 
@@ -847,7 +845,7 @@ namespace Fenvarex.BM.IdeCore
             Uri file_uri = new Uri(texture_dir_uri, filename);
             // The result is forward-slash separated and has no extension. For example, the texture
             // folder's fx\fire.png becomes "fx/fire".
-            string rel_url = texture_dir_uri.MakeRelativeUri(file_uri).ToString().Replace('\\', '/');
+            string rel_url = Uri.UnescapeDataString(texture_dir_uri.MakeRelativeUri(file_uri).ToString()).Replace('\\', '/');
             string rel_dir_url = System.IO.Path.GetDirectoryName(rel_url).Replace('\\', '/');
             return rel_dir_url.Length != 0 ? rel_dir_url + "/" + Path.GetFileNameWithoutExtension(rel_url) : Path.GetFileNameWithoutExtension(rel_url);
         }
