@@ -169,6 +169,10 @@ namespace Fenvarex.BM.IdeCore
 		private void RefreshDabaseTreeView()
 		{
 			this.RefreshDatabase();
+			if (this.uriBmsln == null || this.uriTexture == null || this.uriModel == null)
+			{
+				return;
+			}
 			this.browserBmsln.Navigate(this.uriBmsln);
 			this.assetBrowser_Texture.AssetPath = uriTexture.LocalPath;
 			this.assetBrowser_Model.AssetPath = uriModel.LocalPath;

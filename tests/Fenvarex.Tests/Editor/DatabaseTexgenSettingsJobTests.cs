@@ -64,6 +64,11 @@ namespace Fenvarex.Tests.Editor
             EditorDomain.Run(() =>
             {
                 EditorDomain.Main.GetType();
+                // A user who has chosen no database yet: Reload leaves the view empty.
+                typeof(DatabaseManager).GetField("DatabaseDir_", Any).SetValue(DatabaseManager.Instance, "");
+                DatabaseView empty = OpenDatabaseView();
+                Field<ToolStripButton>(empty, "ReloadButton").PerformClick();
+                empty.FindForm().Close();
                 string db = NewDatabase();
                 DatabaseView view = OpenDatabaseView();
                 TreeView textures = Field<TreeView>(view, "treeViewTexture");
