@@ -209,13 +209,13 @@ namespace Fenvarex.BM.IdeCore
 						// drag to the value after it.
 						SolutionManager.Instance.SetValue(false
 							, "Field_Size_Initial"
-							, new Vector3((float)v.DragBeginValueX, (float)v.ValueY, (float)v.ValueZ)
+							, new Vector3((float)v.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)v.ValueY * (float)ApplicationManager.Instance.Range, (float)v.ValueZ * (float)ApplicationManager.Instance.Range)
 							, true, false, false
 							);
 
 						SolutionManager.Instance.SetValue(true
 							, "Field_Size_Initial"
-							, new Vector3((float)v.ValueX, (float)v.ValueY, (float)v.ValueZ)
+							, new Vector3((float)v.ValueX * (float)ApplicationManager.Instance.Range, (float)v.ValueY * (float)ApplicationManager.Instance.Range, (float)v.ValueZ * (float)ApplicationManager.Instance.Range)
 							, true, false, false
 							);
 
@@ -261,13 +261,13 @@ namespace Fenvarex.BM.IdeCore
 					{
 						SolutionManager.Instance.SetValue(false
 							, "Field_Size_Initial"
-							, new Vector3((float)v.ValueX, (float)v.DragBeginValueY, (float)v.ValueZ)
+							, new Vector3((float)v.ValueX * (float)ApplicationManager.Instance.Range, (float)v.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)v.ValueZ * (float)ApplicationManager.Instance.Range)
 							, false, true, false
 							);
 
 						SolutionManager.Instance.SetValue(true
 							, "Field_Size_Initial"
-							, new Vector3((float)v.ValueX, (float)v.ValueY, (float)v.ValueZ)
+							, new Vector3((float)v.ValueX * (float)ApplicationManager.Instance.Range, (float)v.ValueY * (float)ApplicationManager.Instance.Range, (float)v.ValueZ * (float)ApplicationManager.Instance.Range)
 							, false, true, false
 							);
 
@@ -310,13 +310,13 @@ namespace Fenvarex.BM.IdeCore
 					{
 						SolutionManager.Instance.SetValue(false
 							, "Field_Size_Initial"
-							, new Vector3((float)v.ValueX, (float)v.ValueY, (float)v.DragBeginValueZ)
+							, new Vector3((float)v.ValueX * (float)ApplicationManager.Instance.Range, (float)v.ValueY * (float)ApplicationManager.Instance.Range, (float)v.DragBeginValueZ * (float)ApplicationManager.Instance.Range)
 							, false, false, true
 							);
 
 						SolutionManager.Instance.SetValue(true
 							, "Field_Size_Initial"
-							, new Vector3((float)v.ValueX, (float)v.ValueY, (float)v.ValueZ)
+							, new Vector3((float)v.ValueX * (float)ApplicationManager.Instance.Range, (float)v.ValueY * (float)ApplicationManager.Instance.Range, (float)v.ValueZ * (float)ApplicationManager.Instance.Range)
 							, false, false, true
 							);
 
@@ -491,13 +491,13 @@ namespace Fenvarex.BM.IdeCore
 					{
 						SolutionManager.Instance.SetValue(false
 							, "Field_Position_Initial"
-							, new Vector3((float)v.DragBeginValueX, (float)v.ValueY, (float)v.ValueZ)
+							, new Vector3((float)v.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)v.ValueY * (float)ApplicationManager.Instance.Range, (float)v.ValueZ * (float)ApplicationManager.Instance.Range)
 							, true, false, false
 							);
 
 						SolutionManager.Instance.SetValue(true
 							, "Field_Position_Initial"
-							, new Vector3((float)v.ValueX, (float)v.ValueY, (float)v.ValueZ)
+							, new Vector3((float)v.ValueX * (float)ApplicationManager.Instance.Range, (float)v.ValueY * (float)ApplicationManager.Instance.Range, (float)v.ValueZ * (float)ApplicationManager.Instance.Range)
 							, true, false, false
 							);
 
@@ -539,13 +539,13 @@ namespace Fenvarex.BM.IdeCore
 					{
 						SolutionManager.Instance.SetValue(false
 							, "Field_Position_Initial"
-							, new Vector3((float)v.ValueX, (float)v.DragBeginValueY, (float)v.ValueZ)
+							, new Vector3((float)v.ValueX * (float)ApplicationManager.Instance.Range, (float)v.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)v.ValueZ * (float)ApplicationManager.Instance.Range)
 							, false, true, false
 							);
 
 						SolutionManager.Instance.SetValue(true
 							, "Field_Position_Initial"
-							, new Vector3((float)v.ValueX, (float)v.ValueY, (float)v.ValueZ)
+							, new Vector3((float)v.ValueX * (float)ApplicationManager.Instance.Range, (float)v.ValueY * (float)ApplicationManager.Instance.Range, (float)v.ValueZ * (float)ApplicationManager.Instance.Range)
 							, false, true, false
 							);
 
@@ -587,13 +587,13 @@ namespace Fenvarex.BM.IdeCore
 					{
 						SolutionManager.Instance.SetValue(false
 							, "Field_Position_Initial"
-							, new Vector3((float)v.ValueX, (float)v.ValueY, (float)v.DragBeginValueZ)
+							, new Vector3((float)v.ValueX * (float)ApplicationManager.Instance.Range, (float)v.ValueY * (float)ApplicationManager.Instance.Range, (float)v.DragBeginValueZ * (float)ApplicationManager.Instance.Range)
 							, false, false, true
 							);
 
 						SolutionManager.Instance.SetValue(true
 							, "Field_Position_Initial"
-							, new Vector3((float)v.ValueX, (float)v.ValueY, (float)v.ValueZ)
+							, new Vector3((float)v.ValueX * (float)ApplicationManager.Instance.Range, (float)v.ValueY * (float)ApplicationManager.Instance.Range, (float)v.ValueZ * (float)ApplicationManager.Instance.Range)
 							, false, false, true
 							);
 
