@@ -1389,10 +1389,9 @@ namespace Fenvarex.BM.IdeCore
                         {
                             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                             {
-                                // Colour edits are always written with false as the first
-                                // argument, unlike the number editors, which pass true when not
-                                // dragging.
-                                SolutionManager.Instance.SetValue(false, id, new ColorRGBA((float)control.Color.R, (float)control.Color.G, (float)control.Color.B, (float)control.Color.A));
+                                // Colour edits are always written with true as the first
+                                // argument, like the number editors when not dragging.
+                                SolutionManager.Instance.SetValue(true, id, new ColorRGBA((float)control.Color.R, (float)control.Color.G, (float)control.Color.B, (float)control.Color.A));
                                 control.ValueValidate = ValueValidateType.Valid;
                                 RepaintDetail repaint_detail = new RepaintDetail();
                                 repaint_detail.SceneView = true;
