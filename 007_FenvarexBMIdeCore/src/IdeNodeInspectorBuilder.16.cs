@@ -98,7 +98,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 					{
-						SolutionManager.Instance.SetValue(!param_vectorEdit.InDragging, "Texture1_Translate_Speed_Range", new Vector3((float)(double)param_vectorEdit.ValueX, (float)(double)param_vectorEdit.ValueY, (float)(double)param_vectorEdit.ValueZ), false, false, false);
+						SolutionManager.Instance.SetValue(!param_vectorEdit.InDragging, "Texture1_Translate_Speed_Range", new Vector3((float)(double)param_vectorEdit.ValueX, (float)(double)param_vectorEdit.ValueY, (float)(double)param_vectorEdit.ValueZ), false, true, false);
 
 						param_vectorEdit.ValueValidateY = ValueValidateType.None;
 
@@ -375,6 +375,7 @@ namespace Fenvarex.BM.IdeCore
 			#endregion
 
 			#region param_annoucement_RotateMotionType
+			System.Action<Fenvarex.Control.RollupControlGridPanel> type_filter = null;
 
 			// Builds the rotation motion type selector, whose choice decides which of the rotation
 			// fields below are editable.
@@ -401,8 +402,6 @@ namespace Fenvarex.BM.IdeCore
 				// further down. The initial selection therefore writes nothing, and only
 				// type_filter runs for it.
 				param_comboBox.TypeConstIndex = (int)SolutionManager.Instance.Solution.Texture1_Rotate_MotionType;
-
-				System.Action<Fenvarex.Control.RollupControlGridPanel> type_filter;
 
 				// Enables exactly the rotation fields the selected motion type uses, looking them
 				// up by name on the given panel. Fields not named here keep their current state.
@@ -476,12 +475,6 @@ namespace Fenvarex.BM.IdeCore
 					panel.Invalidate();
 				};
 
-
-				// The filter is applied once at build time so the enabled fields match the stored
-				// motion type before the user changes anything. This call runs after the combo box
-				// has been added, but some of the named rotation fields are added later in this
-				// method.
-				type_filter(rollupPanel);
 
 				param_comboBox.SelectedIndexChanged += delegate(object param_sender, System.EventArgs param_e)
 				{
@@ -847,6 +840,14 @@ namespace Fenvarex.BM.IdeCore
 				};
 			}
 			#endregion
+
+			// The filter is applied once at build time so the enabled fields match the stored
+			// motion type before the user changes anything. This call runs after all the named
+			// rotation fields have been added.
+			if (type_filter != null)
+			{
+				type_filter(rollupPanel);
+			}
 		}
 	}
 }
