@@ -175,8 +175,8 @@ namespace Fenvarex.BM.IdeCore
                     // value is written committed. Together the drag is recorded as a single step
                     // from the start value to the end value. Reversing the two writes would commit
                     // the old value instead.
-                    SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -205,8 +205,8 @@ namespace Fenvarex.BM.IdeCore
             public void bis (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -235,8 +235,8 @@ namespace Fenvarex.BM.IdeCore
             public void biu (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -274,8 +274,8 @@ namespace Fenvarex.BM.IdeCore
             public void biw (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -303,8 +303,8 @@ namespace Fenvarex.BM.IdeCore
             public void biy (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -332,8 +332,8 @@ namespace Fenvarex.BM.IdeCore
             public void bja (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -371,8 +371,8 @@ namespace Fenvarex.BM.IdeCore
             public void bjc (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -400,8 +400,8 @@ namespace Fenvarex.BM.IdeCore
             public void bje (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -429,8 +429,8 @@ namespace Fenvarex.BM.IdeCore
             public void bjg (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -467,8 +467,8 @@ namespace Fenvarex.BM.IdeCore
             public void bji (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -496,8 +496,8 @@ namespace Fenvarex.BM.IdeCore
             public void bjk (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -525,8 +525,8 @@ namespace Fenvarex.BM.IdeCore
             public void bjm (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -562,8 +562,8 @@ namespace Fenvarex.BM.IdeCore
             public void bjo (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -591,8 +591,8 @@ namespace Fenvarex.BM.IdeCore
             public void bjq (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -620,8 +620,8 @@ namespace Fenvarex.BM.IdeCore
             public void bjs (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     var repaintConfig = new RepaintDetail();
                     repaintConfig.SceneView = true;
@@ -652,8 +652,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     c.ValueValidateX = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -672,8 +672,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -692,8 +692,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     c.ValueValidateZ = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -751,8 +751,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     c.ValueValidateX = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -772,8 +772,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -793,8 +793,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     c.ValueValidateZ = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -822,8 +822,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     c.ValueValidateX = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -843,8 +843,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -864,8 +864,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     c.ValueValidateZ = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -893,8 +893,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     c.ValueValidateX = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -914,8 +914,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -935,8 +935,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     c.ValueValidateZ = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -964,8 +964,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     c.ValueValidateX = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -985,8 +985,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -1006,8 +1006,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     c.ValueValidateZ = ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
