@@ -502,8 +502,9 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// The start value is restored on the dragged axis only. The other two keep
 					// their current values, so the undo step covers just that axis.
-					SolutionManager.Instance.SetValue(false, "Goal_Area_Outside", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Goal_Area_Outside", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					float range = (float)ApplicationManager.Instance.Range;
+					SolutionManager.Instance.SetValue(false, "Goal_Area_Outside", new Vector3((float)c.DragBeginValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Goal_Area_Outside", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), true, false, false);
 					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -528,8 +529,9 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Goal_Area_Outside", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Goal_Area_Outside", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					float range = (float)ApplicationManager.Instance.Range;
+					SolutionManager.Instance.SetValue(false, "Goal_Area_Outside", new Vector3((float)c.ValueX * range, (float)c.DragBeginValueY * range, (float)c.ValueZ * range), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Goal_Area_Outside", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), false, true, false);
 					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -554,8 +556,9 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Goal_Area_Outside", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Goal_Area_Outside", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					float range = (float)ApplicationManager.Instance.Range;
+					SolutionManager.Instance.SetValue(false, "Goal_Area_Outside", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.DragBeginValueZ * range), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Goal_Area_Outside", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), false, false, true);
 					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -591,8 +594,9 @@ namespace Fenvarex.BM.IdeCore
 				// A drag that ends where it began leaves no undo entry.
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
-					SolutionManager.Instance.SetValue(false, "Goal_Area_Scale", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Goal_Area_Scale", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					float range = (float)ApplicationManager.Instance.Range;
+					SolutionManager.Instance.SetValue(false, "Goal_Area_Scale", new Vector3((float)c.DragBeginValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Goal_Area_Scale", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), true, false, false);
 					c.ValueValidateX = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -617,8 +621,9 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Goal_Area_Scale", new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Goal_Area_Scale", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					float range = (float)ApplicationManager.Instance.Range;
+					SolutionManager.Instance.SetValue(false, "Goal_Area_Scale", new Vector3((float)c.ValueX * range, (float)c.DragBeginValueY * range, (float)c.ValueZ * range), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Goal_Area_Scale", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), false, true, false);
 					c.ValueValidateY = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -643,8 +648,9 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Goal_Area_Scale", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Goal_Area_Scale", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					float range = (float)ApplicationManager.Instance.Range;
+					SolutionManager.Instance.SetValue(false, "Goal_Area_Scale", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.DragBeginValueZ * range), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Goal_Area_Scale", new Vector3((float)c.ValueX * range, (float)c.ValueY * range, (float)c.ValueZ * range), false, false, true);
 					c.ValueValidateZ = ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -863,8 +869,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
-					SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
 					c.ValueValidateX = ValueValidateType.Validate;
 					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
 				}
@@ -884,8 +890,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
 					c.ValueValidateY = ValueValidateType.Validate;
 					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
 				}
@@ -905,8 +911,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
 					c.ValueValidateZ = ValueValidateType.Validate;
 					ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
 				}
