@@ -185,8 +185,8 @@ namespace Fenvarex.BM.IdeCore
 						// Only X takes its drag-begin value here; Y and Z keep their current
 						// values, so the restored vector differs from the final one in the edited
 						// axis alone.
-						SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Vector3((float) ctrVector.DragBeginValueX, (float) ctrVector.ValueY, (float) ctrVector.ValueZ), true, false, false);
-						SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Vector3((float) ctrVector.ValueX, (float) ctrVector.ValueY, (float) ctrVector.ValueZ), true, false, false);
+						SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Vector3((float) ctrVector.DragBeginValueX * ApplicationManager.Instance.Range, (float) ctrVector.ValueY * ApplicationManager.Instance.Range, (float) ctrVector.ValueZ * ApplicationManager.Instance.Range), true, false, false);
+						SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Vector3((float) ctrVector.ValueX * ApplicationManager.Instance.Range, (float) ctrVector.ValueY * ApplicationManager.Instance.Range, (float) ctrVector.ValueZ * ApplicationManager.Instance.Range), true, false, false);
 						ctrVector.ValueValidateX = ValueValidateType.None;
 						RepaintDetail paintDetail = new RepaintDetail();
 						paintDetail.SceneView = true;
@@ -214,8 +214,8 @@ namespace Fenvarex.BM.IdeCore
 					{
 						// Restores Y to its drag-begin value before recording the final vector, as
 						// for X.
-						SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Vector3((float) ctrVector.ValueX, (float) ctrVector.DragBeginValueY, (float) ctrVector.ValueZ), false, true, false);
-						SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Vector3((float) ctrVector.ValueX, (float) ctrVector.ValueY, (float) ctrVector.ValueZ), false, true, false);
+						SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Vector3((float) ctrVector.ValueX * ApplicationManager.Instance.Range, (float) ctrVector.DragBeginValueY * ApplicationManager.Instance.Range, (float) ctrVector.ValueZ * ApplicationManager.Instance.Range), false, true, false);
+						SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Vector3((float) ctrVector.ValueX * ApplicationManager.Instance.Range, (float) ctrVector.ValueY * ApplicationManager.Instance.Range, (float) ctrVector.ValueZ * ApplicationManager.Instance.Range), false, true, false);
 						ctrVector.ValueValidateY = ValueValidateType.None;
 						RepaintDetail paintDetail = new RepaintDetail();
 						paintDetail.SceneView = true;
@@ -242,8 +242,8 @@ namespace Fenvarex.BM.IdeCore
 					if((float) ctrVector.DragBeginValueZ != (float) ctrVector.ValueZ)
 					{
 						// Restores Z to its drag-begin value before recording the final vector.
-						SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Vector3((float) ctrVector.ValueX, (float) ctrVector.ValueY, (float) ctrVector.DragBeginValueZ), false, false, true);
-						SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Vector3((float) ctrVector.ValueX, (float) ctrVector.ValueY, (float) ctrVector.ValueZ), false, false, true);
+						SolutionManager.Instance.SetValue(false, "Goal_Position_Initial", new Vector3((float) ctrVector.ValueX * ApplicationManager.Instance.Range, (float) ctrVector.ValueY * ApplicationManager.Instance.Range, (float) ctrVector.DragBeginValueZ * ApplicationManager.Instance.Range), false, false, true);
+						SolutionManager.Instance.SetValue(true, "Goal_Position_Initial", new Vector3((float) ctrVector.ValueX * ApplicationManager.Instance.Range, (float) ctrVector.ValueY * ApplicationManager.Instance.Range, (float) ctrVector.ValueZ * ApplicationManager.Instance.Range), false, false, true);
 						ctrVector.ValueValidateZ = ValueValidateType.None;
 						RepaintDetail paintDetail = new RepaintDetail();
 						paintDetail.SceneView = true;
