@@ -490,8 +490,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)edit.DragBeginValueX != (float)edit.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.DragBeginValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
@@ -518,8 +518,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)edit.DragBeginValueY != (float)edit.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.DragBeginValueY, (float)edit.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
@@ -546,8 +546,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)edit.DragBeginValueZ != (float)edit.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Translate_Value_Initial", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
@@ -585,8 +585,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)edit.DragBeginValueX != (float)edit.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.DragBeginValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
@@ -613,8 +613,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)edit.DragBeginValueY != (float)edit.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.DragBeginValueY, (float)edit.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
@@ -641,8 +641,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)edit.DragBeginValueZ != (float)edit.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX, (float)edit.ValueY, (float)edit.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Translate_Value_Range", new Fenvarex.Math.Vector3((float)edit.ValueX * (float)ApplicationManager.Instance.Range, (float)edit.ValueY * (float)ApplicationManager.Instance.Range, (float)edit.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
@@ -677,8 +677,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
@@ -702,8 +702,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;
@@ -727,8 +727,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     RepaintDetail detail = new RepaintDetail();
                     detail.SceneView = true;

@@ -124,6 +124,32 @@ namespace Fenvarex.Tests.Editor
         }
 
         [Fact]
+        public void AVectorRowDrag_StoresTheValueScaledByTheUnitRange_AsTypingDoes()
+        {
+            EditorDomain.Run(() =>
+            {
+                EffectEmitter emitter = Emitter(60);
+                InspectorView view = Show(emitter);
+                NumberEdit x = Field<NumberEdit>(Row<VectorEdit>(view, "Translate", "Translate_Value_Initial"), "x_");
+                Action<string, int> mouse = (name, y) => typeof(NumberEdit).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(x, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, y, 0) });
+                ApplicationManager.Instance.Range = 0.1m;
+                try
+                {
+                    x.UpButton(); // a press on the spin button, then a drag upwards
+                    mouse("OnMouseDown", 10);
+                    mouse("OnMouseMove", 0);
+                    mouse("OnMouseUp", 0);
+                    Assert.Equal((float)x.Value * 0.1f, emitter.UberParam.Translate_Value_Initial.x_, 5);
+                }
+                finally
+                {
+                    ApplicationManager.Instance.Range = 1.0m;
+                }
+            });
+        }
+
+        [Fact]
         public void AVectorRowWithNoHandlerClass_SetsEverySelectedNode_AndClearsItsMark()
         {
             EditorDomain.Run(() =>
