@@ -64,10 +64,10 @@ namespace Fenvarex.BM.IdeCore
                 {
                     // Only the dragged component takes its drag start value. The other two keep
                     // their current values, because this drag moved only that component.
-                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.DragBeginValueX, (float)E1.ValueY, (float)E1.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.DragBeginValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
                     // This second call must come after the first one. Reversing the order would
                     // leave the start value as the stored result.
-                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.ValueX, (float)E1.ValueY, (float)E1.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
                     E1.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -90,8 +90,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E1.DragBeginValueY != (float)E1.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.ValueX, (float)E1.DragBeginValueY, (float)E1.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.ValueX, (float)E1.ValueY, (float)E1.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.DragBeginValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
                     E1.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -113,8 +113,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E1.DragBeginValueZ != (float)E1.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.ValueX, (float)E1.ValueY, (float)E1.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.ValueX, (float)E1.ValueY, (float)E1.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.DragBeginValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)E1.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E1.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
                     E1.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -142,8 +142,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E2.DragBeginValueX != (float)E2.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.DragBeginValueX, (float)E2.ValueY, (float)E2.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.ValueX, (float)E2.ValueY, (float)E2.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.DragBeginValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
                     E2.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -165,8 +165,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E2.DragBeginValueY != (float)E2.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.ValueX, (float)E2.DragBeginValueY, (float)E2.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.ValueX, (float)E2.ValueY, (float)E2.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.DragBeginValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
                     E2.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -188,8 +188,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E2.DragBeginValueZ != (float)E2.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.ValueX, (float)E2.ValueY, (float)E2.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.ValueX, (float)E2.ValueY, (float)E2.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.DragBeginValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Translate_Speed_Range", new Fenvarex.Math.Vector3((float)E2.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E2.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
                     E2.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -217,8 +217,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E3.DragBeginValueX != (float)E3.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.DragBeginValueX, (float)E3.ValueY, (float)E3.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.ValueX, (float)E3.ValueY, (float)E3.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.DragBeginValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
                     E3.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -240,8 +240,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E3.DragBeginValueY != (float)E3.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.ValueX, (float)E3.DragBeginValueY, (float)E3.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.ValueX, (float)E3.ValueY, (float)E3.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.DragBeginValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
                     E3.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -263,8 +263,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E3.DragBeginValueZ != (float)E3.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.ValueX, (float)E3.ValueY, (float)E3.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.ValueX, (float)E3.ValueY, (float)E3.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.DragBeginValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)E3.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E3.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
                     E3.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -290,8 +290,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E4.DragBeginValueX != (float)E4.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.DragBeginValueX, (float)E4.ValueY, (float)E4.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.ValueX, (float)E4.ValueY, (float)E4.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.DragBeginValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
                     E4.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -313,8 +313,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E4.DragBeginValueY != (float)E4.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.ValueX, (float)E4.DragBeginValueY, (float)E4.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.ValueX, (float)E4.ValueY, (float)E4.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.DragBeginValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
                     E4.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -336,8 +336,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E4.DragBeginValueZ != (float)E4.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.ValueX, (float)E4.ValueY, (float)E4.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.ValueX, (float)E4.ValueY, (float)E4.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.DragBeginValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)E4.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E4.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
                     E4.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -364,8 +364,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E5.DragBeginValueX != (float)E5.ValueX)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.DragBeginValueX, (float)E5.ValueY, (float)E5.ValueZ), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.ValueX, (float)E5.ValueY, (float)E5.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.DragBeginValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
                     E5.ValueValidateX = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -388,8 +388,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E5.DragBeginValueY != (float)E5.ValueY)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.ValueX, (float)E5.DragBeginValueY, (float)E5.ValueZ), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.ValueX, (float)E5.ValueY, (float)E5.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.DragBeginValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
                     E5.ValueValidateY = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
@@ -412,8 +412,8 @@ namespace Fenvarex.BM.IdeCore
             {
                 if (!Fenvarex.BM.IdeCore.ApplicationManager.Instance.InRefreshInspectorContainer && (float)E5.DragBeginValueZ != (float)E5.ValueZ)
                 {
-                    SolutionManager.Instance.SetValue(false, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.ValueX, (float)E5.ValueY, (float)E5.DragBeginValueZ), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.ValueX, (float)E5.ValueY, (float)E5.ValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.DragBeginValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Translate_Gravity_Value", new Fenvarex.Math.Vector3((float)E5.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range, (float)E5.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
                     E5.ValueValidateZ = Fenvarex.Control.ValueValidateType.None;
                     Fenvarex.BM.IdeCore.RepaintDetail rp1 = new Fenvarex.BM.IdeCore.RepaintDetail() { SceneView = true };
                     ApplicationManager.Instance.Repaint(rp1);
