@@ -106,8 +106,8 @@ namespace Fenvarex.BM.IdeCore
 					// The drag-start vector is rebuilt from the starting X and the current Y and
 					// Z. It is written without recording, so the recorded call that follows spans
 					// from start to end on X alone.
-					SolutionManager.Instance.SetValue(false, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
 					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -137,8 +137,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)editor.DragBeginValueY != (float)editor.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.DragBeginValueY, (float)editor.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
 					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -168,8 +168,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)editor.DragBeginValueZ != (float)editor.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Scale_Speed_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
 					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -251,8 +251,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// The project goes back to the drag-start X silently, and then the final
 					// vector is recorded. This order keeps the drag to one undo entry.
-					SolutionManager.Instance.SetValue(false, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
 					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -276,8 +276,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)editor.DragBeginValueY != (float)editor.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.DragBeginValueY, (float)editor.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
 					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -301,8 +301,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)editor.DragBeginValueZ != (float)editor.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Scale_Speed_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
 					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -382,8 +382,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// The drag-start X is written silently, and then the final vector is recorded
 					// as one change.
-					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
 					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -407,8 +407,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)editor.DragBeginValueY != (float)editor.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.DragBeginValueY, (float)editor.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
 					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -432,8 +432,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)editor.DragBeginValueZ != (float)editor.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Initial", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
 					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -513,8 +513,8 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// A silent revert to the drag-start X is followed by the recorded final
 					// vector.
-					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
 					editor.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -538,8 +538,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)editor.DragBeginValueY != (float)editor.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.DragBeginValueY, (float)editor.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
 					editor.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
@@ -563,8 +563,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)editor.DragBeginValueZ != (float)editor.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX, (float)editor.ValueY, (float)editor.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Scale_Acceleration_Range", new Fenvarex.Math.Vector3((float)editor.ValueX * (float)ApplicationManager.Instance.Range, (float)editor.ValueY * (float)ApplicationManager.Instance.Range, (float)editor.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
 					editor.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail detail = new RepaintDetail();
 					detail.SceneView = true;
