@@ -229,10 +229,10 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     // Only X takes its drag start value; Y and Z keep their current values, so
                     // undoing a drag on one axis leaves the other two as they are.
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) ((float) this.edit.DragBeginValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) ((float) this.edit.DragBeginValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
                     // Same recorded-after-unrecorded pair as the single-value handlers, with the X
                     // flag set as in OnValueXChanged.
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
                     this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -256,8 +256,8 @@ namespace Fenvarex.BM.IdeCore {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueY)) != ((float) ((float) this.edit.ValueY))))
                 {
                     // Only Y takes its drag start value; X and Z stay current.
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.DragBeginValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.DragBeginValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
                     this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -281,8 +281,8 @@ namespace Fenvarex.BM.IdeCore {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueZ)) != ((float) ((float) this.edit.ValueZ))))
                 {
                     // Only Z takes its drag start value; X and Y stay current.
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.DragBeginValueZ)), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.DragBeginValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
                     this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -392,8 +392,8 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueX)) != ((float) ((float) this.edit.ValueX))))
                 {
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.DragBeginValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.DragBeginValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
                     this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -413,8 +413,8 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueY)) != ((float) ((float) this.edit.ValueY))))
                 {
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.DragBeginValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.DragBeginValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
                     this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -434,8 +434,8 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueZ)) != ((float) ((float) this.edit.ValueZ))))
                 {
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.DragBeginValueZ)), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.DragBeginValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
                     this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
