@@ -147,7 +147,10 @@ namespace Fenvarex.BM.IdeCore
                 //*未対応
                 return;
             }
-            Win32.CaptureControl(view.ViewPanel).Save(path + Constant.ImageFormats_Table[index].DotExt, Constant.ImageFormats_Table[index].Format);
+            using (var captured = Win32.CaptureControl(view.ViewPanel))
+            {
+                captured.Save(path + Constant.ImageFormats_Table[index].DotExt, Constant.ImageFormats_Table[index].Format);
+            }
         }
     }
 }
