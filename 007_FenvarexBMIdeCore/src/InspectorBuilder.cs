@@ -48,6 +48,11 @@ namespace Fenvarex.BM.IdeCore
         private bool in_parent_form_resizeing_ = false;
 
         /// <summary>
+        /// Controls suspended by BeginAll, so EndAll resumes each of them.
+        /// </summary>
+        private List<Control> suspended_controls_ = new List<Control>();
+
+        /// <summary>
         /// SNX^bN
         /// </summary>
         private bool is_auto_expand_;
@@ -77,6 +82,7 @@ namespace Fenvarex.BM.IdeCore
             };
             ApplicationManager.Instance.MainForm.ResizeEnd += delegate(object param0, EventArgs param1) {
                 in_parent_form_resizeing_ = false;
+                OnResize();
             };
         }
 
@@ -104,11 +110,13 @@ namespace Fenvarex.BM.IdeCore
         public void BeginAll()
         {
             is_building_ = true;
+            suspended_controls_.Clear();
             foreach (Control control in container_panel_.Controls)
             {
                 if (control.Visible)
                 {
                     control.SuspendLayout();
+                    suspended_controls_.Add(control);
                 }
             }
         }
@@ -137,11 +145,12 @@ namespace Fenvarex.BM.IdeCore
             container_panel_.EndLayout();
             foreach (Control control in container_panel_.Controls)
             {
-                if (control.Visible)
+                if (control.Visible || suspended_controls_.Contains(control))
                 {
                     control.ResumeLayout();
                 }
             }
+            suspended_controls_.Clear();
 
             is_building_ = false;
         }
