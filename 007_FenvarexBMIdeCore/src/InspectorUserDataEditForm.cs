@@ -195,8 +195,8 @@ namespace Fenvarex.BM.IdeCore
 
                 control = new Fenvarex.Control.NumberEdit()
                 {
-                    Maximum  = (decimal)10000000000,
-                    Minimum = (decimal)-10000000000,
+                    Maximum  = (decimal)int.MaxValue,
+                    Minimum = (decimal)int.MinValue,
                     Increment = (decimal)1,
                     Value    = (decimal)ude.IntValue,                
                 };

@@ -288,6 +288,7 @@ namespace Fenvarex.Tests.Editor
                 var add = new System.Windows.Forms.Timer { Interval = 100 };
                 var store = new System.Windows.Forms.Timer { Interval = 100 };
                 bool added = false;
+                Exception typed = null;
                 add.Tick += (s, e) =>
                 {
                     var f = Application.OpenForms.OfType<InspectorUserDataEditElementAddForm>().FirstOrDefault();
@@ -306,12 +307,15 @@ namespace Fenvarex.Tests.Editor
                     store.Stop();
                     add.Start();
                     ((ToolStripButton)Field(f, "AddElementStripButton")).PerformClick();
+                    // A value beyond the int range is held to it.
+                    try { All(f).OfType<NumberEdit>().Single().Value = 3000000000; } catch (Exception ex) { typed = ex; }
                     f.DialogResult = added ? DialogResult.OK : DialogResult.Cancel;
                 };
                 store.Start();
                 Menu(view, "Basic", "Basic_Basic_UserData");
                 Assert.True(added);
-                Assert.Contains(emitter.UberParam.Basic_Basic_UserData.UserDataElementArray, u => u.Name == "speed");
+                Assert.Null(typed);
+                Assert.Contains(emitter.UberParam.Basic_Basic_UserData.UserDataElementArray, u => u.Name == "speed" && u.IntValue == int.MaxValue);
             });
         }
     }
