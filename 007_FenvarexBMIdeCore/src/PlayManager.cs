@@ -201,7 +201,7 @@ namespace Fenvarex.BM.IdeCore
                 }
 
                 // 再生を適用 : 再生対象データが更新する
-                UpdateFrame(CurrentFrame_ >= old ? CurrentFrame_ - old : CurrentFrame);
+                UpdateFrame((!isRollOver && CurrentFrame_ >= old) ? CurrentFrame_ - old : CurrentFrame);
 
                 // 現在フレーム変更イベントを発火する
                 if (CurrentFrameChange != null)
