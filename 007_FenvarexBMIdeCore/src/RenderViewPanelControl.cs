@@ -238,7 +238,11 @@ namespace Fenvarex.BM.IdeCore
 
 		private void OnPaint(object sender, PaintEventArgs e)
 		{
-			Draw();
+			// After Release, panel repaints do nothing.
+			if (renderer_ != null)
+			{
+				Draw();
+			}
 		}
 
 		private void OnResize(object sender, System.EventArgs e)
@@ -368,8 +372,11 @@ namespace Fenvarex.BM.IdeCore
 			// the total since the press, not a per-event step. With Distance 100, Range 1 and a 10
 			// px drag, the move is 10 * 0.135 * 1 = 1.35 units.
 			Camera.Target.add(input_.BeginCameraTar, move);
-			// The position fields accept -10000..10000. A target dragged beyond that makes the
-			// Value assignment throw.
+			// The position fields accept -10000..10000, so the target is held to that range before
+			// it is written to them.
+			Camera.Target.x_ = System.Math.Max((float)numericUpDown_PosX.Minimum, System.Math.Min(Camera.Target.x_, (float)numericUpDown_PosX.Maximum));
+			Camera.Target.y_ = System.Math.Max((float)numericUpDown_PosY.Minimum, System.Math.Min(Camera.Target.y_, (float)numericUpDown_PosY.Maximum));
+			Camera.Target.z_ = System.Math.Max((float)numericUpDown_PosZ.Minimum, System.Math.Min(Camera.Target.z_, (float)numericUpDown_PosZ.Maximum));
 			this.numericUpDown_PosX.Value = (decimal)Camera.Target.x_;
 			this.numericUpDown_PosY.Value = (decimal)Camera.Target.y_;
 			this.numericUpDown_PosZ.Value = (decimal)Camera.Target.z_;
@@ -628,8 +635,8 @@ namespace Fenvarex.BM.IdeCore
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             Process ps = Process.Start(psi);
-            ps.WaitForExit();
             string str = ps.StandardOutput.ReadToEnd();
+            ps.WaitForExit();
             return str;
         }
 
@@ -692,7 +699,8 @@ namespace Fenvarex.BM.IdeCore
 			{
 				return;
 			}
-			int type = FormatComboBox.SelectedIndex;
+			// Movie and GIF formats have no single-frame type, so a PNG is written as for GIF frames.
+			int type = FormatComboBox.SelectedIndex < format_table.Length ? FormatComboBox.SelectedIndex : 0;
             RenderDeviceInterface di = RenderDeviceInterfaceManager.Interface;
 			if (CreateFolderAtPath(this.FolderTextBox.Text) == false)
 			{

@@ -205,6 +205,10 @@ namespace Fenvarex.Tests.Editor
                     Assert.True(File.Exists(Path.Combine(dir, "fx.png")));
                     Assert.Equal(4, Directory.GetFiles(dir, "fx_*.png").Length);
                     Assert.Equal("RIFF", new string(File.ReadAllBytes(Path.Combine(dir, "fx")).Take(4).Select(b => (char)b).ToArray()));
+                    // With the movie format chosen, the active frame is still saved, as a PNG.
+                    File.Delete(Path.Combine(dir, "fx.png"));
+                    Field<System.Windows.Forms.Button>(view, "SaveActiveFrameButton").PerformClick();
+                    Assert.True(File.Exists(Path.Combine(dir, "fx.png")));
                 }
                 finally
                 {
