@@ -58,10 +58,10 @@ namespace Fenvarex.BM.IdeCore
 		bool SendMessage()
 		{
 			try{
-				string subject = subject_head + "[" + requestType.SelectedItem.ToString() + "] " + this.textHeader.Text;
-				// Only line breaks are encoded: "a\nb" becomes "a%0d%0ab". Other characters go
-				// into the URI as typed.
-				string body = this.textBody.Text.Replace("\n","%0d%0a");
+				string subject = Uri.EscapeDataString(subject_head + "[" + requestType.SelectedItem.ToString() + "] " + this.textHeader.Text);
+				// Line breaks are encoded as "%0D%0A": "a\nb" becomes "a%0D%0Ab". Other reserved
+				// characters are percent-encoded as well.
+				string body = Uri.EscapeDataString(this.textBody.Text.Replace("\r\n","\n").Replace("\n","\r\n"));
 				string mailUri = string.Format("mailto:{0}?subject={1}&body={2}", mailAddress, subject, body);
 				// Opens the default mail client; success means it launched, not that mail was
 				// sent.
