@@ -375,7 +375,10 @@ namespace Fenvarex.BM.IdeCore {
 
 		#region EventMethod
 		private void OnPaint(object sender, PaintEventArgs e) {
-			this.Draw();
+			// After Release, panel repaints do nothing.
+			if (renderer_ != null) {
+				this.Draw();
+			}
 		}
 
 		private void OnResize(object sender, EventArgs e) {
