@@ -105,6 +105,7 @@ namespace Fenvarex.BM.IdeCore
 				rot.rot_y = -rotr.y_;
 				ret.mul( rot );
 				// The target translation comes last. This places the orbit centre at target_.
+				rot.set_unit();
 				rot.set_translate( tar.x_, tar.y_, tar.z_ );
 				ret.mul( rot );
 				return ret;
