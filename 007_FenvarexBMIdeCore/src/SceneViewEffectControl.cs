@@ -82,6 +82,7 @@ namespace Fenvarex.BM.IdeCore
         public void ReloadResource()
         {
             resource_manager_.Reload();
+            referenceSolutions.Clear();
             resource_manager_.UnregisterAllBmsln();
         }
 
