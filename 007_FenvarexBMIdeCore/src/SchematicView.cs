@@ -582,7 +582,10 @@ namespace Fenvarex.BM.IdeCore
 					Vector3 add_pos_align = NodeBase.AlignPosition( new Vector3( add_pos.x_ + NodeBase.Width, add_pos.y_ + NodeBase.Height, 0 ) );
 					// The first imported node is anchored at the click position; the others keep
 					// their offsets relative to it, so the imported layout stays intact. An empty
-					// solution has no first child, and First throws.
+					// solution has no first child, so nothing is imported.
+					if( !solution.ChildList.Any() ) {
+						return;
+					}
 					Vector3 align_pos = solution.ChildList.First().LocalPosition;
 					Vector3 sub = new Vector3();
 					// The whole import is one undo step.

@@ -145,6 +145,21 @@ namespace Fenvarex.Tests.Editor
         }
 
         [Fact]
+        public void ImportingASolutionWithNoNodes_AddsNothing()
+        {
+            EditorDomain.Run(() =>
+            {
+                var v = View();
+                NewSolution();
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fenvarex-empty-" + Guid.NewGuid().ToString("N") + ".bmsln");
+                SolutionManager.Instance.SaveToFile(file);
+                var import = Menu(v, new Point(5, 5)).Items["BmslnAdd_MenuItem"];
+                WithFileDialog(() => import.PerformClick(), file, ".bmsln");
+                Assert.Empty(SolutionManager.Instance.Solution.ChildList);
+            });
+        }
+
+        [Fact]
         public void CopyAndDeleteKeysAndMenu_DuplicateAndRemoveNodes()
         {
             EditorDomain.Run(() =>
