@@ -16,13 +16,14 @@ namespace Fenvarex.BM.IdeCore
         /// </summary>
         private static TimelineCurveForm instance_ = null;
         /// <summary>
-        /// Does not call Initialize, so edit_ stays unset if the instance is first created here.
+        /// Calls Initialize when the instance is first created here, so edit_ is set.
         /// </summary>
         public static TimelineCurveForm GetInstance()
         {
             if (instance_ == null)
             {
                 instance_ = new TimelineCurveForm();
+                instance_.Initialize();
             }
             return instance_;
         }
@@ -54,7 +55,7 @@ namespace Fenvarex.BM.IdeCore
         }
 
         /// <summary>
-        /// Requires edit_, which exists only when the two-argument GetInstance created the
+        /// Requires edit_, which Initialize creates whenever either GetInstance creates the
         /// instance.
         /// </summary>
         public void SetElementVisibility(bool xr, bool yg, bool zb)
