@@ -336,10 +336,19 @@ namespace Fenvarex.BM.IdeCore
 		{
 			var typed_source = (Curve<ValueType>)source;
 			List<KeyFrame<ValueType>> skl=typed_source.KeyFrameArray;
-			List<KeyFrame<ValueType>> kl=CurveParam.KeyFrameArray;
+			List<KeyFrame<ValueType>> kl=new List<KeyFrame<ValueType>>();
 			for(int kf_idx=0;kf_idx<typed_source.KeyframeCount;kf_idx++)
 			{
-				kl[kf_idx] = skl[kf_idx];
+				var kf = new KeyFrame<ValueType>();
+				kf.Frame = skl[kf_idx].Frame;
+				for(int v=0;v<ElementCount;v++)
+				{
+					kf[v] = skl[kf_idx][v];
+					kf.ElementKeyframeType[v] = skl[kf_idx].ElementKeyframeType[v];
+					kf.ElementSlopeL[v] = skl[kf_idx].ElementSlopeL[v];
+					kf.ElementSlopeR[v] = skl[kf_idx].ElementSlopeR[v];
+				}
+				kl.Add(kf);
 			}
 			CurveParam.KeyFrameArray=kl;
 		}
@@ -704,7 +713,7 @@ namespace Fenvarex.BM.IdeCore
 			{
 				var _detail = (KeyframeValueDragDetail)detail;
 
-				int keyframe_id = CurveParam.FindKeyframeArrayElementIndexFromId(_detail.ParamIdDetail.KeyframeId);
+				int keyframe_id = _detail.ParamIdDetail.KeyframeId;
 				int keyframe_array_id = CurveParam.FindKeyframeArrayElementIndexFromId(keyframe_id);
 				
 				List<KeyFrame<ValueType>> kl=CurveParam.KeyFrameArray;
