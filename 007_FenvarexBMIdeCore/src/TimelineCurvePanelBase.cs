@@ -461,9 +461,9 @@ namespace Fenvarex.BM.IdeCore
 
                 float distance = 100000.0f;
                 int ptr = 0;
-                // val_rate uses the full PanelHeight, including the tag strip. The curve drawing
-                // receives ParamPanelHeight.
-                float val_rate = PanelHeight / CurveDrawUnit.ValueRange;
+                // val_rate uses ParamPanelHeight, the same height the curve drawing
+                // receives.
+                float val_rate = ParamPanelHeight / CurveDrawUnit.ValueRange;
                 foreach (KeyframeInfo i in frame_list)
                 {
                     float frame_x = Parent.WidthRateToBoxPixelX(i.Frame);
