@@ -617,7 +617,7 @@ namespace Fenvarex.BM.IdeCore
 					if(PlayManager.Instance.IsRepeat == true)
 					{
 						// With start 0 and end 100, frame 130 gives 130 % 100 + 0 = 30.
-						frame = frame % (PlayManager.Instance.EndFrame - PlayManager.Instance.StartFrame) + PlayManager.Instance.StartFrame;
+						frame = (frame - PlayManager.Instance.StartFrame) % (PlayManager.Instance.EndFrame - PlayManager.Instance.StartFrame) + PlayManager.Instance.StartFrame;
 					}
 					else
 					{
