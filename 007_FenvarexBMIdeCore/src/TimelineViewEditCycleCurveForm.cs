@@ -10,6 +10,8 @@ namespace Fenvarex.BM.IdeCore {
 	public partial class TimelineViewEditCycleCurveForm : Form {
 		/// <summary>カーブパネルリスト</summary>
 		private List<TimelineCurvePanelBase> panelList = new List<TimelineCurvePanelBase>();
+		/// <summary>補間リセット中</summary>
+		private bool resettingType = false;
 
 		/// <summary>コンストラクタ</summary>
 		public TimelineViewEditCycleCurveForm( TimelineViewNodeHolder holder ) {
@@ -124,11 +126,17 @@ namespace Fenvarex.BM.IdeCore {
 			this.YGGroupBox.Enabled = activate;
 			this.ZBGroupBox.Enabled = activate;
 
-			// SelectedTypeChanged fires only when the index actually changes. When it does, a
-			// selected curve is rebuilt at once through ValueChanged.
-			this.TypeXEdit.SelectedIndex = 1;
-			this.TypeYEdit.SelectedIndex = 1;
-			this.TypeZEdit.SelectedIndex = 1;
+			// SelectedTypeChanged fires only when the index actually changes. This reset does
+			// not rebuild the selected curve.
+			this.resettingType = true;
+			try {
+				this.TypeXEdit.SelectedIndex = 1;
+				this.TypeYEdit.SelectedIndex = 1;
+				this.TypeZEdit.SelectedIndex = 1;
+			}
+			finally {
+				this.resettingType = false;
+			}
 		}
 
 		/// <summary>リストコントロールの選択インデックス変更</summary>
@@ -139,7 +147,7 @@ namespace Fenvarex.BM.IdeCore {
 		/// <summary>値が変わった</summary>
 		private void ValueChanged(object sender,EventArgs e) {
 			TimelineCurvePanelBase panel = this.SelectedPanel;
-			if( panel == null ) {
+			if( panel == null || this.resettingType ) {
 				return;
 			}
 			// 時間がゼロ以下なら何もしない
