@@ -304,7 +304,7 @@ namespace Fenvarex.BM.IdeCore
                 detail.SceneView = true;
                 Fenvarex.BM.IdeCore.ApplicationManager.Instance.Repaint (detail);
             };
-            // This mouse-up writes the component values without the Range factor, unlike the
+            // This mouse-up writes the component values with the Range factor, like the
             // change handler above.
             initial3d.ValueXMouseUp += delegate (object sender, MouseEventArgs e) {
                 if (ApplicationManager.Instance.InRefreshInspectorContainer)
@@ -313,13 +313,13 @@ namespace Fenvarex.BM.IdeCore
                     // The start vector keeps Y and Z at their current values and restores only X
                     // from the drag start.
                     SolutionManager.Instance.SetValue (false, "Field_Area_Initial3d", new Vector3 (
-                        (float)initial3d.DragBeginValueX,
-                        (float)initial3d.ValueY,
-                        (float)initial3d.ValueZ), true, false, false);
+                        (float)initial3d.DragBeginValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
                     SolutionManager.Instance.SetValue (true, "Field_Area_Initial3d", new Vector3 (
-                        (float)initial3d.ValueX,
-                        (float)initial3d.ValueY,
-                        (float)initial3d.ValueZ), true, false, false);
+                        (float)initial3d.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
                     initial3d.ValueValidateX = Fenvarex.Control.ValueValidateType.Successful;
                     RepaintDetail detail = new RepaintDetail ();
                     detail.SceneView = true;
@@ -346,13 +346,13 @@ namespace Fenvarex.BM.IdeCore
                     return;
                 if ((float)initial3d.DragBeginValueY != (float)initial3d.ValueY) {
                     SolutionManager.Instance.SetValue (false, "Field_Area_Initial3d", new Vector3 (
-                        (float)initial3d.ValueX,
-                        (float)initial3d.DragBeginValueY,
-                        (float)initial3d.ValueZ), false, true, false);
+                        (float)initial3d.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.DragBeginValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
                     SolutionManager.Instance.SetValue (true, "Field_Area_Initial3d", new Vector3 (
-                        (float)initial3d.ValueX,
-                        (float)initial3d.ValueY,
-                        (float)initial3d.ValueZ), false, true, false);
+                        (float)initial3d.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
                     initial3d.ValueValidateY = Fenvarex.Control.ValueValidateType.Successful;
                     RepaintDetail detail = new RepaintDetail ();
                     detail.SceneView = true;
@@ -379,13 +379,13 @@ namespace Fenvarex.BM.IdeCore
                     return;
                 if ((float)initial3d.DragBeginValueZ != (float)initial3d.ValueZ) {
                     SolutionManager.Instance.SetValue (false, "Field_Area_Initial3d", new Vector3 (
-                        (float)initial3d.ValueX,
-                        (float)initial3d.ValueY,
-                        (float)initial3d.DragBeginValueZ), false, false, true);
+                        (float)initial3d.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.DragBeginValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
                     SolutionManager.Instance.SetValue (true, "Field_Area_Initial3d", new Vector3 (
-                        (float)initial3d.ValueX,
-                        (float)initial3d.ValueY,
-                        (float)initial3d.ValueZ), false, false, true);
+                        (float)initial3d.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial3d.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
                     initial3d.ValueValidateZ = Fenvarex.Control.ValueValidateType.Successful;
                     RepaintDetail detail = new RepaintDetail ();
                     detail.SceneView = true;
@@ -750,8 +750,8 @@ namespace Fenvarex.BM.IdeCore
                 SolutionManager.Instance.SelectedNode["Field_CenterPosition_Initial_Z"] as Variable,
                 Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
                 3);
-            // Only the X component has a change handler here. It writes the whole scaled vector
-            // with the X axis flag set.
+            // Each component has a change handler here. It writes the whole scaled vector
+            // with that component's axis flag set.
             initial.ValueXChanged += delegate (object sender, EventArgs e) {
                 if (ApplicationManager.Instance.InRefreshInspectorContainer)
                     return;
@@ -764,6 +764,86 @@ namespace Fenvarex.BM.IdeCore
                 RepaintDetail detail = new RepaintDetail ();
                 detail.SceneView = true;
                 Fenvarex.BM.IdeCore.ApplicationManager.Instance.Repaint (detail);
+            };
+            initial.ValueXMouseUp += delegate (object sender, MouseEventArgs e) {
+                if (ApplicationManager.Instance.InRefreshInspectorContainer)
+                    return;
+                if ((float)initial.DragBeginValueX != (float)initial.ValueX) {
+                    SolutionManager.Instance.SetValue (false, "Field_CenterPosition_Initial", new Vector3 (
+                        (float)initial.DragBeginValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue (true, "Field_CenterPosition_Initial", new Vector3 (
+                        (float)initial.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), true, false, false);
+                    initial.ValueValidateX = Fenvarex.Control.ValueValidateType.Successful;
+                    RepaintDetail detail = new RepaintDetail ();
+                    detail.SceneView = true;
+                    Fenvarex.BM.IdeCore.ApplicationManager.Instance.Repaint (detail);
+                }
+            };
+            initial.ValueYChanged += delegate (object sender, EventArgs e) {
+                if (ApplicationManager.Instance.InRefreshInspectorContainer)
+                    return;
+                SolutionManager.Instance.SetValue (!initial.InDragging, "Field_CenterPosition_Initial", new Vector3 (
+                    (float)initial.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                    (float)initial.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                    (float)initial.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range),
+                    false, true, false);
+                initial.ValueValidateY = Fenvarex.Control.ValueValidateType.Successful;
+                RepaintDetail detail = new RepaintDetail ();
+                detail.SceneView = true;
+                Fenvarex.BM.IdeCore.ApplicationManager.Instance.Repaint (detail);
+            };
+            initial.ValueYMouseUp += delegate (object sender, MouseEventArgs e) {
+                if (ApplicationManager.Instance.InRefreshInspectorContainer)
+                    return;
+                if ((float)initial.DragBeginValueY != (float)initial.ValueY) {
+                    SolutionManager.Instance.SetValue (false, "Field_CenterPosition_Initial", new Vector3 (
+                        (float)initial.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.DragBeginValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue (true, "Field_CenterPosition_Initial", new Vector3 (
+                        (float)initial.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, true, false);
+                    initial.ValueValidateY = Fenvarex.Control.ValueValidateType.Successful;
+                    RepaintDetail detail = new RepaintDetail ();
+                    detail.SceneView = true;
+                    Fenvarex.BM.IdeCore.ApplicationManager.Instance.Repaint (detail);
+                }
+            };
+            initial.ValueZChanged += delegate (object sender, EventArgs e) {
+                if (ApplicationManager.Instance.InRefreshInspectorContainer)
+                    return;
+                SolutionManager.Instance.SetValue (!initial.InDragging, "Field_CenterPosition_Initial", new Vector3 (
+                    (float)initial.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                    (float)initial.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                    (float)initial.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range),
+                    false, false, true);
+                initial.ValueValidateZ = Fenvarex.Control.ValueValidateType.Successful;
+                RepaintDetail detail = new RepaintDetail ();
+                detail.SceneView = true;
+                Fenvarex.BM.IdeCore.ApplicationManager.Instance.Repaint (detail);
+            };
+            initial.ValueZMouseUp += delegate (object sender, MouseEventArgs e) {
+                if (ApplicationManager.Instance.InRefreshInspectorContainer)
+                    return;
+                if ((float)initial.DragBeginValueZ != (float)initial.ValueZ) {
+                    SolutionManager.Instance.SetValue (false, "Field_CenterPosition_Initial", new Vector3 (
+                        (float)initial.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.DragBeginValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue (true, "Field_CenterPosition_Initial", new Vector3 (
+                        (float)initial.ValueX * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.ValueY * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range,
+                        (float)initial.ValueZ * (float)Fenvarex.BM.IdeCore.ApplicationManager.Instance.Range), false, false, true);
+                    initial.ValueValidateZ = Fenvarex.Control.ValueValidateType.Successful;
+                    RepaintDetail detail = new RepaintDetail ();
+                    detail.SceneView = true;
+                    Fenvarex.BM.IdeCore.ApplicationManager.Instance.Repaint (detail);
+                }
             };
             panel.AddControl ("Field_CenterPosition_Initial", initial, null, null, null);
 
