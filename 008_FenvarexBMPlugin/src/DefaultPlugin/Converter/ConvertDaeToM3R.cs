@@ -69,10 +69,10 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin.Converter
 
 			string arg = m_option + " --input=\"" + m_inFile + "\" --output=\"" + m_outFile + "\"";
 			// exec
-			Execute(m3rconv, arg, Path.GetDirectoryName(m_inFile));
+			bool result = Execute(m3rconv, arg, Path.GetDirectoryName(m_inFile));
 
 			// True only means the converter was started; its own result is not checked here.
-			return true;
+			return result;
 		}
 
 		#endregion
