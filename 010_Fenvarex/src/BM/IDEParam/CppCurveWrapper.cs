@@ -48,10 +48,10 @@ namespace Fenvarex.BM.IDEParam
             }
             set
             {
-                // The callback is set on the curve being replaced, before the assignment; the new
-                // value is stored as it is and is not given this callback here.
-                contentEntity.assignCB = AssignToNative;
+                // The callback moves from the curve being replaced to the new value.
+                contentEntity.assignCB = delegate { };
                 contentEntity = value;
+                contentEntity.assignCB = AssignToNative;
             }
         }
 

@@ -69,8 +69,9 @@ namespace Fenvarex.BM.IDEParam
             }
             set
             {
-                contentEntity.assignCB = AssignToNative;
+                contentEntity.assignCB = delegate { };
                 contentEntity = value;
+                contentEntity.assignCB = AssignToNative;
             }
         }
 
