@@ -147,13 +147,19 @@ namespace Fenvarex.BM.IDEParam
                 return (arrayEntity[arrayEntity.Count - 1] as KeyFrame<ValueType>).Clone().Value;
             }
 
-            // This whole-value overload does not interpolate: between keys it returns the first
-            // key at or after the frame, which acts as a hold from the right.
+            // Between keys this whole-value overload evaluates each component the same way as
+            // Value(frame, index).
             KeyFrameBase right_key = arrayEntity.Where(key => (key as KeyFrame<ValueType>).Frame >= frame).First();
             KeyFrame<ValueType> right_key_value = right_key as KeyFrame<ValueType>;
             if (right_key_value != null)
             {
-                return right_key_value.Clone().Value;
+                ValueType value = new ValueType();
+                for (int i = 0; i < value.Count; ++i)
+                {
+                    value[i] = Value(frame, i);
+                }
+
+                return value;
             }
             else
             {
