@@ -151,9 +151,16 @@ namespace Fenvarex.BM.IDEParam
         /// <param name="context"></param>
         public KeyFrame(SerializationInfo info, StreamingContext context)
         {
-            // ElementCount, Id and selection state are not stored, so a key restored this way has
-            // ElementCount 0 and null selection list.
+            // ElementCount, Id and selection state are not stored, so they are rebuilt as for a
+            // new key.
             Value = (ValueType)info.GetValue("Value", typeof(ValueType));
+            ElementCount = GetElementCount();
+            Id = -1;
+            SelectedKeyframeValue = new List<bool>();
+            for (int i = 0; i < ElementCount; i++)
+            {
+                SelectedKeyframeValue.Add(false);
+            }
             ElementSlopeR = (float[])info.GetValue("ElementSlopeR", typeof(float[]));
             ElementSlopeL = (float[])info.GetValue("ElementSlopeL", typeof(float[]));
             ElementKeyframeType = (KeyframeType[])info.GetValue("ElementKeyframeType", typeof(KeyframeType[]));
