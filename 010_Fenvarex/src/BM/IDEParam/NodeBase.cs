@@ -448,15 +448,8 @@ namespace Fenvarex.BM.IDEParam
 		if (xmlSerializerForSave == null)
 			xmlSerializerForSave = new XmlSerializer(GetType(), XmlAttributeOverrides());
 		((Solution)this).Date = DateTime.Now.ToString("s");  // s 付けて出力するなら、T を入れない
-		// Serialization errors are swallowed here, so a failed save can leave a partial or empty
-		// file with no notice to the caller.
-		try {
-			xmlSerializerForSave.Serialize(stream, this);
-		}
-		catch (InvalidOperationException) {
-		}
-		catch (Exception) {
-		}
+		// Serialization errors are passed on to the caller.
+		xmlSerializerForSave.Serialize(stream, this);
 	}
 	/// <summary>XMLファイル出力</summary>
 	public void SaveToFile(string filename, string database_dir)
