@@ -332,6 +332,7 @@ public unsafe void AssignChildArray(System.Collections.Generic.List<NodeBase> ch
 public void Dispose() {
     if (childArrayGCHandle.IsAllocated) childArrayGCHandle.Free();
     Marshal.FreeHGlobal(Storage);
+    Storage = IntPtr.Zero;
     GC.SuppressFinalize(this);
 }
 
