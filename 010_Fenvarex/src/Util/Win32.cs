@@ -90,7 +90,7 @@ namespace Fenvarex.Util
 		public static extern int ShowScrollBar(IntPtr hwnd, int wBar, int bShow);
 
 
-		[DllImport("kernel32.dll")]
+		[DllImport("kernel32.dll", EntryPoint="RtlMoveMemory")]
 		public static extern void CopyMemory(IntPtr dst, IntPtr src, int length);
 
 
