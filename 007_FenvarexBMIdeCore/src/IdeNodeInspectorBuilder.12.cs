@@ -32,8 +32,8 @@ namespace Fenvarex.BM.IdeCore
                         // value with true, leaves exactly one write with true, and that write runs
                         // from the start value to the end value. Swapping the two calls would
                         // leave the start value stored.
-                        SolutionManager.Instance.SetValue(false, "Field_CenterPosition_Initial", new Vector3((float)c.DragBeginValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
-                        SolutionManager.Instance.SetValue(true, "Field_CenterPosition_Initial", new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), true, false, false);
+                        SolutionManager.Instance.SetValue(false, "Field_CenterPosition_Initial", new Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                        SolutionManager.Instance.SetValue(true, "Field_CenterPosition_Initial", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                         // After the project has the value, the X component is marked with
                         // ValueValidateType.Validate.
                         c.ValueValidateX = ValueValidateType.Validate;
@@ -54,9 +54,8 @@ namespace Fenvarex.BM.IdeCore
                     // full drag as one step.
                     bool isCurveEditing = c.InDragging;
                     // All three components are multiplied by ApplicationManager.Instance.Range
-                    // here, but the MouseUp handlers store the raw control values. For example,
-                    // with Range 2 and a Y of 3, this handler stores 6 while MouseUp stores 3. Any
-                    // change to either side has to keep the two paths consistent.
+                    // here, as in the MouseUp handlers. For example, with Range 2 and a Y of 3,
+                    // both store 6.
                     SolutionManager.Instance.SetValue(!isCurveEditing, "Field_CenterPosition_Initial", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     c.ValueValidateY = ValueValidateType.Validate;
                     RepaintDetail rd = new RepaintDetail();
@@ -78,9 +77,9 @@ namespace Fenvarex.BM.IdeCore
                         // handlers set only the first and the Z handlers only the third, so each
                         // axis passes its own pattern to SetValue.
                         SolutionManager.Instance.SetValue(false, "Field_CenterPosition_Initial",
-                            new Vector3((float)c.ValueX, (float)c.DragBeginValueY, (float)c.ValueZ), false, true, false);
+                            new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                         SolutionManager.Instance.SetValue(true, "Field_CenterPosition_Initial",
-                            new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, true, false);
+                            new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
 
                         c.ValueValidateY = ValueValidateType.Validate;
                         RepaintDetail rd = new RepaintDetail();
@@ -115,9 +114,9 @@ namespace Fenvarex.BM.IdeCore
                     if (c.DragBeginValueZ != c.ValueZ)
                     {
                         SolutionManager.Instance.SetValue(false, "Field_CenterPosition_Initial",
-                            new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.DragBeginValueZ), false, false, true);
+                            new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                         SolutionManager.Instance.SetValue(true, "Field_CenterPosition_Initial",
-                            new Vector3((float)c.ValueX, (float)c.ValueY, (float)c.ValueZ), false, false, true);
+                            new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
 
                         c.ValueValidateZ = ValueValidateType.Validate;
                         RepaintDetail rd = new RepaintDetail();

@@ -113,9 +113,9 @@ namespace Fenvarex.BM.IdeCore
 						// This rebuilds the vector with the drag-start X and the current Y and Z,
 						// so the stored start state differs from the final one only in X.
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3(
-							(float)ctrl.DragBeginValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), true, false, false);
+							(float)ctrl.DragBeginValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), true, false, false);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), true, false, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), true, false, false);
 
 						ctrl.ValueValidateX = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -143,9 +143,9 @@ namespace Fenvarex.BM.IdeCore
 						// The drag-start value is placed in the Y slot only; X and Z keep their
 						// current values.
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.DragBeginValueY, (float)ctrl.ValueZ), false, true, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.DragBeginValueY * Range, (float)ctrl.ValueZ * Range), false, true, false);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), false, true, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), false, true, false);
 
 						ctrl.ValueValidateY = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -172,9 +172,9 @@ namespace Fenvarex.BM.IdeCore
 						// The drag-start value is placed in the Z slot only, following the same
 						// two-write order as the X and Y handlers.
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.DragBeginValueZ), false, false, true);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.DragBeginValueZ * Range), false, false, true);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexRightTop_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), false, false, true);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), false, false, true);
 
 						ctrl.ValueValidateZ = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -211,9 +211,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueX != (float)ctrl.ValueX)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Vector3(
-							(float)ctrl.DragBeginValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), true, false, false);
+							(float)ctrl.DragBeginValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), true, false, false);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), true, false, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), true, false, false);
 
 						ctrl.ValueValidateX = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -237,9 +237,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueY != (float)ctrl.ValueY)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.DragBeginValueY, (float)ctrl.ValueZ), false, true, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.DragBeginValueY * Range, (float)ctrl.ValueZ * Range), false, true, false);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), false, true, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), false, true, false);
 
 						ctrl.ValueValidateY = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -263,9 +263,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueZ != (float)ctrl.ValueZ)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Value", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.DragBeginValueZ), false, false, true);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.DragBeginValueZ * Range), false, false, true);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Value", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), false, false, true);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), false, false, true);
 
 						ctrl.ValueValidateZ = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -302,9 +302,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueX != (float)ctrl.ValueX)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Vector3(
-							(float)ctrl.DragBeginValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), true, false, false);
+							(float)ctrl.DragBeginValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), true, false, false);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), true, false, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), true, false, false);
 
 						ctrl.ValueValidateX = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -328,9 +328,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueY != (float)ctrl.ValueY)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.DragBeginValueY, (float)ctrl.ValueZ), false, true, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.DragBeginValueY * Range, (float)ctrl.ValueZ * Range), false, true, false);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), false, true, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), false, true, false);
 
 						ctrl.ValueValidateY = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -354,9 +354,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueZ != (float)ctrl.ValueZ)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftBottom_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.DragBeginValueZ), false, false, true);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.DragBeginValueZ * Range), false, false, true);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexLeftBottom_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), false, false, true);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), false, false, true);
 
 						ctrl.ValueValidateZ = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -393,9 +393,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueX != (float)ctrl.ValueX)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Vector3(
-							(float)ctrl.DragBeginValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), true, false, false);
+							(float)ctrl.DragBeginValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), true, false, false);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), true, false, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), true, false, false);
 
 						ctrl.ValueValidateX = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -419,9 +419,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueY != (float)ctrl.ValueY)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.DragBeginValueY, (float)ctrl.ValueZ), false, true, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.DragBeginValueY * Range, (float)ctrl.ValueZ * Range), false, true, false);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), false, true, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), false, true, false);
 
 						ctrl.ValueValidateY = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -445,9 +445,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueZ != (float)ctrl.ValueZ)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Value", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.DragBeginValueZ), false, false, true);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.DragBeginValueZ * Range), false, false, true);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Value", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), false, false, true);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), false, false, true);
 
 						ctrl.ValueValidateZ = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -482,9 +482,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueX != (float)ctrl.ValueX)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Vector3(
-							(float)ctrl.DragBeginValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), true, false, false);
+							(float)ctrl.DragBeginValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), true, false, false);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), true, false, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), true, false, false);
 
 						ctrl.ValueValidateX = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -508,9 +508,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueY != (float)ctrl.ValueY)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.DragBeginValueY, (float)ctrl.ValueZ), false, true, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.DragBeginValueY * Range, (float)ctrl.ValueZ * Range), false, true, false);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), false, true, false);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), false, true, false);
 
 						ctrl.ValueValidateY = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });
@@ -534,9 +534,9 @@ namespace Fenvarex.BM.IdeCore
 					if ((float)ctrl.DragBeginValueZ != (float)ctrl.ValueZ)
 					{
 						SolutionManager.Instance.SetValue(false, "Deformation_VertexRightBottom_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.DragBeginValueZ), false, false, true);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.DragBeginValueZ * Range), false, false, true);
 						SolutionManager.Instance.SetValue(true, "Deformation_VertexRightBottom_Range", new Vector3(
-							(float)ctrl.ValueX, (float)ctrl.ValueY, (float)ctrl.ValueZ), false, false, true);
+							(float)ctrl.ValueX * Range, (float)ctrl.ValueY * Range, (float)ctrl.ValueZ * Range), false, false, true);
 
 						ctrl.ValueValidateZ = ValueValidateType.Valid;
 						ApplicationManager.Instance.Repaint(new RepaintDetail() { SceneView = true });

@@ -515,8 +515,8 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.control_scale_value_initial.DragBeginValueX != (float)this.control_scale_value_initial.ValueX)
 				{
 					// Pre-drag X uncommitted, then final X committed, giving one undo step.
-					SolutionManager.Instance.SetValue(false, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.DragBeginValueX, (float)this.control_scale_value_initial.ValueY, (float)this.control_scale_value_initial.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.ValueX, (float)this.control_scale_value_initial.ValueY, (float)this.control_scale_value_initial.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.ValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.ValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.ValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
 					this.control_scale_value_initial.ValueValidateX = 0;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -542,8 +542,8 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.control_scale_value_initial.DragBeginValueY != (float)this.control_scale_value_initial.ValueY)
 				{
 					// Only Y is rolled back to its drag-begin value before the commit.
-					SolutionManager.Instance.SetValue(false, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.ValueX, (float)this.control_scale_value_initial.DragBeginValueY, (float)this.control_scale_value_initial.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.ValueX, (float)this.control_scale_value_initial.ValueY, (float)this.control_scale_value_initial.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.ValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.ValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.ValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
 					this.control_scale_value_initial.ValueValidateY = 0;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -569,8 +569,8 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.control_scale_value_initial.DragBeginValueZ != (float)this.control_scale_value_initial.ValueZ)
 				{
 					// Pre-drag Z uncommitted, then final Z committed.
-					SolutionManager.Instance.SetValue(false, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.ValueX, (float)this.control_scale_value_initial.ValueY, (float)this.control_scale_value_initial.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.ValueX, (float)this.control_scale_value_initial.ValueY, (float)this.control_scale_value_initial.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.ValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.ValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Scale_Value_Initial", new Vector3((float)this.control_scale_value_initial.ValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.ValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_initial.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
 					this.control_scale_value_initial.ValueValidateZ = 0;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -650,8 +650,8 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.control_scale_value_range.DragBeginValueX != (float)this.control_scale_value_range.ValueX)
 				{
 					// Pre-drag X uncommitted, then final X committed.
-					SolutionManager.Instance.SetValue(false, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.DragBeginValueX, (float)this.control_scale_value_range.ValueY, (float)this.control_scale_value_range.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.ValueX, (float)this.control_scale_value_range.ValueY, (float)this.control_scale_value_range.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.ValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.ValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.ValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
 					this.control_scale_value_range.ValueValidateX = 0;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -677,8 +677,8 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.control_scale_value_range.DragBeginValueY != (float)this.control_scale_value_range.ValueY)
 				{
 					// Only Y is rolled back to its drag-begin value before the commit.
-					SolutionManager.Instance.SetValue(false, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.ValueX, (float)this.control_scale_value_range.DragBeginValueY, (float)this.control_scale_value_range.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.ValueX, (float)this.control_scale_value_range.ValueY, (float)this.control_scale_value_range.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.ValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.ValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.ValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
 					this.control_scale_value_range.ValueValidateY = 0;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -704,8 +704,8 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.control_scale_value_range.DragBeginValueZ != (float)this.control_scale_value_range.ValueZ)
 				{
 					// Pre-drag Z uncommitted, then final Z committed, for one undo step per drag.
-					SolutionManager.Instance.SetValue(false, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.ValueX, (float)this.control_scale_value_range.ValueY, (float)this.control_scale_value_range.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.ValueX, (float)this.control_scale_value_range.ValueY, (float)this.control_scale_value_range.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.ValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.ValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Scale_Value_Range", new Vector3((float)this.control_scale_value_range.ValueX * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.ValueY * (float)ApplicationManager.Instance.Range, (float)this.control_scale_value_range.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
 					this.control_scale_value_range.ValueValidateZ = 0;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
