@@ -263,8 +263,8 @@ namespace Fenvarex.BM.IdeCore
             }
             else if (number != null)
             {
-                number.Minimum = (decimal)-10000000000;
-                number.Maximum = (decimal)10000000000;
+                number.Minimum = type == typeof(int) ? int.MinValue : (decimal)-10000000000;
+                number.Maximum = type == typeof(int) ? int.MaxValue : (decimal)10000000000;
                 number.DecimalPlaces = type == typeof(int) ? 0 : 3;
                 number.Increment = type == typeof(int) ? 1 : (decimal)0.1;
             }
