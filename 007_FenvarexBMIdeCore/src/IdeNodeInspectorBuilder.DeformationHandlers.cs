@@ -8,13 +8,13 @@ namespace Fenvarex.BM.IdeCore
 {
     public partial class IdeNodeInspectorBuilder
     {
-        private sealed partial class mf {
+        private sealed partial class DeformationTransformTypeHandler {
             /// <summary>
             /// Enables only the fields that the selected transform type uses. Size and SizeCurve
             /// each leave exactly one of the two size fields on, and only Vertex turns on the four
             /// corner value and range pairs.
             /// </summary>
-            public void bil (Fenvarex.Control.RollupControlGridPanel panel) { 
+            public void ApplyTypeFilter (Fenvarex.Control.RollupControlGridPanel panel) { 
             // The selected list index is converted to a transform type constant first. The cases
             // match on the enum value, not on the position of the item in the list.
             switch ((Fenvarex.BM.Enums.TransformType)c.TypeConstIndexFromSelectedIndex())
@@ -99,7 +99,7 @@ namespace Fenvarex.BM.IdeCore
             /// Runs when the user picks a different transform type. It stores the type, refilters
             /// the fields and refreshes the views.
             /// </summary>
-            public void bim (object sender, EventArgs e) { 
+            public void OnSelectedIndexChanged (object sender, EventArgs e) { 
             // While the inspector is filling its controls from the project, change events also
             // fire. This guard stops those events from writing the loaded values back as new
             // edits.
@@ -126,14 +126,14 @@ namespace Fenvarex.BM.IdeCore
             /// Re-applies the field filter to a given panel, for example when it is rebuilt.
             /// Otherwise the enable states could disagree with the stored type.
             /// </summary>
-            public void bin (Fenvarex.Control.RollupControlGridPanel p) { 
+            public void FilterPanel (Fenvarex.Control.RollupControlGridPanel p) { 
             type_filter.Invoke(p);
             }
 
             /// <summary>
             /// Same filter as the method above, for a second entry point that passes its own panel.
             /// </summary>
-            public void bio (Fenvarex.Control.RollupControlGridPanel p) { 
+            public void RefilterPanel (Fenvarex.Control.RollupControlGridPanel p) { 
             type_filter.Invoke(p);
             }
         }
@@ -142,15 +142,15 @@ namespace Fenvarex.BM.IdeCore
         /// Handlers for the center position vector field. Each axis has a value-changed handler and
         /// a mouse-release handler that share the same write pattern.
         /// </summary>
-        private sealed class mg {
+        private sealed class DeformationCenterPositionHandler {
             public Fenvarex.Control.VectorEdit c;
-            public mg() {}
+            public DeformationCenterPositionHandler() {}
             /// <summary>
             /// X value-changed handler. The first argument is false while the control is being
             /// dragged and true for a typed or stepped edit. A drag therefore writes many
             /// intermediate values that are not committed one by one.
             /// </summary>
-            public void bip (object sender, EventArgs e) { 
+            public void OnValueXChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     // The control value is scaled by the application Range before it is stored.
@@ -168,7 +168,7 @@ namespace Fenvarex.BM.IdeCore
             /// X mouse-release handler, which turns a whole drag into one committed step. A release
             /// without movement is skipped, so a plain click adds nothing.
             /// </summary>
-            public void biq (object sender, MouseEventArgs e) { 
+            public void OnValueXDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
                     // First, the drag-start value is written back uncommitted. Second, the final
@@ -187,7 +187,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Y value-changed handler. It follows the X handler, with only the Y flag set.
             /// </summary>
-            public void bir (object sender, EventArgs e) { 
+            public void OnValueYChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
@@ -202,7 +202,7 @@ namespace Fenvarex.BM.IdeCore
             /// Y mouse-release handler. Only the Y component takes the drag-start value in the
             /// uncommitted write.
             /// </summary>
-            public void bis (object sender, MouseEventArgs e) { 
+            public void OnValueYDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
@@ -217,7 +217,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Z value-changed handler. It follows the X handler, with only the Z flag set.
             /// </summary>
-            public void bit (object sender, EventArgs e) { 
+            public void OnValueZChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
@@ -232,7 +232,7 @@ namespace Fenvarex.BM.IdeCore
             /// Z mouse-release handler. The drag-start value replaces only Z before the final value
             /// is committed.
             /// </summary>
-            public void biu (object sender, MouseEventArgs e) { 
+            public void OnValueZDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_Basic_CenterPosition", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
@@ -249,14 +249,14 @@ namespace Fenvarex.BM.IdeCore
         /// Handlers for the size vector field. They use the same per-axis pattern as the center
         /// position handlers and write to the size key instead.
         /// </summary>
-        private sealed class mh {
+        private sealed class DeformationSizeValueHandler {
             public Fenvarex.Control.VectorEdit c;
-            public mh() {}
+            public DeformationSizeValueHandler() {}
             /// <summary>
             /// X edit of the size. Intermediate writes during a drag pass false, and typed edits
             /// pass true.
             /// </summary>
-            public void biv (object sender, EventArgs e) { 
+            public void OnValueXChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
@@ -271,7 +271,7 @@ namespace Fenvarex.BM.IdeCore
             /// A drag on the size X axis becomes one committed step. The start value is restored
             /// uncommitted, then the end value is committed.
             /// </summary>
-            public void biw (object sender, MouseEventArgs e) { 
+            public void OnValueXDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
@@ -286,7 +286,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Y edit of the size, with only the Y flag set.
             /// </summary>
-            public void bix (object sender, EventArgs e) { 
+            public void OnValueYChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
@@ -300,7 +300,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Commits a size Y drag as one step and skips releases where the value did not change.
             /// </summary>
-            public void biy (object sender, MouseEventArgs e) { 
+            public void OnValueYDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
@@ -315,7 +315,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Z edit of the size, with only the Z flag set.
             /// </summary>
-            public void biz (object sender, EventArgs e) { 
+            public void OnValueZChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
@@ -329,7 +329,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Commits a size Z drag as one step and skips releases where the value did not change.
             /// </summary>
-            public void bja (object sender, MouseEventArgs e) { 
+            public void OnValueZDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_Size_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
@@ -346,14 +346,14 @@ namespace Fenvarex.BM.IdeCore
         /// Handlers for the left-top corner value field. These only have an effect in Vertex mode,
         /// because the filter disables this field in the other modes.
         /// </summary>
-        private sealed class mi {
+        private sealed class DeformationVertexLeftTopValueHandler {
             public Fenvarex.Control.VectorEdit c;
-            public mi() {}
+            public DeformationVertexLeftTopValueHandler() {}
             /// <summary>
             /// X edit of the left-top corner value. Whether the write is committed depends on
             /// whether a drag is in progress.
             /// </summary>
-            public void bjb (object sender, EventArgs e) { 
+            public void OnValueXChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
@@ -368,7 +368,7 @@ namespace Fenvarex.BM.IdeCore
             /// Restores the drag-start X uncommitted, then commits the final X. The drag becomes
             /// one step.
             /// </summary>
-            public void bjc (object sender, MouseEventArgs e) { 
+            public void OnValueXDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
@@ -383,7 +383,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Y edit of the left-top corner value.
             /// </summary>
-            public void bjd (object sender, EventArgs e) { 
+            public void OnValueYChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
@@ -397,7 +397,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Commits a Y drag of the left-top corner as one step.
             /// </summary>
-            public void bje (object sender, MouseEventArgs e) { 
+            public void OnValueYDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
@@ -412,7 +412,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Z edit of the left-top corner value.
             /// </summary>
-            public void bjf (object sender, EventArgs e) { 
+            public void OnValueZChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
@@ -426,7 +426,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Commits a Z drag of the left-top corner as one step.
             /// </summary>
-            public void bjg (object sender, MouseEventArgs e) { 
+            public void OnValueZDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
@@ -443,13 +443,13 @@ namespace Fenvarex.BM.IdeCore
         /// Handlers for the left-top corner range field. Like the corner value, the filter enables
         /// this field only in Vertex mode.
         /// </summary>
-        private sealed class mj {
+        private sealed class DeformationVertexLeftTopRangeHandler {
             public Fenvarex.Control.VectorEdit c;
-            public mj() {}
+            public DeformationVertexLeftTopRangeHandler() {}
             /// <summary>
             /// X edit of the left-top range, scaled by Range before it is stored.
             /// </summary>
-            public void bjh (object sender, EventArgs e) { 
+            public void OnValueXChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
@@ -464,7 +464,7 @@ namespace Fenvarex.BM.IdeCore
             /// Commits an X drag of the left-top range as one step. An unchanged release writes
             /// nothing.
             /// </summary>
-            public void bji (object sender, MouseEventArgs e) { 
+            public void OnValueXDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
@@ -479,7 +479,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Y edit of the left-top range.
             /// </summary>
-            public void bjj (object sender, EventArgs e) { 
+            public void OnValueYChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
@@ -493,7 +493,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Commits a Y drag of the left-top range as one step.
             /// </summary>
-            public void bjk (object sender, MouseEventArgs e) { 
+            public void OnValueYDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
@@ -508,7 +508,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Z edit of the left-top range.
             /// </summary>
-            public void bjl (object sender, EventArgs e) { 
+            public void OnValueZChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
@@ -522,7 +522,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Commits a Z drag of the left-top range as one step.
             /// </summary>
-            public void bjm (object sender, MouseEventArgs e) { 
+            public void OnValueZDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexLeftTop_Range", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
@@ -539,13 +539,13 @@ namespace Fenvarex.BM.IdeCore
         /// Handlers for the right-top corner value field, enabled only in Vertex mode or for types
         /// that fall through to the default case.
         /// </summary>
-        private sealed class mk {
+        private sealed class DeformationVertexRightTopValueHandler {
             public Fenvarex.Control.VectorEdit c;
-            public mk() {}
+            public DeformationVertexRightTopValueHandler() {}
             /// <summary>
             /// X edit of the right-top corner value.
             /// </summary>
-            public void bjn (object sender, EventArgs e) { 
+            public void OnValueXChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
@@ -559,7 +559,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Commits an X drag of the right-top corner as one step.
             /// </summary>
-            public void bjo (object sender, MouseEventArgs e) { 
+            public void OnValueXDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
@@ -574,7 +574,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Y edit of the right-top corner value.
             /// </summary>
-            public void bjp (object sender, EventArgs e) { 
+            public void OnValueYChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
@@ -588,7 +588,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Commits a Y drag of the right-top corner as one step.
             /// </summary>
-            public void bjq (object sender, MouseEventArgs e) { 
+            public void OnValueYDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
@@ -603,7 +603,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Z edit of the right-top corner value.
             /// </summary>
-            public void bjr (object sender, EventArgs e) { 
+            public void OnValueZChanged (object sender, EventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     SolutionManager.Instance.SetValue(!c.InDragging, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
@@ -617,7 +617,7 @@ namespace Fenvarex.BM.IdeCore
             /// <summary>
             /// Commits a Z drag of the right-top corner as one step.
             /// </summary>
-            public void bjs (object sender, MouseEventArgs e) { 
+            public void OnValueZDragEnd (object sender, MouseEventArgs e) { 
             if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
                 {
                     SolutionManager.Instance.SetValue(false, "Deformation_VertexRightTop_Value", new Vector3((float)c.ValueX * (float)ApplicationManager.Instance.Range, (float)c.ValueY * (float)ApplicationManager.Instance.Range, (float)c.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
@@ -634,9 +634,9 @@ namespace Fenvarex.BM.IdeCore
         /// Right-top vertex range (Deformation_VertexRightTop_Range), scaled by Range like the
         /// left-top range.
         /// </summary>
-        private sealed partial class ml {
+        private sealed partial class DeformationVertexRightTopRangeHandler {
             public Fenvarex.Control.VectorEdit c;
-            public ml() {}
+            public DeformationVertexRightTopRangeHandler() {}
 
             public void OnValueXChanged(object sender, System.EventArgs e)
             {

@@ -603,7 +603,7 @@ namespace Fenvarex.BM.IdeCore {
             }
         }
 
-        private sealed partial class gl {
+        private sealed partial class FieldCollisionShapeTypeHandler {
             public Fenvarex.Control.ComboBox c;
             /// <summary>
             /// Invoked with the panel whose rows are to be filtered; a null delegate throws

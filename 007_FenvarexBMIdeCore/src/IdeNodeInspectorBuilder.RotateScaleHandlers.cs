@@ -12,7 +12,7 @@ namespace Fenvarex.BM.IdeCore
 {
 	public partial class IdeNodeInspectorBuilder
 	{
-		private sealed partial class ff
+		private sealed partial class RotateAccelerationInitialHandler
 		{
 			public VectorEdit c;
 

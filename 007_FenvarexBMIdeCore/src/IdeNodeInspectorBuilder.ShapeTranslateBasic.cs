@@ -2,7 +2,7 @@ namespace Fenvarex.BM.IdeCore
 {
     public partial class IdeNodeInspectorBuilder
     {
-        private sealed partial class dz
+        private sealed partial class GenerateShapeAreaSlopeHandler
         {
             public Fenvarex.Control.VectorEdit c;
 
@@ -651,7 +651,7 @@ namespace Fenvarex.BM.IdeCore
             }
         }
 
-        private sealed partial class ek
+        private sealed partial class TranslateSpeedInitialHandler
         {
             public Fenvarex.Control.VectorEdit c;
 

@@ -16,11 +16,11 @@ namespace Fenvarex.BM.IdeCore
 		/// Holds the three-part field for Texture1_Rotate_Speed_Range and the handlers it is wired
 		/// to. Each part has a value-changed handler and a mouse-up handler.
 		/// </summary>
-		private sealed class kg
+		private sealed class Texture1RotateSpeedRangeHandler
 		{
 			public Fenvarex.Control.VectorEdit c;
-			public kg() { }
-			public void bab(object param0, System.EventArgs param1)
+			public Texture1RotateSpeedRangeHandler() { }
+			public void OnValueXChanged(object param0, System.EventArgs param1)
 			{
 				// Skip while the inspector itself is filling its controls. Otherwise loading
 				// values into the fields would write them straight back to the project.
@@ -40,7 +40,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bac(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueXDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				// Runs when the mouse is released on the X field. It does nothing if X ended where
 				// the drag began. ValueX is cast to float so the comparison matches
@@ -59,7 +59,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bad(object param0, System.EventArgs param1)
+			public void OnValueYChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -72,7 +72,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bae(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueYDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
@@ -86,7 +86,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void baf(object param0, System.EventArgs param1)
+			public void OnValueZChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -99,7 +99,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bag(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueZDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
@@ -116,13 +116,13 @@ namespace Fenvarex.BM.IdeCore
 		}
 
 		/// <summary>
-		/// Same pattern as kg, for Texture1_Rotate_Acceleration_Initial.
+		/// Same pattern as Texture1RotateSpeedRangeHandler, for Texture1_Rotate_Acceleration_Initial.
 		/// </summary>
-		private sealed class kh
+		private sealed class Texture1RotateAccelerationInitialHandler
 		{
 			public Fenvarex.Control.VectorEdit c;
-			public kh() { }
-			public void bah(object param0, System.EventArgs param1)
+			public Texture1RotateAccelerationInitialHandler() { }
+			public void OnValueXChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -133,7 +133,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bai(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueXDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
@@ -145,7 +145,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void baj(object param0, System.EventArgs param1)
+			public void OnValueYChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -156,7 +156,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bak(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueYDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
@@ -168,7 +168,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bal(object param0, System.EventArgs param1)
+			public void OnValueZChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -179,7 +179,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bam(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueZDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
@@ -194,13 +194,13 @@ namespace Fenvarex.BM.IdeCore
 		}
 
 		/// <summary>
-		/// Same pattern as kg, for Texture1_Rotate_Acceleration_Range.
+		/// Same pattern as Texture1RotateSpeedRangeHandler, for Texture1_Rotate_Acceleration_Range.
 		/// </summary>
-		private sealed class ki
+		private sealed class Texture1RotateAccelerationRangeHandler
 		{
 			public Fenvarex.Control.VectorEdit c;
-			public ki() { }
-			public void ban(object param0, System.EventArgs param1)
+			public Texture1RotateAccelerationRangeHandler() { }
+			public void OnValueXChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -211,7 +211,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bao(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueXDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
@@ -223,7 +223,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bap(object param0, System.EventArgs param1)
+			public void OnValueYChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -234,7 +234,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void baq(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueYDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
@@ -246,7 +246,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bar(object param0, System.EventArgs param1)
+			public void OnValueZChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -257,7 +257,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bas(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueZDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
@@ -276,17 +276,17 @@ namespace Fenvarex.BM.IdeCore
 		/// scale fields for the chosen type. type_filter must be assigned before any handler here
 		/// runs, otherwise calling it throws.
 		/// </summary>
-		private sealed class kj
+		private sealed class Texture1ScaleMotionTypeHandler
 		{
 			public Fenvarex.Control.ComboBox c;
 			public System.Action<Fenvarex.Control.RollupControlGridPanel> type_filter;
-			public kj() { }
+			public Texture1ScaleMotionTypeHandler() { }
 			/// <summary>
 			/// Maps the selected motion type to the set of editable scale fields. For example,
 			/// Fixed leaves only Value_Initial and Value_Range editable. Curve leaves only
 			/// Value_Curve editable.
 			/// </summary>
-			public void bat(Fenvarex.Control.RollupControlGridPanel panel)
+			public void ApplyTypeFilter(Fenvarex.Control.RollupControlGridPanel panel)
 			{
 				MotionType majorType = (MotionType)this.c.TypeConstIndexFromSelectedIndex();
 				switch (majorType)
@@ -348,7 +348,7 @@ namespace Fenvarex.BM.IdeCore
 				// Invalidate so the panel redraws with the new enabled states.
 				panel.Invalidate();
 			}
-			public void bau(object param0, System.EventArgs param1)
+			public void OnSelectedIndexChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -369,27 +369,27 @@ namespace Fenvarex.BM.IdeCore
 				}
 			}
 			/// <summary>
-			/// bav and baw both just re-run the filter on a given panel, so the enabled fields
+			/// FilterPanel and RefilterPanel both just re-run the filter on a given panel, so the enabled fields
 			/// follow the stored type whenever the panel is refreshed.
 			/// </summary>
-			public void bav(RollupControlGridPanel p)
+			public void FilterPanel(RollupControlGridPanel p)
 			{
 				this.type_filter(p);
 			}
-			public void baw(RollupControlGridPanel p)
+			public void RefilterPanel(RollupControlGridPanel p)
 			{
 				this.type_filter(p);
 			}
 		}
 
 		/// <summary>
-		/// Same pattern as kg, for Texture1_Scale_Value_Initial.
+		/// Same pattern as Texture1RotateSpeedRangeHandler, for Texture1_Scale_Value_Initial.
 		/// </summary>
-		private sealed class kk
+		private sealed class Texture1ScaleValueInitialHandler
 		{
 			public Fenvarex.Control.VectorEdit c;
-			public kk() { }
-			public void bax(object param0, System.EventArgs param1)
+			public Texture1ScaleValueInitialHandler() { }
+			public void OnValueXChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -400,7 +400,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bay(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueXDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
@@ -412,7 +412,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void baz(object param0, System.EventArgs param1)
+			public void OnValueYChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -423,7 +423,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bba(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueYDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
@@ -435,7 +435,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bbb(object param0, System.EventArgs param1)
+			public void OnValueZChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -446,7 +446,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bbc(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueZDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
@@ -461,13 +461,13 @@ namespace Fenvarex.BM.IdeCore
 		}
 
 		/// <summary>
-		/// Same pattern as kg, for Texture1_Scale_Value_Range.
+		/// Same pattern as Texture1RotateSpeedRangeHandler, for Texture1_Scale_Value_Range.
 		/// </summary>
-		private sealed class kl
+		private sealed class Texture1ScaleValueRangeHandler
 		{
 			public Fenvarex.Control.VectorEdit c;
-			public kl() { }
-			public void bbd(object param0, System.EventArgs param1)
+			public Texture1ScaleValueRangeHandler() { }
+			public void OnValueXChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -478,7 +478,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bbe(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueXDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
@@ -490,7 +490,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bbf(object param0, System.EventArgs param1)
+			public void OnValueYChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -501,7 +501,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bbg(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueYDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueY != (float)c.ValueY)
 				{
@@ -513,7 +513,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bbh(object param0, System.EventArgs param1)
+			public void OnValueZChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -524,7 +524,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bbi(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueZDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueZ != (float)c.ValueZ)
 				{
@@ -541,12 +541,12 @@ namespace Fenvarex.BM.IdeCore
 		private sealed partial class Texture1ScaleSpeedInitialHandlers
 		{
 			/// <summary>
-			/// Same pattern as kg, for Texture1_Scale_Speed_Initial. Only the X and Y handlers
+			/// Same pattern as Texture1RotateSpeedRangeHandler, for Texture1_Scale_Speed_Initial. Only the X and Y handlers
 			/// appear in this class.
 			/// </summary>
 			public Fenvarex.Control.VectorEdit c;
 			public Texture1ScaleSpeedInitialHandlers() { }
-			public void bbj(object param0, System.EventArgs param1)
+			public void OnValueXChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -557,7 +557,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bbk(object param0, System.Windows.Forms.MouseEventArgs param1)
+			public void OnValueXDragEnd(object param0, System.Windows.Forms.MouseEventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)c.DragBeginValueX != (float)c.ValueX)
 				{
@@ -569,7 +569,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bbl(object param0, System.EventArgs param1)
+			public void OnValueYChanged(object param0, System.EventArgs param1)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{

@@ -785,7 +785,7 @@ namespace Fenvarex.BM.IdeCore
             }
         }
 
-        private sealed partial class lm
+        private sealed partial class Texture2TranslateValueRangeHandler
         {
             public VectorEdit c;
 

@@ -610,7 +610,7 @@ namespace Fenvarex.BM.IdeCore {
 			}
 		}
 
-		private sealed partial class mf {
+		private sealed partial class DeformationTransformTypeHandler {
 			public Fenvarex.Control.ComboBox c;
 
 			public Action<RollupControlGridPanel> type_filter;

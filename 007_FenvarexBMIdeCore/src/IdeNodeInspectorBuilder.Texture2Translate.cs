@@ -8,13 +8,13 @@ namespace Fenvarex.BM.IdeCore
 	using System.Windows.Forms;
 	public partial class IdeNodeInspectorBuilder
 	{
-		private sealed partial class lm
+		private sealed partial class Texture2TranslateValueRangeHandler
 		{
 			/// <summary>
 			/// Runs when a drag on the X field of this Texture2_Translate_Value_Range editor ends.
 			/// It records the drag as a single change: the start value, then the end value.
 			/// </summary>
-			public void beg(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				// The drag is recorded only if X actually moved. The float comparison is exact, so
 				// releasing at the starting value records nothing. Also skipped while the
@@ -40,7 +40,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Y value-changed handler. It fires on every change, including each step of a drag.
 			/// </summary>
-			public void beh(object sender, System.EventArgs e)
+			public void OnValueYChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -58,7 +58,7 @@ namespace Fenvarex.BM.IdeCore
 			/// Y counterpart of the X drag-end handler above: the begin value, then the end value,
 			/// only if Y changed.
 			/// </summary>
-			public void bei(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
 				{
@@ -75,7 +75,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Z value-changed handler, with the same dragging rule as the Y handler.
 			/// </summary>
-			public void bej(object sender, System.EventArgs e)
+			public void OnValueZChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -91,7 +91,7 @@ namespace Fenvarex.BM.IdeCore
 			/// Z drag-end handler. Nothing is written when the drag returns Z to its starting
 			/// value.
 			/// </summary>
-			public void bek(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
 				{
@@ -110,14 +110,14 @@ namespace Fenvarex.BM.IdeCore
 		/// pattern as above: change events write with !InDragging, and drag ends write begin then
 		/// end.
 		/// </summary>
-		private sealed class ln
+		private sealed class Texture2TranslateSpeedInitialHandler
 		{
 			/// <summary>
 			/// Editor whose values these handlers read. It must be assigned before any handler
 			/// fires.
 			/// </summary>
 			public Fenvarex.Control.VectorEdit c;
-			public void bel(object sender, System.EventArgs e)
+			public void OnValueXChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -132,7 +132,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// X drag end. It is recorded only when X differs exactly from its drag-begin value.
 			/// </summary>
-			public void bem(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
 				{
@@ -146,7 +146,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void ben(object sender, System.EventArgs e)
+			public void OnValueYChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -161,7 +161,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Y drag end: the begin value, then the current value.
 			/// </summary>
-			public void beo(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
 				{
@@ -173,7 +173,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bep(object sender, System.EventArgs e)
+			public void OnValueZChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -188,7 +188,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Z drag end: the begin value, then the current value.
 			/// </summary>
-			public void beq(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
 				{
@@ -205,10 +205,10 @@ namespace Fenvarex.BM.IdeCore
 		/// Handlers for the Texture2_Translate_Speed_Range vector editor. Each axis has a change
 		/// handler and a drag-end handler.
 		/// </summary>
-		private sealed class lo
+		private sealed class Texture2TranslateSpeedRangeHandler
 		{
 			public Fenvarex.Control.VectorEdit c;
-			public void ber(object sender, System.EventArgs e)
+			public void OnValueXChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -223,7 +223,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// X drag end. Skipped when X is unchanged or the inspector is refreshing.
 			/// </summary>
-			public void bes(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
 				{
@@ -236,7 +236,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bet(object sender, System.EventArgs e)
+			public void OnValueYChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -251,7 +251,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Y drag end: the begin value, then the end value.
 			/// </summary>
-			public void beu(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
 				{
@@ -263,7 +263,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bev(object sender, System.EventArgs e)
+			public void OnValueZChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -278,7 +278,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Z drag end: the begin value, then the end value.
 			/// </summary>
-			public void bew(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
 				{
@@ -295,10 +295,10 @@ namespace Fenvarex.BM.IdeCore
 		/// Handlers for the Texture2_Translate_Acceleration_Initial vector editor, using the same
 		/// begin/end recording scheme.
 		/// </summary>
-		private sealed class lp
+		private sealed class Texture2TranslateAccelerationInitialHandler
 		{
 			public Fenvarex.Control.VectorEdit c;
-			public void bex(object sender, System.EventArgs e)
+			public void OnValueXChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -313,7 +313,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// X drag end. Recorded only if X moved.
 			/// </summary>
-			public void bey(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
 				{
@@ -326,7 +326,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bez(object sender, System.EventArgs e)
+			public void OnValueYChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -341,7 +341,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Y drag end: the begin value, then the end value.
 			/// </summary>
-			public void bfa(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
 				{
@@ -353,7 +353,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bfb(object sender, System.EventArgs e)
+			public void OnValueZChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -368,7 +368,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Z drag end: the begin value, then the end value.
 			/// </summary>
-			public void bfc(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
 				{
@@ -385,10 +385,10 @@ namespace Fenvarex.BM.IdeCore
 		/// Handlers for the Texture2_Translate_Acceleration_Range vector editor, using the same
 		/// scheme.
 		/// </summary>
-		private sealed class lq
+		private sealed class Texture2TranslateAccelerationRangeHandler
 		{
 			public Fenvarex.Control.VectorEdit c;
-			public void bfd(object sender, System.EventArgs e)
+			public void OnValueXChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -403,7 +403,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// X drag end. Recorded only if X moved.
 			/// </summary>
-			public void bfe(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
 				{
@@ -416,7 +416,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bff(object sender, System.EventArgs e)
+			public void OnValueYChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -431,7 +431,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Y drag end: the begin value, then the end value.
 			/// </summary>
-			public void bfg(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
 				{
@@ -443,7 +443,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bfh(object sender, System.EventArgs e)
+			public void OnValueZChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -458,7 +458,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Z drag end: the begin value, then the end value.
 			/// </summary>
-			public void bfi(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
 				{
@@ -475,18 +475,18 @@ namespace Fenvarex.BM.IdeCore
 		/// Holds the rotation motion-type combo box and the filter that enables the fields that
 		/// type uses.
 		/// </summary>
-		private sealed class lr
+		private sealed class Texture2RotateMotionTypeHandler
 		{
 			public Fenvarex.Control.ComboBox c;
 			/// <summary>
-			/// Must be set before bfk, bfl or bfm run; each of them calls it directly.
+			/// Must be set before OnSelectedIndexChanged, FilterPanel or RefilterPanel run; each of them calls it directly.
 			/// </summary>
 			public System.Action<Fenvarex.Control.RollupControlGridPanel> type_filter;
 			/// <summary>
 			/// Enables or disables each rotation field by motion-type index. Every case sets all
 			/// eight fields, so switching types never leaves a field enabled from an earlier type.
 			/// </summary>
-			public void bfj(Fenvarex.Control.RollupControlGridPanel panel)
+			public void ApplyTypeFilter(Fenvarex.Control.RollupControlGridPanel panel)
 			{
 				switch ((int)this.c.TypeConstIndexFromSelectedIndex())
 				{
@@ -554,7 +554,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Runs when the motion type selection changes.
 			/// </summary>
-			public void bfk(object sender, System.EventArgs e)
+			public void OnSelectedIndexChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -577,14 +577,14 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Delegates to type_filter so the enabled fields match the current type for panel p.
 			/// </summary>
-			public void bfl(Fenvarex.Control.RollupControlGridPanel p)
+			public void FilterPanel(Fenvarex.Control.RollupControlGridPanel p)
 			{
 				this.type_filter(p);
 			}
 			/// <summary>
-			/// Same as bfl: applies the current type's field enabling to p.
+			/// Same as FilterPanel: applies the current type's field enabling to p.
 			/// </summary>
-			public void bfm(Fenvarex.Control.RollupControlGridPanel p)
+			public void RefilterPanel(Fenvarex.Control.RollupControlGridPanel p)
 			{
 				this.type_filter(p);
 			}
@@ -596,7 +596,7 @@ namespace Fenvarex.BM.IdeCore
 			/// translate editors.
 			/// </summary>
 			public Fenvarex.Control.VectorEdit c;
-			public void bfn(object sender, System.EventArgs e)
+			public void OnXChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -611,7 +611,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// X drag end. Recorded only if X moved and the inspector is not refreshing.
 			/// </summary>
-			public void bfo(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
 				{
@@ -624,7 +624,7 @@ namespace Fenvarex.BM.IdeCore
 					ApplicationManager.Instance.Repaint(repaintDetail);
 				}
 			}
-			public void bfp(object sender, System.EventArgs e)
+			public void OnYChanged(object sender, System.EventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
@@ -639,7 +639,7 @@ namespace Fenvarex.BM.IdeCore
 			/// <summary>
 			/// Y drag end: the begin value, then the end value.
 			/// </summary>
-			public void bfq(object sender, System.Windows.Forms.MouseEventArgs e)
+			public void OnYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
 				{
