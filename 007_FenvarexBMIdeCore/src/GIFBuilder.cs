@@ -36,9 +36,9 @@ namespace Fenvarex.BM.IdeCore
                 // Temp frames are named after the output file without its extension, e.g.
                 // "anim.gif" gives temp dir + "anim" + digits + ".png". The output also drops its
                 // extension so the suffixes can be appended later.
-                string str = Path.ChangeExtension(Path.GetFileName(this.outFileName), null);
+                string base_name = Path.ChangeExtension(Path.GetFileName(this.outFileName), null);
                 string imageTempDir = ApplicationSetting.ImageTempDir;
-                string input = imageTempDir + str;
+                string input = imageTempDir + base_name;
                 string output = Path.ChangeExtension(this.outFileName, null);
                 // A SaveType outside these three writes nothing but still returns true.
                 if ((Constant.SaveType)ApplicationManager.Instance.SaveType == Constant.SaveType.TARGET)
@@ -87,7 +87,7 @@ namespace Fenvarex.BM.IdeCore
             // convert's -delay counts hundredths of a second, so 25 fps gives 100 / 25 = 4. An fps
             // of 0 gives Infinity.
             float delay = 100f / ((float) PlayManager.Instance.FramePerSecond);
-            int num2 = 0;
+            int digit_count = 0;
             // Counts the decimal digits of EndFrame (120 gives 3). Every frame number is
             // zero-padded to that width, so the "*.png" wildcard sorts frames in order. An
             // EndFrame of 0 gives no digits, and every frame gets the same name.
@@ -95,7 +95,7 @@ namespace Fenvarex.BM.IdeCore
             while (endFrame > 0)
             {
                 endFrame /= 10;
-                num2++;
+                digit_count++;
             }
             for (int i = PlayManager.Instance.StartFrame; i <= PlayManager.Instance.EndFrame; i++)
             {
@@ -105,19 +105,18 @@ namespace Fenvarex.BM.IdeCore
                 // captured.
                 Application.DoEvents();
                 view.Draw();
-                string str = input;
-                string str2 = string.Empty;
-                int num4 = i;
+                string frame_suffix = string.Empty;
+                int remaining = i;
                 // Builds the suffix right to left, one digit per pass, e.g. frame 7 at width 3
                 // gives "007".
-                for (int j = 0; j < num2; j++)
+                for (int j = 0; j < digit_count; j++)
                 {
-                    string str3 = string.Format("{0,0:D1}", num4 % 10);
-                    num4 /= 10;
-                    str2 = str3 + str2;
+                    string digit = string.Format("{0,0:D1}", remaining % 10);
+                    remaining /= 10;
+                    frame_suffix = digit + frame_suffix;
                 }
-                string str4 = ".png";
-                string filename = str + str2 + str4;
+                string extension = ".png";
+                string filename = input + frame_suffix + extension;
                 this.SaveFrame(filename);
             }
             ApplicationManager.Instance.MainForm.Text = "Finalizing..";
@@ -131,44 +130,44 @@ namespace Fenvarex.BM.IdeCore
         {
             // The "_c" and "_a" sequences become two GIFs, output + "_c.gif" and output +
             // "_a.gif".
-            string str = input + "_c";
-            string str2 = input + "_a";
+            string color_prefix = input + "_c";
+            string alpha_prefix = input + "_a";
             float delay = 100f / ((float) PlayManager.Instance.FramePerSecond);
-            int num2 = 0;
+            int digit_count = 0;
             int endFrame = PlayManager.Instance.EndFrame;
             while (endFrame > 0)
             {
                 endFrame /= 10;
-                num2++;
+                digit_count++;
             }
             for (int i = PlayManager.Instance.StartFrame; i <= PlayManager.Instance.EndFrame; i++)
             {
                 PlayManager.Instance.CurrentFrame = i;
                 ApplicationManager.Instance.MainForm.Text = string.Format(Constant.MSGFM_MAKING_GIF, PlayManager.Instance.CurrentFrame, PlayManager.Instance.EndFrame);
                 Application.DoEvents();
-                string str3 = string.Empty;
-                int num4 = i;
-                for (int j = 0; j < num2; j++)
+                string frame_suffix = string.Empty;
+                int remaining = i;
+                for (int j = 0; j < digit_count; j++)
                 {
-                    string str4 = string.Format("{0,0:D1}", num4 % 10);
-                    num4 /= 10;
-                    str3 = str4 + str3;
+                    string digit = string.Format("{0,0:D1}", remaining % 10);
+                    remaining /= 10;
+                    frame_suffix = digit + frame_suffix;
                 }
-                string str5 = ".png";
+                string extension = ".png";
                 view.Draw();
-                string filename = str + str3 + str5;
+                string filename = color_prefix + frame_suffix + extension;
                 this.SaveFrame(filename);
                 view.Draw();
-                string str7 = str2 + str3 + str5;
-                this.SaveFrame(str7);
+                string alpha_filename = alpha_prefix + frame_suffix + extension;
+                this.SaveFrame(alpha_filename);
             }
             ApplicationManager.Instance.MainForm.Text = "Finalizing..";
             view.Draw();
-            string str8 = ApplicationManager.EntryAssemblyDir + @"\convert.exe";
-            this.Execute(str8, " -delay " + delay + " -colors " + colors + " \"" + str + "*.png\" \"" + output + "_c.gif\"");
-            this.Execute(str8, " -delay " + delay + " -colors " + colors + " \"" + str2 + "*.png\" \"" + output + "_a.gif\"");
-            this.DeleteFiles(str + "*.png");
-            this.DeleteFiles(str2 + "*.png");
+            string convert_exe = ApplicationManager.EntryAssemblyDir + @"\convert.exe";
+            this.Execute(convert_exe, " -delay " + delay + " -colors " + colors + " \"" + color_prefix + "*.png\" \"" + output + "_c.gif\"");
+            this.Execute(convert_exe, " -delay " + delay + " -colors " + colors + " \"" + alpha_prefix + "*.png\" \"" + output + "_a.gif\"");
+            this.DeleteFiles(color_prefix + "*.png");
+            this.DeleteFiles(alpha_prefix + "*.png");
         }
 
         /// <summary>
@@ -179,49 +178,49 @@ namespace Fenvarex.BM.IdeCore
         {
             string command = ApplicationManager.EntryAssemblyDir + @"\convert.exe";
             string imageTempDir = ApplicationSetting.ImageTempDir;
-            string str3 = input + "_c";
-            string str4 = input + "_a";
+            string color_prefix = input + "_c";
+            string alpha_prefix = input + "_a";
             float delay = 100f / ((float) PlayManager.Instance.FramePerSecond);
-            int num2 = 0;
+            int digit_count = 0;
             int endFrame = PlayManager.Instance.EndFrame;
             while (endFrame > 0)
             {
                 endFrame /= 10;
-                num2++;
+                digit_count++;
             }
             for (int i = PlayManager.Instance.StartFrame; i <= PlayManager.Instance.EndFrame; i++)
             {
                 PlayManager.Instance.CurrentFrame = i;
                 Application.DoEvents();
-                string str5 = "";
-                int num4 = i;
-                for (int j = 0; j < num2; j++)
+                string frame_suffix = "";
+                int remaining = i;
+                for (int j = 0; j < digit_count; j++)
                 {
-                    string str6 = string.Format("{0,0:D1}", num4 % 10);
-                    num4 /= 10;
-                    str5 = str6 + str5;
+                    string digit = string.Format("{0,0:D1}", remaining % 10);
+                    remaining /= 10;
+                    frame_suffix = digit + frame_suffix;
                 }
-                string str7 = ".png";
+                string extension = ".png";
                 view.Draw();
-                string filename = str3 + str5 + str7;
+                string filename = color_prefix + frame_suffix + extension;
                 this.SaveFrame(filename);
                 view.Draw();
-                string str9 = str4 + str5 + str7;
-                this.SaveFrame(str9);
+                string alpha_filename = alpha_prefix + frame_suffix + extension;
+                this.SaveFrame(alpha_filename);
                 // The re-encoded alpha file keeps the ".png" name with "8" appended, e.g.
                 // "x_a007.png8".
-                string str10 = str4 + str5 + str7 + @"8";
-                this.Execute(command, this.DoubleQuotation(str4 + str5 + str7) + " " + this.DoubleQuotation(str10));
-                this.Execute(command, this.DoubleQuotation(str3 + str5 + str7) + " " + this.DoubleQuotation(str10) + " -compose CopyOpacity -composite " + this.DoubleQuotation(imageTempDir + @"tmpgif" + str5 + ".png"));
+                string reencoded_alpha_filename = alpha_prefix + frame_suffix + extension + @"8";
+                this.Execute(command, this.DoubleQuotation(alpha_prefix + frame_suffix + extension) + " " + this.DoubleQuotation(reencoded_alpha_filename));
+                this.Execute(command, this.DoubleQuotation(color_prefix + frame_suffix + extension) + " " + this.DoubleQuotation(reencoded_alpha_filename) + " -compose CopyOpacity -composite " + this.DoubleQuotation(imageTempDir + @"tmpgif" + frame_suffix + ".png"));
             }
             view.Draw();
-            string str11 = imageTempDir + @"tmpgif*.png";
+            string composite_pattern = imageTempDir + @"tmpgif*.png";
             // "-dispose background" clears each frame before the next one, so transparent areas do
             // not show the previous frame.
-            this.Execute(command, " -dispose background -delay " + delay + " -colors " + colors + " \"" + str11 + "\" \"" + output + ".gif\"");
-            this.DeleteFiles(str3 + "*.png");
+            this.Execute(command, " -dispose background -delay " + delay + " -colors " + colors + " \"" + composite_pattern + "\" \"" + output + ".gif\"");
+            this.DeleteFiles(color_prefix + "*.png");
             // The "*.png*" pattern also removes the ".png8" intermediates.
-            this.DeleteFiles(str4 + "*.png*");
+            this.DeleteFiles(alpha_prefix + "*.png*");
             this.DeleteFiles(imageTempDir + "tmpgif*.png");
         }
     }

@@ -43,21 +43,21 @@ namespace Fenvarex.BM.IdeCore
             // Digit width of EndFrame, padded as in GIFBuilder. A snapshot needs no digits and
             // sets 1 only to pass the check below. With EndFrame 0 and no snapshot, nothing is
             // written and the result stays true.
-            int num = 0;
+            int digit_count = 0;
             if (!this.isSnapShot)
             {
                 int endFrame = PlayManager.Instance.EndFrame;
                 while (endFrame > 0)
                 {
                     endFrame /= 10;
-                    num++;
+                    digit_count++;
                 }
             }
             else
             {
-                num = 1;
+                digit_count = 1;
             }
-            if (num > 0)
+            if (digit_count > 0)
             {
                 try
                 {
@@ -72,12 +72,12 @@ namespace Fenvarex.BM.IdeCore
                             PlayManager.Instance.CurrentFrame = i;
                             ApplicationManager.Instance.MainForm.Text = string.Format(Constant.MSGFM_MAKING_MOVIE, PlayManager.Instance.CurrentFrame, PlayManager.Instance.EndFrame);
                             string index = string.Empty;
-                            int num3 = i;
-                            for (int j = 0; j < num; j++)
+                            int remaining = i;
+                            for (int j = 0; j < digit_count; j++)
                             {
-                                string str2 = string.Format("{0,0:D1}", num3 % 10);
-                                num3 /= 10;
-                                index = str2 + index;
+                                string digit = string.Format("{0,0:D1}", remaining % 10);
+                                remaining /= 10;
+                                index = digit + index;
                             }
                             this.MakePicture(index, true);
 
@@ -86,7 +86,7 @@ namespace Fenvarex.BM.IdeCore
                             // the application is active, so ESC pressed in another window is
                             // ignored. The current frame is already saved when the loop stops.
                             if (ApplicationManager.Instance.IsActive
-                                && ((Win32.GetAsyncKeyState(0x1b) & 0x8000) == 0x8000))
+                                && ((Win32.GetAsyncKeyState(Win32.VK_ESCAPE) & 0x8000) == 0x8000))
                             {
                                 Fenvarex.Control.MessageBox.Show(SceneViewString.CancelMessage);
                                 break;
@@ -122,9 +122,9 @@ namespace Fenvarex.BM.IdeCore
             string path = Path.ChangeExtension(this.filePath, null);
             if ((Constant.SaveType)ApplicationManager.Instance.SaveType == Constant.SaveType.TARGET)
             {
-                string str2 = isNumFnm ? (path + index) : path;
+                string file_path = isNumFnm ? (path + index) : path;
                 this.view.Draw();
-                SavePicture(str2, this.formatType);
+                SavePicture(file_path, this.formatType);
             }
             else if ((Constant.SaveType)ApplicationManager.Instance.SaveType == Constant.SaveType.COLOR_ALPHA)
             {

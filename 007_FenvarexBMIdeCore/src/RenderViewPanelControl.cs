@@ -556,7 +556,7 @@ namespace Fenvarex.BM.IdeCore
 				LA.Instance.MainForm.Text = string.Format("Making a movie file... {0} / {1} [ESC]..Cancel", PlayManager.Instance.CurrentFrame, PlayManager.Instance.EndFrame);
 				// Esc only cancels while this application is active, and only if the key is down
 				// at this moment. Frames already captured stay on disk.
-				if (ApplicationManager.Instance.IsActive && (0x8000 == (Win32.GetAsyncKeyState(0x1B) & 0x8000)))
+				if (ApplicationManager.Instance.IsActive && (0x8000 == (Win32.GetAsyncKeyState(Win32.VK_ESCAPE) & 0x8000)))
 				{
 					Fenvarex.Control.MessageBox.Show(SceneViewString.CancelMessage);
 					break;
