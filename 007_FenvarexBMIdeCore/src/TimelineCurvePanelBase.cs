@@ -1455,8 +1455,8 @@ namespace Fenvarex.BM.IdeCore
             }
             else if (detail is KeyframeValueDragDetail)
             {
-                KeyframeValueDragDetail pidd = (KeyframeValueDragDetail)detail;
-                EnableSelectedKeyframeValue(pidd.ParamIdDetail.KeyframeId, pidd.ParamIdDetail.ElementIndex);
+                KeyframeValueDragDetail kvdd = (KeyframeValueDragDetail)detail;
+                EnableSelectedKeyframeValue(kvdd.ParamIdDetail.KeyframeId, kvdd.ParamIdDetail.ElementIndex);
             }
         }
         #endregion

@@ -523,10 +523,10 @@ namespace Fenvarex.BM.IdeCore.cmd.run
 			List<EffectProject> list = Fenvarex.BM.IdeCore.SolutionManager.Instance.SelectedEffectProjectNode;
 
 			// 自身が親名がっているなら、帰ってこないように削除
-			int foo = list.IndexOf( node.ParentEffectProject );
-			if ( foo != -1 )
+			int parent_index = list.IndexOf( node.ParentEffectProject );
+			if ( parent_index != -1 )
 			{
-				list.RemoveAt( foo );
+				list.RemoveAt( parent_index );
 			}
 
 			// 自身の親になるべき理由はないので、自身を削除

@@ -169,10 +169,10 @@ namespace Fenvarex.BM.IDEParam
 		}
 	}
 	/// <summary>指定したノードが、接続可能か？</summary>
-	public bool IsConnectParent(NodeBase self)
+	public bool IsConnectParent(NodeBase child)
 	{
 		// フィールドは、コントロールとエミッターの親に成れる
-		if (self is EffectField)
+		if (child is EffectField)
 			return IsControlNode || IsEmitterNode;
 
 		return IsControlNode;
