@@ -190,9 +190,9 @@ namespace Fenvarex.Control {
                     switch (row.Type) {
                         case ControlRow.ControlType.BreakLine:
                             g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
-                            // The divider width reaches the panel's current width minus 2,
-                            // computed at paint time rather than taken from LabelW.
-                            BreakLine.DrawBreakLine(g, row.LabelX, row.LabelY, Width - row.LabelX - 2, row.LabelH, row.LabelText, Font);
+                            // The divider width reaches the panel's current width minus the right
+                            // margin, computed at paint time rather than taken from LabelW.
+                            BreakLine.DrawBreakLine(g, row.LabelX, row.LabelY, Width - row.LabelX - breakline_right_margin, row.LabelH, row.LabelText, Font);
                             break;
                         case ControlRow.ControlType.InputControl: {
                                 g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
@@ -376,7 +376,7 @@ namespace Fenvarex.Control {
                                 }
                                 if (row.WidthType == ControlWidthType.Auto) {
                                     //この Anchor 処理は、動的に AnchorStyles.Right の判定を変化させるとコントロール間の領域でマウスカーソルが行ったり来たりして点滅するかもしれない。
-                                    Size new_control_size = new Size(Width - row.Control.Location.X - 2, row.PreferredSize_Height);
+                                    Size new_control_size = new Size(Width - row.Control.Location.X - inputcontrol_right_margin, row.PreferredSize_Height);
                                     row.Control.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                                     if (new_control_size != row.Control.Size) {
                                         row.Control.Size = new_control_size;
@@ -408,7 +408,7 @@ namespace Fenvarex.Control {
                                 int label_ytop = y + (row_h - label_h) / 2; //ラベルと区切り線を縦方向中央で合わせる
                                 row.LabelX = breakline_left_margin;
                                 row.LabelY = label_ytop;
-                                row.LabelW = Width - row.LabelX - 2;
+                                row.LabelW = Width - row.LabelX - breakline_right_margin;
                                 row.LabelH = label_h;
                                 y += breakline_bottom_margin;
                             }

@@ -26,13 +26,13 @@ namespace Fenvarex.Control
 		/// <summary>
 		/// ç≈ëÂè¨êîì_à íl
 		/// </summary>
-		[DefaultValue(10)]
+		[DefaultValue(DEF_MAX_DIGITCOUNT)]
 		public int MaxDigitCount { get; set; }	//! ç≈ëÂè¨êîì_à íl
 
 		/// <summary>
 		/// ç≈è¨è¨êîì_à íl
 		/// </summary>
-		[DefaultValue(0)]
+		[DefaultValue(DEF_MIN_DIGITCOUNT)]
 		public int MinDigitCount { get; set; }	//! ç≈è¨è¨êîì_à íl
 
 		/// <summary>
