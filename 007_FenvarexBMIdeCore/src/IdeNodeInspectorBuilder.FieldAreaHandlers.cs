@@ -189,7 +189,7 @@ namespace Fenvarex.BM.IdeCore {
             {
                 // A drag that ends where it began records nothing. The float comparison is exact,
                 // so any difference at all counts as a change.
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValue)) != ((float) ((float) this.edit.Value))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValue) != ((float) this.edit.Value)))
                 {
                     // Writing the drag's start value unrecorded and then the final value recorded
                     // makes the whole drag one undoable change from start to end. Keep this order;
@@ -217,7 +217,7 @@ namespace Fenvarex.BM.IdeCore {
                     // is stored, not only the edited one; with Range 10, an entry of 0.5 stores 5.
                     // The trailing flags select X as the edited component; the Y and Z handlers
                     // set their own position instead.
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -225,14 +225,14 @@ namespace Fenvarex.BM.IdeCore {
 
             public void OnDragEndX(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueX)) != ((float) ((float) this.edit.ValueX))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValueX) != ((float) this.edit.ValueX)))
                 {
                     // Only X takes its drag start value; Y and Z keep their current values, so
                     // undoing a drag on one axis leaves the other two as they are.
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) ((float) this.edit.DragBeginValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) this.edit.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     // Same recorded-after-unrecorded pair as the single-value handlers, with the X
                     // flag set as in OnValueXChanged.
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -245,7 +245,7 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -253,11 +253,11 @@ namespace Fenvarex.BM.IdeCore {
 
             public void OnDragEndY(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueY)) != ((float) ((float) this.edit.ValueY))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValueY) != ((float) this.edit.ValueY)))
                 {
                     // Only Y takes its drag start value; X and Z stay current.
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.DragBeginValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -270,7 +270,7 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Outside", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -278,11 +278,11 @@ namespace Fenvarex.BM.IdeCore {
 
             public void OnDragEndZ(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueZ)) != ((float) ((float) this.edit.ValueZ))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValueZ) != ((float) this.edit.ValueZ)))
                 {
                     // Only Z takes its drag start value; X and Y stay current.
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.DragBeginValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Outside", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Outside", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -300,7 +300,7 @@ namespace Fenvarex.BM.IdeCore {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
                     // Slope components are stored as entered, with no Range factor.
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Slope", new Vector3((float) this.edit.ValueX, (float) this.edit.ValueY, (float) this.edit.ValueZ), true, false, false);
                     this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -311,10 +311,10 @@ namespace Fenvarex.BM.IdeCore {
             /// </summary>
             public void OnDragEndX(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueX)) != ((float) ((float) this.edit.ValueX))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValueX) != ((float) this.edit.ValueX)))
                 {
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Slope", new Vector3((float) ((float) this.edit.DragBeginValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Slope", new Vector3((float) this.edit.DragBeginValueX, (float) this.edit.ValueY, (float) this.edit.ValueZ), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Slope", new Vector3((float) this.edit.ValueX, (float) this.edit.ValueY, (float) this.edit.ValueZ), true, false, false);
                     this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -324,7 +324,7 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Slope", new Vector3((float) this.edit.ValueX, (float) this.edit.ValueY, (float) this.edit.ValueZ), false, true, false);
                     this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -335,10 +335,10 @@ namespace Fenvarex.BM.IdeCore {
             /// </summary>
             public void OnDragEndY(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueY)) != ((float) ((float) this.edit.ValueY))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValueY) != ((float) this.edit.ValueY)))
                 {
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.DragBeginValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Slope", new Vector3((float) this.edit.ValueX, (float) this.edit.DragBeginValueY, (float) this.edit.ValueZ), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Slope", new Vector3((float) this.edit.ValueX, (float) this.edit.ValueY, (float) this.edit.ValueZ), false, true, false);
                     this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -348,7 +348,7 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, false, true);
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Slope", new Vector3((float) this.edit.ValueX, (float) this.edit.ValueY, (float) this.edit.ValueZ), false, false, true);
                     this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -359,10 +359,10 @@ namespace Fenvarex.BM.IdeCore {
             /// </summary>
             public void OnDragEndZ(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueZ)) != ((float) ((float) this.edit.ValueZ))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValueZ) != ((float) this.edit.ValueZ)))
                 {
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.DragBeginValueZ)), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Slope", new Vector3((float) ((float) this.edit.ValueX), (float) ((float) this.edit.ValueY), (float) ((float) this.edit.ValueZ)), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Slope", new Vector3((float) this.edit.ValueX, (float) this.edit.ValueY, (float) this.edit.DragBeginValueZ), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Slope", new Vector3((float) this.edit.ValueX, (float) this.edit.ValueY, (float) this.edit.ValueZ), false, false, true);
                     this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -378,7 +378,7 @@ namespace Fenvarex.BM.IdeCore {
                 {
                     // Scale components are multiplied by Range like Outside; with Range 2, an
                     // entry of 1.5 stores 3.
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -390,10 +390,10 @@ namespace Fenvarex.BM.IdeCore {
             /// </summary>
             public void OnDragEndX(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueX)) != ((float) ((float) this.edit.ValueX))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValueX) != ((float) this.edit.ValueX)))
                 {
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.DragBeginValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), true, false, false);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) this.edit.DragBeginValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), true, false, false);
                     this.edit.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -403,7 +403,7 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -411,10 +411,10 @@ namespace Fenvarex.BM.IdeCore {
 
             public void OnDragEndY(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueY)) != ((float) ((float) this.edit.ValueY))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValueY) != ((float) this.edit.ValueY)))
                 {
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.DragBeginValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, true, false);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.DragBeginValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), false, true, false);
                     this.edit.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -424,7 +424,7 @@ namespace Fenvarex.BM.IdeCore {
             {
                 if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                 {
-                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
+                    SolutionManager.Instance.SetValue(!this.edit.InDragging, "Field_Area_Scale", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -432,10 +432,10 @@ namespace Fenvarex.BM.IdeCore {
 
             public void OnDragEndZ(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValueZ)) != ((float) ((float) this.edit.ValueZ))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValueZ) != ((float) this.edit.ValueZ)))
                 {
-                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.DragBeginValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
-                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) ((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueY * (float)ApplicationManager.Instance.Range), (float) ((float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range)), false, false, true);
+                    SolutionManager.Instance.SetValue(false, "Field_Area_Scale", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.DragBeginValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
+                    SolutionManager.Instance.SetValue(true, "Field_Area_Scale", new Vector3((float) this.edit.ValueX * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueY * (float)ApplicationManager.Instance.Range, (float) this.edit.ValueZ * (float)ApplicationManager.Instance.Range), false, false, true);
                     this.edit.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
                     ApplicationManager.Instance.Repaint(new RepaintDetail { SceneView = true });
                 }
@@ -464,7 +464,7 @@ namespace Fenvarex.BM.IdeCore {
             /// </summary>
             public void OnDragEnd(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValue)) != ((float) ((float) this.edit.Value))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValue) != ((float) this.edit.Value)))
                 {
                     SolutionManager.Instance.SetValue(false, "Field_HorizontalArea_StartAngle", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_HorizontalArea_StartAngle", (float) this.edit.Value);
@@ -489,7 +489,7 @@ namespace Fenvarex.BM.IdeCore {
 
             public void OnDragEnd(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValue)) != ((float) ((float) this.edit.Value))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValue) != ((float) this.edit.Value)))
                 {
                     SolutionManager.Instance.SetValue(false, "Field_HorizontalArea_EndAngle", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_HorizontalArea_EndAngle", (float) this.edit.Value);
@@ -514,7 +514,7 @@ namespace Fenvarex.BM.IdeCore {
 
             public void OnDragEnd(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValue)) != ((float) ((float) this.edit.Value))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValue) != ((float) this.edit.Value)))
                 {
                     SolutionManager.Instance.SetValue(false, "Field_VerticalArea_StartAngle", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_VerticalArea_StartAngle", (float) this.edit.Value);
@@ -539,7 +539,7 @@ namespace Fenvarex.BM.IdeCore {
 
             public void OnDragEnd(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValue)) != ((float) ((float) this.edit.Value))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValue) != ((float) this.edit.Value)))
                 {
                     SolutionManager.Instance.SetValue(false, "Field_VerticalArea_EndAngle", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_VerticalArea_EndAngle", (float) this.edit.Value);
@@ -568,7 +568,7 @@ namespace Fenvarex.BM.IdeCore {
             /// </summary>
             public void OnDragEnd(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValue)) != ((float) ((float) this.edit.Value))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValue) != ((float) this.edit.Value)))
                 {
                     SolutionManager.Instance.SetValue(false, "Field_Term_Start", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_Term_Start", (float) this.edit.Value);
@@ -593,7 +593,7 @@ namespace Fenvarex.BM.IdeCore {
 
             public void OnDragEnd(object sender, MouseEventArgs e)
             {
-                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) ((float) this.edit.DragBeginValue)) != ((float) ((float) this.edit.Value))))
+                if (!ApplicationManager.Instance.InRefreshInspectorContainer && (((float) this.edit.DragBeginValue) != ((float) this.edit.Value)))
                 {
                     SolutionManager.Instance.SetValue(false, "Field_Term_End", (float) this.edit.DragBeginValue);
                     SolutionManager.Instance.SetValue(true, "Field_Term_End", (float) this.edit.Value);

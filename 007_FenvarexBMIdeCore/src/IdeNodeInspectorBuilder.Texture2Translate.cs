@@ -19,16 +19,16 @@ namespace Fenvarex.BM.IdeCore
 				// The drag is recorded only if X actually moved. The float comparison is exact, so
 				// releasing at the starting value records nothing. Also skipped while the
 				// inspector is refilling its controls, so loading values never writes them back.
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueX != (float)this.c.ValueX)
 				{
 					// First write: the drag-begin X with flag false. Y and Z keep their current
 					// values. For a drag from 1.5 to 3.0 this writes (1.5, y, z) and the next line
 					// writes (3.0, y, z). The order matters: the start value has to go in before
 					// the end value.
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)this.c.DragBeginValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					// Second write: the end value with flag true. The trailing true/false/false
 					// marks X as the changed component.
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					// Resets validation for X only, since only that component was edited.
 					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
@@ -47,7 +47,7 @@ namespace Fenvarex.BM.IdeCore
 					// The first argument is false while dragging and true otherwise. Intermediate
 					// drag steps are therefore written with the same flag as the drag-begin write.
 					// The drag-end handler then writes the final value with true.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -60,12 +60,12 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueY != (float)this.c.ValueY)
 				{
 					// Only the Y component uses the drag-begin value; X and Z are the current
 					// ones.
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.DragBeginValueY, (float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -80,7 +80,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// The component flags false/false/true mark Z as the changed axis.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
 					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -93,11 +93,11 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueZ != (float)this.c.ValueZ)
 				{
 					// The start state is written before the end state, as in the X and Y handlers.
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Value_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
 					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -122,7 +122,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// X change. It is written with flag false mid-drag and true otherwise.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -134,12 +134,12 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueX != (float)this.c.ValueX)
 				{
 					// The begin value is written first with flag false, so the true write that
 					// follows holds the final value.
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)this.c.DragBeginValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -151,7 +151,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// Y change, with the same InDragging rule.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -163,10 +163,10 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueY != (float)this.c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.DragBeginValueY, (float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -178,7 +178,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// Z change, with the same InDragging rule.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
 					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -190,10 +190,10 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueZ != (float)this.c.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
 					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -213,7 +213,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// X change, written with flag !InDragging.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -225,11 +225,11 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueX != (float)this.c.ValueX)
 				{
 					// The start value precedes the end value, so the pair brackets the whole drag.
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)this.c.DragBeginValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -241,7 +241,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// Y change, written with flag !InDragging.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -253,10 +253,10 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueY != (float)this.c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.DragBeginValueY, (float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -268,7 +268,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// Z change, written with flag !InDragging.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
 					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -280,10 +280,10 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueZ != (float)this.c.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Speed_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
 					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -303,7 +303,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// X change, written with flag false during a drag.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -315,11 +315,11 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueX != (float)this.c.ValueX)
 				{
 					// The begin value is written first, then the end value with flag true.
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)this.c.DragBeginValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -331,7 +331,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// Y change, written with flag !InDragging.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -343,10 +343,10 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueY != (float)this.c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.DragBeginValueY, (float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -358,7 +358,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// Z change, written with flag !InDragging.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
 					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -370,10 +370,10 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueZ != (float)this.c.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
 					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -393,7 +393,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// X change, written with flag !InDragging.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -405,11 +405,11 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueX != (float)this.c.ValueX)
 				{
 					// The begin value is written first, then the end value with flag true.
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)this.c.DragBeginValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -421,7 +421,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// Y change, written with flag !InDragging.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -433,10 +433,10 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueY != (float)this.c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.DragBeginValueY, (float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -448,7 +448,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// Z change, written with flag !InDragging.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
 					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -460,10 +460,10 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnValueZDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueZ != (float)(float)this.c.ValueZ)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueZ != (float)this.c.ValueZ)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.DragBeginValueZ), false, false, true);
-					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(false, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.DragBeginValueZ), false, false, true);
+					SolutionManager.Instance.SetValue(true, "Texture2_Translate_Acceleration_Range", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, false, true);
 					this.c.ValueValidateZ = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -601,7 +601,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// X change, written with flag false while dragging.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -613,11 +613,11 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnXDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueX != (float)(float)this.c.ValueX)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueX != (float)this.c.ValueX)
 				{
 					// The begin value is written first, then the final value with flag true.
-					SolutionManager.Instance.SetValue(false, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.DragBeginValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
-					SolutionManager.Instance.SetValue(true, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)this.c.DragBeginValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), true, false, false);
 					this.c.ValueValidateX = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -629,7 +629,7 @@ namespace Fenvarex.BM.IdeCore
 				if (!ApplicationManager.Instance.InRefreshInspectorContainer)
 				{
 					// Y change, written with flag !InDragging.
-					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(!this.c.InDragging, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
@@ -641,10 +641,10 @@ namespace Fenvarex.BM.IdeCore
 			/// </summary>
 			public void OnYDragEnd(object sender, System.Windows.Forms.MouseEventArgs e)
 			{
-				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)(float)this.c.DragBeginValueY != (float)(float)this.c.ValueY)
+				if (!ApplicationManager.Instance.InRefreshInspectorContainer && (float)this.c.DragBeginValueY != (float)this.c.ValueY)
 				{
-					SolutionManager.Instance.SetValue(false, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.DragBeginValueY, (float)(float)this.c.ValueZ), false, true, false);
-					SolutionManager.Instance.SetValue(true, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)(float)this.c.ValueX, (float)(float)this.c.ValueY, (float)(float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(false, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.DragBeginValueY, (float)this.c.ValueZ), false, true, false);
+					SolutionManager.Instance.SetValue(true, "Texture2_Rotate_Value_Initial", new Fenvarex.Math.Vector3((float)this.c.ValueX, (float)this.c.ValueY, (float)this.c.ValueZ), false, true, false);
 					this.c.ValueValidateY = Fenvarex.Control.ValueValidateType.Validate;
 					RepaintDetail repaintDetail = new RepaintDetail();
 					repaintDetail.SceneView = true;
