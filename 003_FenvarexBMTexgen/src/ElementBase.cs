@@ -269,12 +269,12 @@ namespace Fenvarex.BM.Texgen
 
         protected static double ImageWidthPercentToImageWidth(double v, Image i)
         {
-            return (double)(v * i.Width) / 100.0;
+            return v * i.Width / 100.0;
         }
 
         protected static double ImageHeightPercentToImageHeight(double v, Image i)
         {
-            return (double)(v * i.Height) / 100.0;
+            return v * i.Height / 100.0;
         }
 
         /// <summary>
@@ -288,12 +288,12 @@ namespace Fenvarex.BM.Texgen
 
         protected static double AngleToRadian(double v)
         {
-            return (double)(v * Math.PI / 180.0);
+            return v * Math.PI / 180.0;
         }
 
         protected static double PercentToValue(double v)
         {
-            return (double)(v / 100.0);
+            return v / 100.0;
         }
     }
 }

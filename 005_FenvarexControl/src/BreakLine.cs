@@ -36,7 +36,7 @@ namespace Fenvarex.Control
             int header_top = 0;
 
             int text_width = (int)(header_size.Width);
-            int y_t = (int)((float)(header_size.Height) * 0.5f);
+            int y_t = (int)(header_size.Height * 0.5f);
 
             // Each line is a shadow stroke with a highlight stroke one pixel below, giving an
             // etched look at half the caption height.

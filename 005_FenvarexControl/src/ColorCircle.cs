@@ -469,7 +469,7 @@ namespace Fenvarex.Control
 					int base_vtx = unit_cnt * unit_vtx;
 					for (int unit_vtx_cnt = 0; unit_vtx_cnt != unit_vtx; ++unit_vtx_cnt)
 					{
-						decimal lerp = unit_vtx_cnt * (decimal)vtx_unit;
+						decimal lerp = unit_vtx_cnt * vtx_unit;
 						colors[base_vtx + unit_vtx_cnt] =
 							System.Drawing.Color.FromArgb(
 								255,

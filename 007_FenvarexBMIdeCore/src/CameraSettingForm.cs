@@ -27,13 +27,13 @@ namespace Fenvarex.BM.IdeCore
             this.numericUpDown_Fov.Value = (decimal)( ( (float)ApplicationManager.Instance.FovY * 180.0f ) / System.Math.PI);
             this.numericUpDown_ZNear.Value = ApplicationManager.Instance.NearClip;
             this.numericUpDown_ZFar.Value = ApplicationManager.Instance.FarClip;
-            this.numericUpDown_PosX.Value = (decimal)(float)this.m_SceneView.Camera.Target.x_;
-            this.numericUpDown_PosY.Value = (decimal)(float)this.m_SceneView.Camera.Target.y_;
-            this.numericUpDown_PosZ.Value = (decimal)(float)this.m_SceneView.Camera.Target.z_;
-            this.numericUpDown_RotX.Value = (decimal)(float)this.m_SceneView.Camera.Rotation.x_;
-            this.numericUpDown_RotY.Value = (decimal)(float)this.m_SceneView.Camera.Rotation.y_;
-            this.numericUpDown_RotZ.Value = (decimal)(float)this.m_SceneView.Camera.Rotation.z_;
-            this.numericUpDown_Distance.Value = (decimal)(float)this.m_SceneView.Camera.Distance;
+            this.numericUpDown_PosX.Value = (decimal)this.m_SceneView.Camera.Target.x_;
+            this.numericUpDown_PosY.Value = (decimal)this.m_SceneView.Camera.Target.y_;
+            this.numericUpDown_PosZ.Value = (decimal)this.m_SceneView.Camera.Target.z_;
+            this.numericUpDown_RotX.Value = (decimal)this.m_SceneView.Camera.Rotation.x_;
+            this.numericUpDown_RotY.Value = (decimal)this.m_SceneView.Camera.Rotation.y_;
+            this.numericUpDown_RotZ.Value = (decimal)this.m_SceneView.Camera.Rotation.z_;
+            this.numericUpDown_Distance.Value = (decimal)this.m_SceneView.Camera.Distance;
         }
 
         private void comboBox_CameraType_SelectedIndexChanged(object sender, EventArgs e)

@@ -318,7 +318,7 @@ namespace Fenvarex.BM.IdeCore
             {
                 // The ortho view size follows distance: at Distance 500 one pixel is one unit, and
                 // at 250 the view spans half the panel size in units.
-                float ms = (float)Camera.Distance / 500.0f;
+                float ms = Camera.Distance / 500.0f;
                 prj_matrix.orthographic_r(w * ms, h * ms, zn, zf);
             }
             else
