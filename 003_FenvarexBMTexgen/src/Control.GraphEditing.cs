@@ -154,8 +154,7 @@ namespace Fenvarex.BM.Texgen
 		{
 			// Tag must hold a Type deriving from ElementBase with a public parameterless
 			// constructor. InitializeMenu sets it.
-			Node n = new Node( System.Activator.CreateInstance(item.Tag as System.Type) as ElementBase );
-			return n;
+			return new Node( System.Activator.CreateInstance(item.Tag as System.Type) as ElementBase );
 		}
 
 		System.Drawing.Rectangle MakeSelectingRect()

@@ -493,7 +493,7 @@ namespace Fenvarex.BM.IdeCore
                     setting.PlayManagerCurrentFrame = PlayManager.Instance.CurrentFrame;
                     setting.PlayManagerIsRepeat = PlayManager.Instance.IsRepeat;
                     setting.PlayManagerFramePerSecond = PlayManager.Instance.FramePerSecond;
-                    setting.PlayManagerIsRealFrame = (PlayManager.Instance.StepFrame == PlayManager.StepFrameType.FixedFrame) ? false : true;
+                    setting.PlayManagerIsRealFrame = PlayManager.Instance.StepFrame != PlayManager.StepFrameType.FixedFrame;
                     setting.SolutionManagerMruList = SolutionManager.Instance.MruList.FilenameList;
                     setting.DatabaseDir = DatabaseManager.Instance.DatabaseDir;
                     setting.DatabaseDirHistory = DatabaseManager.Instance.DatabaseDirHistory;

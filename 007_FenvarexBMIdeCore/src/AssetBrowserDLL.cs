@@ -106,9 +106,7 @@ namespace Fenvarex.BM.IdeCore
         internal static bool AB_IsLoaded(uint handle)
         {
             // Any nonzero native result counts as loaded, so 1, -1 or 2 all give true.
-            bool val = (AssetBrowser_IsLoaded(handle) == 0) ? false : true;
-
-            return val;
+            return AssetBrowser_IsLoaded(handle) != 0;
         }
 
         internal static void AB_DrawHandle(uint handle, int window_handle)

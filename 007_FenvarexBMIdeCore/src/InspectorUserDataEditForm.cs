@@ -158,9 +158,7 @@ namespace Fenvarex.BM.IdeCore
             // Only the edit control's height advances the row; the name box does not affect
             // spacing.
             AddNameLabel(ude, y, index);
-            int height = AddEditControl(ude, y, index);
-
-            return height;
+            return AddEditControl(ude, y, index);
         }
 
         private void AddNameLabel(UserDataElement ude, int y, int index)

@@ -568,7 +568,7 @@ namespace Fenvarex.BM.IdeCore
 				{
 					// The key itself is selected only when the box reaches into the frame row
 					// strip at the top of the panel.
-					kfv.SelectedKeyframe = (y_min < Const.Size.TimelineViewFrameBoxHeight && (0.0f < y_max))?true:false;
+					kfv.SelectedKeyframe = y_min < Const.Size.TimelineViewFrameBoxHeight && (0.0f < y_max);
 					if(kfv.SelectedKeyframe)
 					{
 						AddKeyframeDragDetail(i,(int)pos_x,kfv.Frame);
@@ -589,7 +589,7 @@ namespace Fenvarex.BM.IdeCore
 							// strip.
 							float pos_y=CurveDrawUnit.ValueToPositionY(CurveDrawUnit.MaxValue-kfv[j])+Const.Size.TimelineViewFrameBoxHeight;
 							//値が当たり判定内に入っているか
-							_bools[j] = (y_min < pos_y && pos_y < y_max)?true:false;
+							_bools[j] = y_min < pos_y && pos_y < y_max;
 							
 							if(_bools[j])
 							{

@@ -737,8 +737,8 @@ namespace Fenvarex.BM.IdeCore
 			// Rate as a rounded percentage. The buttons disable at 20 and 1000, matching the 0.2
 			// and 10 clamps in ScaleDown and ScaleUp.
 			int scale = (int)(nodes.FrameSpaceRate * 100 + 0.5f);
-			ReductionBtn.Enabled = scale > 20 ? true : false;
-			ExpansionBtn.Enabled = 1000 > scale ? true : false;
+			ReductionBtn.Enabled = scale > 20;
+			ExpansionBtn.Enabled = 1000 > scale;
 
 			renderer_.ResetRuler(nodes.FrameSpaceRate);
 			TimelineLifePanel.Refresh();

@@ -82,14 +82,12 @@ namespace Fenvarex.BM.IdeCore
 
 		public String GetSaveRightViewFileName()
 		{
-			String fileName = textRightViewFileName.Text;
-			return fileName;
+			return textRightViewFileName.Text;
 		}
 
 		public String GetSaveLeftViewFileName()
 		{
-			String fileName = textLeftViewFileName.Text;
-			return fileName;
+			return textLeftViewFileName.Text;
 		}
 
 		public bool GetCurrentCamera()

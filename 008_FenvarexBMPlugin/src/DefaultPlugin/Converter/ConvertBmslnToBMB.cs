@@ -73,10 +73,8 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin.Converter
             string arbument = m_option + " --input=\"" + m_inFile + "\" --output=\"" + m_outFile + "\"";
 
             //実行
-            bool result = Execute(convExe, arbument, Path.GetDirectoryName(m_inFile));
-
             // True means the converter was launched, not that it wrote the output file.
-            return result;
+            return Execute(convExe, arbument, Path.GetDirectoryName(m_inFile));
         }
 
         #endregion public

@@ -69,10 +69,8 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin.Converter
 
 			string arg = m_option + " --input=\"" + m_inFile + "\" --output=\"" + m_outFile + "\"";
 			// exec
-			bool result = Execute(m3rconv, arg, Path.GetDirectoryName(m_inFile));
-
 			// True only means the converter was started; its own result is not checked here.
-			return result;
+			return Execute(m3rconv, arg, Path.GetDirectoryName(m_inFile));
 		}
 
 		#endregion
