@@ -26,7 +26,11 @@ namespace Fenvarex.Control
 		{
 			get
 			{
-				return Color_;
+				return new DecimalColor(
+					MinColor_.A + (MaxColor_.A - MinColor_.A) * Position_,
+					MinColor_.R + (MaxColor_.R - MinColor_.R) * Position_,
+					MinColor_.G + (MaxColor_.G - MinColor_.G) * Position_,
+					MinColor_.B + (MaxColor_.B - MinColor_.B) * Position_);
 			}
 		}
 		/// <summary>

@@ -99,6 +99,7 @@ namespace Fenvarex.Control
 			set
 			{
 				CirclePicker.MaximumR = value;
+				BarPicker.MaximumR = value;
 			}
 		}
 
@@ -111,6 +112,7 @@ namespace Fenvarex.Control
 			set
 			{
 				CirclePicker.MaximumG = value;
+				BarPicker.MaximumG = value;
 			}
 		}
 
@@ -123,6 +125,7 @@ namespace Fenvarex.Control
 			set
 			{
 				CirclePicker.MaximumB = value;
+				BarPicker.MaximumB = value;
 			}
 		}
 
@@ -135,6 +138,7 @@ namespace Fenvarex.Control
 			set
 			{
 				CirclePicker.MaximumA = value;
+				BarPicker.MaximumA = value;
 			}
 		}
 

@@ -88,7 +88,9 @@ namespace Fenvarex.ImageLoader
 					".png" == ext_str)
 				{
 					FileStream file_stream = new FileStream(filename, FileMode.Open, FileAccess.Read);
-					Bitmap bitmap = (Bitmap)Image.FromStream(file_stream);
+					Image image = Image.FromStream(file_stream);
+					Bitmap bitmap = new Bitmap(image);
+					image.Dispose();
 					file_stream.Close();
 					return bitmap;
 				}

@@ -30,7 +30,7 @@ namespace Fenvarex.BM.Texgen.Filter
       set { AddH_ = value; SetDirty(); }
     }
 
-    [DoubleTypeClamp(1.0, 200.0)]
+    [DoubleTypeClamp(0.0, 500.0)]
     [CategoryDisplayName("Basic")]
     [PropertyDisplayName("MULT S")]
     public DoubleType MulS
@@ -39,7 +39,7 @@ namespace Fenvarex.BM.Texgen.Filter
       set { MulS_ = value; SetDirty(); }
     }
 
-    [DoubleTypeClamp(0.0, 500.0)]
+    [DoubleTypeClamp(1.0, 200.0)]
     [CategoryDisplayName("Basic")]
     [PropertyDisplayName("MULT L")]
     public DoubleType MulL

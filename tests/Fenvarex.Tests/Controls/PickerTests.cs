@@ -42,6 +42,33 @@ namespace Fenvarex.Tests.Controls
 		}
 
 		[Fact]
+		public void ColorPickerMaximum_ReachesBothPickers()
+		{
+			using (var picker = new ColorPicker())
+			{
+				picker.MaximumR = 2;
+				var bars = picker.Controls.Find("BarPicker", false)[0];
+				var circle = picker.Controls.Find("CirclePicker", false)[0];
+				// The user types 1.5 into the red box of the circle picker.
+				((NumberEdit)circle.Controls.Find("RedEdit", true)[0]).Value = 1.5m;
+				Assert.Equal(1.5m, picker.Color.R);
+				Assert.Equal(1.5m, ((NumberEdit)bars.Controls.Find("RedEdit", true)[0]).Value);
+			}
+		}
+
+		[Fact]
+		public void ColorBarGivesTheColourAtItsPosition()
+		{
+			using (var bar = new ColorBar { MaxColor = new DecimalColor(1, 0, 0.5m, 1) })
+			{
+				var seen = new List<DecimalColor>();
+				bar.ColorChange += (s, e) => seen.Add(((ColorBar)s).Color);
+				bar.Position = 0.5m;
+				Assert.Equal(new[] { new DecimalColor(1, 0, 0.25m, 0.5m) }, seen);
+			}
+		}
+
+		[Fact]
 		public void MessageBoxShowsTheButtonsAskedFor()
 		{
 			string[] shown = null;

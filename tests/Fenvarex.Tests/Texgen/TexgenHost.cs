@@ -60,11 +60,7 @@ namespace Fenvarex.Tests.Texgen
         // Select the node and set one of its element's properties through the property grid.
         public void Edit(Node node, string property, object value)
         {
-            Click(MouseButtons.Left, new Point(node.ViewX + 40, node.ViewY + 60));
-            GridItem item = Grid.SelectedGridItem;
-            while (item.Parent != null) item = item.Parent;
-            GridItem target = Find(item, property);
-            Assert(target != null);
+            GridItem target = Row(node, property);
             Grid.SelectedGridItem = target;
             // What the grid does when the user commits a value in the row.
             object old = target.Value;
@@ -72,6 +68,17 @@ namespace Fenvarex.Tests.Texgen
             typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", Any)
                 .Invoke(Grid, new object[] { new PropertyValueChangedEventArgs(target, old) });
             Application.DoEvents();
+        }
+
+        // Select the node and give back the property grid's row of one of its element's properties.
+        public GridItem Row(Node node, string property)
+        {
+            Click(MouseButtons.Left, new Point(node.ViewX + 40, node.ViewY + 60));
+            GridItem item = Grid.SelectedGridItem;
+            while (item.Parent != null) item = item.Parent;
+            GridItem target = Find(item, property);
+            Assert(target != null);
+            return target;
         }
 
         static GridItem Find(GridItem item, string name)

@@ -86,6 +86,22 @@ namespace Fenvarex.Tests.Texgen
         }
 
         [Fact]
+        public void HlsRows_TakeTheRangesTheFilterIsClampedTo()
+        {
+            using (var h = new TexgenHost())
+            {
+                Node hls = h.AddNode("Menu_Filter_HLS", 40, 60);
+                foreach (var row in new[] { new { Name = "MulS", Min = 0.0, Max = 500.0 }, new { Name = "MulL", Min = 1.0, Max = 200.0 } })
+                {
+                    // What the grid does with the text the user types into the row.
+                    GridItem item = h.Row(hls, row.Name);
+                    var typed = (DoubleType)item.PropertyDescriptor.Converter.ConvertFrom((System.ComponentModel.ITypeDescriptorContext)item, null, "150");
+                    Assert.Equal(new[] { 150.0, row.Min, row.Max }, new[] { typed.Value, typed.Minimum, typed.Maximum });
+                }
+            }
+        }
+
+        [Fact]
         public void NodeIsCopiedAndDeletedFromItsMenu()
         {
             using (var h = new TexgenHost())
