@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Fenvarex.BM.Enums;
 using Fenvarex.BM.IDEParam;
 using Xunit;
@@ -31,6 +33,69 @@ namespace Fenvarex.Tests.Core
     </EffectProject>
   </ChildList>
 </Solution>";
+
+        // Loads the text as a solution file; a message box that the load shows is counted and closed.
+        private static Solution Load(string name, string xml, out int reported)
+        {
+            string file = Path.Combine(Path.GetTempPath(), name);
+            File.WriteAllText(file, xml);
+            int shown = 0;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { shown++; f.Close(); }
+                };
+                timer.Start();
+                var solution = (Solution)NodeBase.LoadFromFile<Solution>(file, null);
+                reported = shown;
+                return solution;
+            }
+        }
+
+        private static UberParamStorage Emitter(Solution solution)
+        {
+            return ((GroupNodeBase)((GroupNodeBase)solution.ChildList[0]).ChildList[0]).UberParam;
+        }
+
+        [Fact]
+        public void OldTimingEmitter_WithGenerateTimeZero_BecomesConstantAndIsStamped()
+        {
+            int reported;
+            var solution = Load("core_old_timing.bmsln", OldFile.Replace("1.2.9", "1.1.1").Replace("<Scale_Value_Initial>",
+                "<Generate_Basic_GenerateType>Timing</Generate_Basic_GenerateType><Generate_Constant_GenerateTime>0</Generate_Constant_GenerateTime>" +
+                "<Generate_Constant_GenerateCount>5</Generate_Constant_GenerateCount><Scale_Value_Initial>"), out reported);
+
+            var p = Emitter(solution);
+            Assert.Equal(0, reported);
+            Assert.Equal("1.3.3", solution.FileVersion);
+            Assert.Equal(GenerateType.Constant, p.Generate_Basic_GenerateType);
+            Assert.Equal(new[] { 1f, 0f }, new[] { p.Generate_Constant_GenerateCount, p.Generate_Constant_GenerateInterval });
+        }
+
+        [Fact]
+        public void OldSecondLayerProjection_MovesToTheSecondLayersMapping()
+        {
+            int reported;
+            var solution = Load("core_old_projection.bmsln", OldFile.Replace("1.2.9", "1.0.0").Replace("<Scale_Value_Initial>",
+                "<Texture_Layer2_TextureAnimationType>Projection</Texture_Layer2_TextureAnimationType><Scale_Value_Initial>"), out reported);
+
+            var p = Emitter(solution);
+            Assert.Equal(0, reported);
+            Assert.Equal(TextureMappingType.Projection, p.Texture2_MappingType);
+            Assert.Equal(TextureMappingType.Basic, p.Texture1_MappingType);
+        }
+
+        [Fact]
+        public void RevisionThatCannotBeRead_IsReported_AndTheFileStillLoads()
+        {
+            int reported;
+            var solution = Load("core_bad_rev.bmsln", OldFile.Replace("R16000", "r16000"), out reported);
+
+            Assert.Equal(1, reported);
+            Assert.Equal("Trail", ((GroupNodeBase)solution.ChildList[0]).ChildList[0].Name);
+            Assert.Equal("1.2.9", solution.FileVersion);
+        }
 
         [Fact]
         public void LoadingOldVersion_UpgradesParametersAndStampsCurrentVersion()

@@ -76,5 +76,23 @@ namespace Fenvarex.Tests.Core
             copiedProject.ChildList[0].Name = "Renamed";
             Assert.Equal("Shown", shown.Name);
         }
+
+        [Fact]
+        public void ReverseWalk_TakesTheChildFilterAndTimingsIntoNestedGroups()
+        {
+            var solution = new Solution();
+            var project = new EffectProject { Name = "Project" };
+            var emitter = new EffectEmitter { Name = "Spark" };
+            solution.Add(project);
+            project.Add(emitter);
+            emitter.Add(new EffectField { Name = "Pull" });
+
+            var visited = new System.Collections.Generic.List<string>();
+            var closed = new System.Collections.Generic.List<string>();
+            solution.ReverseTraverseNode(n => visited.Add(n.Name), g => g != emitter, null, null, n => closed.Add(n.Name));
+
+            Assert.Equal(new[] { "Spark", "Project" }, visited.ToArray());
+            Assert.Equal(new[] { "Spark", "Project", solution.Name }, closed.ToArray());
+        }
     }
 }

@@ -204,9 +204,15 @@ namespace Fenvarex.BM.IDEParam
 				timing_a(this);
 			}
 
-			for (int i = child_list_.Count - 1; i >= 0; i--)
+			if (
+				is_traverse_child_node == null ||
+				is_traverse_child_node(this)
+			)
 			{
-                child_list_[i].ReverseTraverseNode(predicate);
+				for (int i = child_list_.Count - 1; i >= 0; i--)
+				{
+					child_list_[i].ReverseTraverseNode(predicate, is_traverse_child_node, timing_a, timing_b, timing_c);
+				}
 			}
 
 			if (timing_b != null)
@@ -307,8 +313,8 @@ namespace Fenvarex.BM.IDEParam
 		}
         
 		/// <summary>
-		/// Children are laid out first, so each child's subtree width is final before this level is
-		/// spaced.
+		/// Children are laid out first, through the same lpd, so each child's subtree width is final
+		/// before this level is spaced.
 		/// </summary>
 		public void DispositionChild(LocalPositionDelegate lpd)
 		{
@@ -316,7 +322,7 @@ namespace Fenvarex.BM.IDEParam
 			{
 				if (node is GroupNodeBase)
 				{
-					((GroupNodeBase)node).DispositionChild();
+					((GroupNodeBase)node).DispositionChild(lpd);
 				}
 			}
 

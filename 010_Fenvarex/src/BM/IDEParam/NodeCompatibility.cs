@@ -142,8 +142,9 @@ namespace Fenvarex.BM.IDEParam
         // Runs after the stamp and on every load, not only on old files.
         ConvertIrregularParameter(solution);
       }
-      catch
+      catch (Exception e)
       {
+        MessageBox.Show(e.ToString(), "BISHMON LOAD ERROR");
       }
 
     }
@@ -448,7 +449,7 @@ namespace Fenvarex.BM.IDEParam
             // A generate time of 1 keeps the stored count and interval unchanged.
             if (genTime != 1)
             {
-              if (genCnt > genTime)
+              if (genCnt > genTime && genTime != 0)
               {
                 // Integer division. Example: count 10 over time 4 gives 2 per step with remainder
                 // 2, so the interval becomes 4/10 × 2 = 0.8. Count 8 over time 4 divides exactly,
@@ -476,10 +477,10 @@ namespace Fenvarex.BM.IDEParam
               }
               else
               {
-                // Covers counts no larger than the time. Example: count 2 over time 6 gives an
-                // interval of 3. With count 0 and time 0 the division yields NaN, which is
-                // replaced by 0. With count 0 and a nonzero time it yields infinity, which is
-                // kept.
+                // Covers counts no larger than the time, and a time of 0. Example: count 2 over
+                // time 6 gives an interval of 3. Time 0 with a positive count gives an interval
+                // of 0. With count 0 and time 0 the division yields NaN, which is replaced by 0.
+                // With count 0 and a nonzero time it yields infinity, which is kept.
                 uberParam.Generate_Constant_GenerateInterval = (float)((double)genTime / (double)genCnt);
                 uberParam.Generate_Constant_GenerateCount = 1;
                 if (Single.IsNaN(uberParam.Generate_Constant_GenerateInterval))
@@ -668,8 +669,7 @@ namespace Fenvarex.BM.IDEParam
         {
           uberParam.Texture_Layer2_TextureAnimationType = TextureAnimationType.Crop;
           uberParam.Texture_Layer2_TextureCropAnimationType = TextureCropAnimationType._1x1;
-          // This sets the layer-1 mapping type, the same field set in the layer-1 block above.
-          uberParam.Texture1_MappingType = TextureMappingType.Projection;
+          uberParam.Texture2_MappingType = TextureMappingType.Projection;
         }
         if ( (uberParam.Texture_Layer1_TextureAnimationType == TextureAnimationType.Nothing)
           || (uberParam.Texture_Layer1_TextureAnimationType == TextureAnimationType.Transform) )
