@@ -9,7 +9,7 @@ void AssetBrowser_Initialize(int32_t window_handle, uint32_t buffer_size) { (voi
 void AssetBrowser_Unitialize(void) {}
 
 static uint32_t new_handle(void) { if (++next_handle == 0) next_handle = 1; return next_handle; }
-/* The file name arrives without a terminating zero; it is not read. */
+/* The file name is not read. */
 uint32_t AssetBrowser_CreateTextureResourceHandle(const char *filename) { (void)filename; return new_handle(); }
 uint32_t AssetBrowser_CreateModelResourceHandle(const char *filename, int32_t is_collada) { (void)filename; (void)is_collada; return new_handle(); }
 void AssetBrowser_ReleaseTextureResourceHandle(uint32_t handle) { (void)handle; }

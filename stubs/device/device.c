@@ -8,9 +8,8 @@
  * own matrix or translate; not animation, parent transforms or FBX), other name getters write
  * an empty name, Capture/CaptureFlush write a blank PNG (format 0) or TGA (format 1) of the
  * asked size, and AVICaptureStart/AVICapture/AVICaptureEnd write an uncompressed AVI of blank
- * frames. The char[]/byte[] name arguments are not zero-terminated, so they are never read,
- * except the capture and camera file names and Camera_SetActive's name, which the caller ends
- * with a zero. */
+ * frames. The callers end every char[]/byte[] name with a zero; only the capture and camera
+ * file names and Camera_SetActive's name are read. */
 #include <math.h>
 #include <stdint.h>
 #include <stdio.h>

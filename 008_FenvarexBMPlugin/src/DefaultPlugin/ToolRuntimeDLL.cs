@@ -358,22 +358,22 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin
 			}
 		}
 
-		/// <summary>
-		/// Takes no lock, unlike the other preview-model calls.
-		/// </summary>
 		internal static bool CS_PreviewModel_IsLoaded(string filename)
 		{
-			// Filenames for preview models go over as UTF-8 bytes, whereas camera and resource
-			// paths go over as char arrays.
-			Byte[] filename2 = Encoding.UTF8.GetBytes(filename);
-			return PreviewModel_IsLoaded(filename2);
+			lock (thislock)
+			{
+				// Filenames for preview models go over as zero-terminated UTF-8 bytes, whereas
+				// camera and resource paths go over as char arrays.
+				Byte[] filename2 = Encoding.UTF8.GetBytes(filename + "\0");
+				return PreviewModel_IsLoaded(filename2);
+			}
 		}
 
 		internal static void CS_PreviewModel_Load(string filename)
 		{
 			lock (thislock)
 			{
-				Byte[] filename2 = Encoding.UTF8.GetBytes(filename);
+				Byte[] filename2 = Encoding.UTF8.GetBytes(filename + "\0");
 				PreviewModel_Load(filename2);
 			}
 		}
@@ -382,8 +382,8 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin
 		{
 			lock (thislock)
 			{
-				Byte[] filename2 = Encoding.UTF8.GetBytes(filename);
-				Byte[] filename3 = Encoding.UTF8.GetBytes(filename_motion);
+				Byte[] filename2 = Encoding.UTF8.GetBytes(filename + "\0");
+				Byte[] filename3 = Encoding.UTF8.GetBytes(filename_motion + "\0");
 				PreviewModel_LoadAnimation(filename2, filename3);
 			}
 		}
@@ -392,7 +392,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin
 		{
 			lock (thislock)
 			{
-				Byte[] filename2 = Encoding.UTF8.GetBytes(filename);
+				Byte[] filename2 = Encoding.UTF8.GetBytes(filename + "\0");
 				PreviewModel_Update(filename2, frame, visible, matrix);
 			}
 		}
@@ -401,7 +401,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin
 		{
 			lock (thislock)
 			{
-				Byte[] filename2 = Encoding.UTF8.GetBytes(filename);
+				Byte[] filename2 = Encoding.UTF8.GetBytes(filename + "\0");
 				PreviewModel_Draw(filename2);
 			}
 		}
@@ -410,7 +410,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin
 		{
 			lock (thislock)
 			{
-				Byte[] filename2 = Encoding.UTF8.GetBytes(filename);
+				Byte[] filename2 = Encoding.UTF8.GetBytes(filename + "\0");
 				PreviewModel_Unload(filename2);
 			}
 		}
@@ -419,7 +419,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin
 		{
 			lock (thislock)
 			{
-				Byte[] filename2 = Encoding.UTF8.GetBytes(filename);
+				Byte[] filename2 = Encoding.UTF8.GetBytes(filename + "\0");
 				return PreviewModel_GetBoneCount(filename2);
 			}
 		}
@@ -428,7 +428,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin
 		{
 			lock (thislock)
 			{
-				Byte[] filename2 = Encoding.UTF8.GetBytes(filename);
+				Byte[] filename2 = Encoding.UTF8.GetBytes(filename + "\0");
 				return PreviewModel_GetChildBoneCount(filename2, index, pRecursive);
 			}
 		}
@@ -447,7 +447,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin
 					IntPtr nameBuffer = Marshal.AllocHGlobal(128);
 					try
 					{
-						Byte[] filename2 = Encoding.UTF8.GetBytes(filename);
+						Byte[] filename2 = Encoding.UTF8.GetBytes(filename + "\0");
 						PreviewModel_GetBoneName(filename2, index, nameBuffer);
 						return Marshal.PtrToStringAnsi(nameBuffer);
 					}
@@ -476,7 +476,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin
 					IntPtr ptr = Marshal.AllocHGlobal(128);
 					try
 					{
-						Byte[] filename2 = Encoding.UTF8.GetBytes(filename);
+						Byte[] filename2 = Encoding.UTF8.GetBytes(filename + "\0");
 
 						bool result = PreviewModel_GetBoneTransform(filename2, target, frame, ptr);
 

@@ -244,8 +244,8 @@ namespace Fenvarex.BM.Plugin.RenderDevice
 
         public void TextPutString(string text)
         {
-            // Passed as a char array; the native side gets no separate length value.
-            NativeDirectX9.TextPutString(text.ToCharArray());
+            // Passed as a zero-terminated char array, with no separate length value.
+            NativeDirectX9.TextPutString((text + "\0").ToCharArray());
         }
 
         public void Capture(string FileName, int format, int x, int y, int atlas_x, int atlas_y)

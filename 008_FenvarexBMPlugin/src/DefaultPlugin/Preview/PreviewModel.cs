@@ -191,7 +191,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin.Preview
 		public bool GetBoneTransform(String target, int frame, ref float[] matrix)
 		{
 			String ifn = System.Uri.UnescapeDataString(m_FileName);
-			return ToolRuntimeDLL.CS_PreviewModel_GetBoneTransform(ifn, target.ToCharArray(), frame, ref matrix);
+			return ToolRuntimeDLL.CS_PreviewModel_GetBoneTransform(ifn, (target + "\0").ToCharArray(), frame, ref matrix);
 		}
 		
 		public IPreviewModelPlugin Clone()

@@ -35,7 +35,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin.SceneView
 
 		public unsafe void RegisterBmsln(string name, UberParamStorage res)
 		{
-			ToolRuntimeDLL.CS_ResourceManager_RegisterBmsln(name.ToCharArray(), res.ToPointer());
+			ToolRuntimeDLL.CS_ResourceManager_RegisterBmsln((name + "\0").ToCharArray(), res.ToPointer());
 		}
 
 		public void UnregisterAllBmsln()
@@ -64,7 +64,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin.SceneView
 				}
 				databaseDirectoryPath = dbDir;
 				// The native side gets the normalised path, matching what the getter returns.
-				ToolRuntimeDLL.CS_ResourceManager_SetDatabaseDir(dbDir.ToCharArray());
+				ToolRuntimeDLL.CS_ResourceManager_SetDatabaseDir((dbDir + "\0").ToCharArray());
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace Fenvarex.BM.Plugin.DefaultPlugin.SceneView
 						dir += "\\";
 				}
 				cacheDirectoryPath = (string)dir.Clone();
-				ToolRuntimeDLL.CS_ResourceManager_SetCacheBaseDir(dir.ToCharArray());
+				ToolRuntimeDLL.CS_ResourceManager_SetCacheBaseDir((dir + "\0").ToCharArray());
 			}
 		}
 
