@@ -31,10 +31,12 @@ namespace Fenvarex.BM.IdeCore
         public static void BuildParamGenerateBasic(IdeNode node, RollupControlGridPanel panel)
         {
             SolutionProjectIndexer indexer = SolutionManager.Instance.ProjectIndexer;
-            // Re-runs this builder on whatever panel is passed in. The generate-type handler
-            // passes the combo box's parent panel, so changing the type rebuilds these rows.
+            // Clears the panel passed in and runs this builder on it again. The generate-type
+            // handler passes the combo box's parent panel, so changing the type rebuilds these
+            // rows.
             Action<RollupControlGridPanel> type_filter = (p) =>
             {
+                p.ClearChildControl();
                 BuildParamGenerateBasic(node, p);
             };
 
@@ -1117,142 +1119,6 @@ namespace Fenvarex.BM.IdeCore
                 panel.AddHeight(ControlUtil.ROLLUP_GENERAL_MARGIN_BOTTOM);
             }
 
-            // CommandGenerateShapeTypeはDisable
-            {
-                // In command mode every shape-specific row is disabled. The stored-type chain
-                // below runs afterwards, so for ALL, Point, Cube, Cylinder, Sphere and Model its
-                // settings replace these ones.
-                if (indexer.OnCommand == true)
-                {
-                    panel.SetControlEnabled("GenerateShape_Basic_Display", false);
-                    panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
-                    panel.SetControlEnabled("GenerateShape_Basic_Normal", false);
-                    panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
-                    panel.SetControlEnabled("GenerateShape_Area_Inside", false);
-                    panel.SetControlEnabled("GenerateShape_Area_Outside", false);
-                    panel.SetControlEnabled("GenerateShape_Area_Slope", false);
-                    panel.SetControlEnabled("GenerateShape_Area_Scale", false);
-                    panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", false);
-                    panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", false);
-                    panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
-                    panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
-                }
-            }
-            // TimingGenerateShapeTypeはDisable
-            {
-                // Timing mode disables the same rows, with the same override by the chain below.
-                if (indexer.OnTiming == true)
-                {
-                    panel.SetControlEnabled("GenerateShape_Basic_Display", false);
-                    panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
-                    panel.SetControlEnabled("GenerateShape_Basic_Normal", false);
-                    panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
-                    panel.SetControlEnabled("GenerateShape_Area_Inside", false);
-                    panel.SetControlEnabled("GenerateShape_Area_Outside", false);
-                    panel.SetControlEnabled("GenerateShape_Area_Slope", false);
-                    panel.SetControlEnabled("GenerateShape_Area_Scale", false);
-                    panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", false);
-                    panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", false);
-                    panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
-                    panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
-                }
-            }
-
-            // Sets the initial enabled state from the stored shape type, using the same table as
-            // the filter above, with ALL enabling every row. A type matched by no branch leaves
-            // the states set before this point.
-            if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.ALL)
-            {
-                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
-                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", true);
-                panel.SetControlEnabled("GenerateShape_Basic_Normal", true);
-                panel.SetControlEnabled("GenerateShape_Basic_ModelName", true);
-                panel.SetControlEnabled("GenerateShape_Area_Inside", true);
-                panel.SetControlEnabled("GenerateShape_Area_Outside", true);
-                panel.SetControlEnabled("GenerateShape_Area_Slope", true);
-                panel.SetControlEnabled("GenerateShape_Area_Scale", true);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", true);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", true);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", true);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", true);
-            }
-            else if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.Point)
-            {
-                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
-                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
-                panel.SetControlEnabled("GenerateShape_Basic_Normal", false);
-                panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
-                panel.SetControlEnabled("GenerateShape_Area_Inside", false);
-                panel.SetControlEnabled("GenerateShape_Area_Outside", false);
-                panel.SetControlEnabled("GenerateShape_Area_Slope", false);
-                panel.SetControlEnabled("GenerateShape_Area_Scale", false);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", false);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", false);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
-            }
-            else if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.Cube)
-            {
-                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
-                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
-                panel.SetControlEnabled("GenerateShape_Basic_Normal", true);
-                panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
-                panel.SetControlEnabled("GenerateShape_Area_Inside", true);
-                panel.SetControlEnabled("GenerateShape_Area_Outside", true);
-                panel.SetControlEnabled("GenerateShape_Area_Slope", true);
-                panel.SetControlEnabled("GenerateShape_Area_Scale", false);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", false);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", false);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
-            }
-            else if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.Cylinder)
-            {
-                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
-                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
-                panel.SetControlEnabled("GenerateShape_Basic_Normal", true);
-                panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
-                panel.SetControlEnabled("GenerateShape_Area_Inside", true);
-                panel.SetControlEnabled("GenerateShape_Area_Outside", true);
-                panel.SetControlEnabled("GenerateShape_Area_Slope", true);
-                panel.SetControlEnabled("GenerateShape_Area_Scale", false);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", true);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", true);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", true);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", true);
-            }
-            else if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.Sphere)
-            {
-                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
-                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
-                panel.SetControlEnabled("GenerateShape_Basic_Normal", true);
-                panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
-                panel.SetControlEnabled("GenerateShape_Area_Inside", true);
-                panel.SetControlEnabled("GenerateShape_Area_Outside", true);
-                panel.SetControlEnabled("GenerateShape_Area_Slope", true);
-                panel.SetControlEnabled("GenerateShape_Area_Scale", false);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", true);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", true);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
-            }
-            else if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.Model)
-            {
-                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
-                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", true);
-                panel.SetControlEnabled("GenerateShape_Basic_Normal", true);
-                panel.SetControlEnabled("GenerateShape_Basic_ModelName", true);
-                panel.SetControlEnabled("GenerateShape_Area_Inside", false);
-                panel.SetControlEnabled("GenerateShape_Area_Outside", false);
-                panel.SetControlEnabled("GenerateShape_Area_Slope", false);
-                panel.SetControlEnabled("GenerateShape_Area_Scale", true);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", false);
-                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", false);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
-                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
-            }
-            panel.Invalidate();
-
             // Display
             {
                 IdeParamAccessor accessor = IdeParamAccessor.Create
@@ -1728,14 +1594,13 @@ namespace Fenvarex.BM.IdeCore
                 {
                     if (!ApplicationManager.Instance.InRefreshInspectorContainer)
                     {
-                        // This general handler passes no axis flags, while the per-axis mouse-up
-                        // handlers pass the flag for their axis.
+                        // X's handler passes the X flag, as the Y and Z handlers pass theirs.
                         SolutionManager.Instance.SetValue
                         (
                             !v.InDragging,
                             "GenerateShape_Area_Slope",
                             new Math.Vector3((Single)v.ValueX, (Single)v.ValueY, (Single)v.ValueZ),
-                            false, false, false
+                            true, false, false
                         );
                         v.ValueValidateX = ValueValidateType.Complete;
 
@@ -1909,7 +1774,7 @@ namespace Fenvarex.BM.IdeCore
                             !v.InDragging,
                             "GenerateShape_Area_Scale",
                             new Math.Vector3((Single)v.ValueX, (Single)v.ValueY, (Single)v.ValueZ),
-                            false, false, false
+                            true, false, false
                         );
                         v.ValueValidateX = ValueValidateType.Complete;
 
@@ -2345,6 +2210,142 @@ namespace Fenvarex.BM.IdeCore
 
                 panel.AddHeight(ControlUtil.ROLLUP_GENERAL_MARGIN_BOTTOM);
             }
+
+            // CommandGenerateShapeTypeはDisable
+            {
+                // In command mode every shape-specific row is disabled. The stored-type chain
+                // below runs afterwards, so for ALL, Point, Cube, Cylinder, Sphere and Model its
+                // settings replace these ones.
+                if (indexer.OnCommand == true)
+                {
+                    panel.SetControlEnabled("GenerateShape_Basic_Display", false);
+                    panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
+                    panel.SetControlEnabled("GenerateShape_Basic_Normal", false);
+                    panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
+                    panel.SetControlEnabled("GenerateShape_Area_Inside", false);
+                    panel.SetControlEnabled("GenerateShape_Area_Outside", false);
+                    panel.SetControlEnabled("GenerateShape_Area_Slope", false);
+                    panel.SetControlEnabled("GenerateShape_Area_Scale", false);
+                    panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", false);
+                    panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", false);
+                    panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
+                    panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
+                }
+            }
+            // TimingGenerateShapeTypeはDisable
+            {
+                // Timing mode disables the same rows, with the same override by the chain below.
+                if (indexer.OnTiming == true)
+                {
+                    panel.SetControlEnabled("GenerateShape_Basic_Display", false);
+                    panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
+                    panel.SetControlEnabled("GenerateShape_Basic_Normal", false);
+                    panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
+                    panel.SetControlEnabled("GenerateShape_Area_Inside", false);
+                    panel.SetControlEnabled("GenerateShape_Area_Outside", false);
+                    panel.SetControlEnabled("GenerateShape_Area_Slope", false);
+                    panel.SetControlEnabled("GenerateShape_Area_Scale", false);
+                    panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", false);
+                    panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", false);
+                    panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
+                    panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
+                }
+            }
+
+            // Sets the initial enabled state from the stored shape type, using the same table as
+            // the filter above, with ALL enabling every row. A type matched by no branch leaves
+            // the states set before this point.
+            if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.ALL)
+            {
+                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
+                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", true);
+                panel.SetControlEnabled("GenerateShape_Basic_Normal", true);
+                panel.SetControlEnabled("GenerateShape_Basic_ModelName", true);
+                panel.SetControlEnabled("GenerateShape_Area_Inside", true);
+                panel.SetControlEnabled("GenerateShape_Area_Outside", true);
+                panel.SetControlEnabled("GenerateShape_Area_Slope", true);
+                panel.SetControlEnabled("GenerateShape_Area_Scale", true);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", true);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", true);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", true);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", true);
+            }
+            else if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.Point)
+            {
+                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
+                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
+                panel.SetControlEnabled("GenerateShape_Basic_Normal", false);
+                panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
+                panel.SetControlEnabled("GenerateShape_Area_Inside", false);
+                panel.SetControlEnabled("GenerateShape_Area_Outside", false);
+                panel.SetControlEnabled("GenerateShape_Area_Slope", false);
+                panel.SetControlEnabled("GenerateShape_Area_Scale", false);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", false);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", false);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
+            }
+            else if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.Cube)
+            {
+                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
+                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
+                panel.SetControlEnabled("GenerateShape_Basic_Normal", true);
+                panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
+                panel.SetControlEnabled("GenerateShape_Area_Inside", true);
+                panel.SetControlEnabled("GenerateShape_Area_Outside", true);
+                panel.SetControlEnabled("GenerateShape_Area_Slope", true);
+                panel.SetControlEnabled("GenerateShape_Area_Scale", false);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", false);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", false);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
+            }
+            else if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.Cylinder)
+            {
+                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
+                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
+                panel.SetControlEnabled("GenerateShape_Basic_Normal", true);
+                panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
+                panel.SetControlEnabled("GenerateShape_Area_Inside", true);
+                panel.SetControlEnabled("GenerateShape_Area_Outside", true);
+                panel.SetControlEnabled("GenerateShape_Area_Slope", true);
+                panel.SetControlEnabled("GenerateShape_Area_Scale", false);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", true);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", true);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", true);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", true);
+            }
+            else if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.Sphere)
+            {
+                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
+                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", false);
+                panel.SetControlEnabled("GenerateShape_Basic_Normal", true);
+                panel.SetControlEnabled("GenerateShape_Basic_ModelName", false);
+                panel.SetControlEnabled("GenerateShape_Area_Inside", true);
+                panel.SetControlEnabled("GenerateShape_Area_Outside", true);
+                panel.SetControlEnabled("GenerateShape_Area_Slope", true);
+                panel.SetControlEnabled("GenerateShape_Area_Scale", false);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", true);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", true);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
+            }
+            else if (SolutionManager.Instance.Get<GenerateShapeType>("GenerateShape_Basic_GenerateShapeType") == GenerateShapeType.Model)
+            {
+                panel.SetControlEnabled("GenerateShape_Basic_Display", true);
+                panel.SetControlEnabled("GenerateShape_Basic_PickedPointType", true);
+                panel.SetControlEnabled("GenerateShape_Basic_Normal", true);
+                panel.SetControlEnabled("GenerateShape_Basic_ModelName", true);
+                panel.SetControlEnabled("GenerateShape_Area_Inside", false);
+                panel.SetControlEnabled("GenerateShape_Area_Outside", false);
+                panel.SetControlEnabled("GenerateShape_Area_Slope", false);
+                panel.SetControlEnabled("GenerateShape_Area_Scale", true);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_StartAngle", false);
+                panel.SetControlEnabled("GenerateShape_HorizontalArea_EndAngle", false);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_StartAngle", false);
+                panel.SetControlEnabled("GenerateShape_VerticalArea_EndAngle", false);
+            }
+            panel.Invalidate();
         }
     }
 }

@@ -14,14 +14,24 @@ namespace Fenvarex.BM.IdeCore
 	{
 		#region Goal Buid
 		/// <summary>
-		/// Builds the vertical-area start angle input. The project value changes only when a drag
-		/// or click ends with a different value.
+		/// Builds the vertical-area start angle input. Live changes during a drag are stored without
+		/// recording; mouse-up then writes one recorded step.
 		/// </summary>
 		public void InspectorBuild_Goal_VerticalArea_StartAngle(IdeInspectorContainer inspectorCrl, float area, string text)
 		{
-			// Angle in degrees, limited to -85..85 with a step of 1 and two decimals. The value is
-			// only stored on mouse-up.
+			// Angle in degrees, limited to -85..85 with a step of 1 and two decimals.
 			NumberEdit ctrNumber = (NumberEdit) inspectorCrl.SetupNumber(area, text, -85.0f, 85.0f, 1.0f, true, 2, "°", null, null, null);
+			ctrNumber.ValueChangedHandler = delegate(object sender, EventArgs e)
+			{
+				if(ApplicationManager.Instance.InRefreshInspectorContainer == false)
+				{
+					SolutionManager.Instance.SetValue(ctrNumber.InDragging == false, "Goal_VerticalArea_StartAngle", (float) ctrNumber.Value);
+					ctrNumber.ValueValidate = ValueValidateType.None;
+					RepaintDetail paintDetail = new RepaintDetail();
+					paintDetail.SceneView = true;
+					ApplicationManager.Instance.Repaint(paintDetail);
+				}
+			};
 			ctrNumber.MouseUpHandler = delegate(object sender, MouseEventArgs e)
 			{
 				// While the inspector is being refilled from the project, setting control values

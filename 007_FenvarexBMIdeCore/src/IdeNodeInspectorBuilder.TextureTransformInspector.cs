@@ -57,7 +57,7 @@ namespace Fenvarex.BM.IdeCore
 						// values are written with false, and the mouse-up handler later records
 						// the whole drag as one step. Typed edits and other non-drag changes are
 						// written with true straight away.
-						SolutionManager.Instance.SetValue(!param_vectorEdit.InDragging, "Texture1_Translate_Speed_Range", new Vector3((float)(double)param_vectorEdit.ValueX, (float)(double)param_vectorEdit.ValueY, (float)(double)param_vectorEdit.ValueZ), false, false, false);
+						SolutionManager.Instance.SetValue(!param_vectorEdit.InDragging, "Texture1_Translate_Speed_Range", new Vector3((float)(double)param_vectorEdit.ValueX, (float)(double)param_vectorEdit.ValueY, (float)(double)param_vectorEdit.ValueZ), true, false, false);
 
 						// Clears the validation marker for X after every accepted write, so a
 						// previous validation state is not shown against the new value.
@@ -81,10 +81,10 @@ namespace Fenvarex.BM.IdeCore
 						if ((float)(double)param_vectorEdit.DragBeginValueX != (float)(double)param_vectorEdit.ValueX)
 						{
 							// always needed to set it to its beginning state.
-							SolutionManager.Instance.SetValue(false, "Texture1_Translate_Speed_Range", new Vector3((float)(double)param_vectorEdit.DragBeginValueX, (float)(double)param_vectorEdit.ValueY, (float)(double)param_vectorEdit.ValueZ), false, false, false);
+							SolutionManager.Instance.SetValue(false, "Texture1_Translate_Speed_Range", new Vector3((float)(double)param_vectorEdit.DragBeginValueX, (float)(double)param_vectorEdit.ValueY, (float)(double)param_vectorEdit.ValueZ), true, false, false);
 
 							// now set it with the current state
-							SolutionManager.Instance.SetValue(true, "Texture1_Translate_Speed_Range", new Vector3((float)(double)param_vectorEdit.ValueX, (float)(double)param_vectorEdit.ValueY, (float)(double)param_vectorEdit.ValueZ), false, false, false);
+							SolutionManager.Instance.SetValue(true, "Texture1_Translate_Speed_Range", new Vector3((float)(double)param_vectorEdit.ValueX, (float)(double)param_vectorEdit.ValueY, (float)(double)param_vectorEdit.ValueZ), true, false, false);
 
 							param_vectorEdit.ValueValidateX = ValueValidateType.None;
 

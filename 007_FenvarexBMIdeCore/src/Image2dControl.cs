@@ -210,7 +210,9 @@ namespace Fenvarex.BM.IdeCore
 			IPreviewModelPlugin dummyModelPlugin = PluginManager.Instance.PreviewModelPlugins.Find("PreviewModelPlugin");
 			// The shared plugin is unloaded before any model below is imported into it or cloned
 			// from it.
-			dummyModelPlugin.Unload();
+			if(dummyModelPlugin != null) {
+				dummyModelPlugin.Unload();
+			}
 
 			// image
 			foreach(var node in this.image2d_project_.ChildList) {

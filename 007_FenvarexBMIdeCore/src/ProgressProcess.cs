@@ -140,9 +140,12 @@ namespace Fenvarex.BM.IdeCore
 				this.hasLunched = true;
 				this.Initialize(procAction, args, title, isVisibleCancelButton, isVisibleProgressBar);
 				// Blocks until the dialog closes. Destroy then runs whether the job finished or
-				// was canceled.
+				// was canceled, and a job that threw is reported.
 				this.ShowDialog();
 				this.Destroy();
+				if(this.procException != null){
+					System.Windows.Forms.MessageBox.Show(this.procException.Message, this.title);
+				}
 			}else{
 				if(procAction != null){
 					procAction(this.procArg);
@@ -232,6 +235,8 @@ namespace Fenvarex.BM.IdeCore
 		IProgressProcArg procArg;
 
 		volatile bool hasLunched;
+
+		volatile Exception procException;
 		
 		protected Action<IProgressProcArg> procAction;
 		
@@ -249,6 +254,10 @@ namespace Fenvarex.BM.IdeCore
 				this.procAction(this.procArg);
 				Thread.Sleep(1);	// 少し待ちを入れてみる
 			}catch(Exception ex){
+				// A canceled job, aborted or not, is not reported as a failure.
+				if(this.procArg.IsCanceled == false){
+					this.procException = ex;
+				}
 				string msg = ex.Message;
 				for(Exception e = ex; e != null; e = e.InnerException){
 					// DO NOTHING

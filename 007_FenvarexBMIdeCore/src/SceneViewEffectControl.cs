@@ -169,8 +169,11 @@ namespace Fenvarex.BM.IdeCore
 
         public void RemoveEffect(SceneViewEffectObject seo)
         {
-            // Only detaches the object; unlike RemoveAllEffect it does not call ReleaseEffect.
-            effect_list_.Remove(seo);
+            // Like RemoveAllEffect, the effect system releases what it created.
+            if (effect_list_.Remove(seo))
+            {
+                this.effect_system_.ReleaseEffect(seo.EffectInterface);
+            }
         }
 
         public void RemoveAllEffect()

@@ -56,13 +56,16 @@ namespace Fenvarex.BM.IdeCore
 				(NodeBase node) =>
 				{
 					// This runs after the node's own drawing. It pushes the current position plus
-					// this node's local offset, so children build on it.
+					// this node's local offset, so children build on it; it is popped after them.
 					Vector3 pos = ndc.Position.clone();
 					pos.add(node.LocalPosition);
 					ndc.PushPosition(pos);
 				},
 				// 子をチェックしたあとの処理
-				null
+				(NodeBase node) =>
+				{
+					ndc.PopPosition();
+				}
 			);
 		}
 	}

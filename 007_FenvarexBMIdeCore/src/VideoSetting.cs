@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using Fenvarex.Math;
 
@@ -64,9 +65,9 @@ namespace Fenvarex.BM.IdeCore
 				At_ValueX.Enabled     = false;
 				At_ValueY.Enabled     = false;
 				At_ValueZ.Enabled     = false;
-				At_ValueX.Text = pointer.Camera.GetTargetX().ToString();
-				At_ValueY.Text = pointer.Camera.GetTargetY().ToString();
-				At_ValueZ.Text = pointer.Camera.GetTargetZ().ToString();
+				At_ValueX.Text = pointer.Camera.GetTargetX().ToString(CultureInfo.InvariantCulture);
+				At_ValueY.Text = pointer.Camera.GetTargetY().ToString(CultureInfo.InvariantCulture);
+				At_ValueZ.Text = pointer.Camera.GetTargetZ().ToString(CultureInfo.InvariantCulture);
 
 			}
 			else
@@ -316,37 +317,59 @@ namespace Fenvarex.BM.IdeCore
 
 		/// <summary>
 		/// Writing a field through Position compiles only because Vector3 is a reference type, so
-		/// this updates position_ itself. float.Parse throws on an empty field or a lone "-", both
-		/// of which the key filter allows, so all six fields must hold numbers first.
+		/// this updates position_ itself. The fields are read with a dot as the decimal separator,
+		/// the only one the key filter allows. An empty field or a lone "-", both of which the key
+		/// filter allows, is reported in a message box, and the fields after it are not written.
 		/// </summary>
 		private void Button_RComera_Click(object sender, EventArgs e)
 		{
-			Position.x_ = float.Parse(GetCamera_PosX());
-			Position.y_ = float.Parse(GetCamera_PosY());
-			Position.z_ = float.Parse(GetCamera_PosZ());
-			Target.x_ = float.Parse(GetTargetX());
-			Target.y_ = float.Parse(GetTargetY());
-			Target.z_ = float.Parse(GetTargetZ());
+			try
+			{
+				Position.x_ = float.Parse(GetCamera_PosX(), CultureInfo.InvariantCulture);
+				Position.y_ = float.Parse(GetCamera_PosY(), CultureInfo.InvariantCulture);
+				Position.z_ = float.Parse(GetCamera_PosZ(), CultureInfo.InvariantCulture);
+				Target.x_ = float.Parse(GetTargetX(), CultureInfo.InvariantCulture);
+				Target.y_ = float.Parse(GetTargetY(), CultureInfo.InvariantCulture);
+				Target.z_ = float.Parse(GetTargetZ(), CultureInfo.InvariantCulture);
+			}
+			catch (FormatException ex)
+			{
+				MessageBox.Show(ex.Message, Text);
+			}
 		}
 
 		private void Button_LCamera_Click(object sender, EventArgs e)
 		{
-			Position.x_ = float.Parse(GetCamera_PosX());
-			Position.y_ = float.Parse(GetCamera_PosY());
-			Position.z_ = float.Parse(GetCamera_PosZ());
-			Target.x_ = float.Parse(GetTargetX());
-			Target.y_ = float.Parse(GetTargetY());
-			Target.z_ = float.Parse(GetTargetZ());
+			try
+			{
+				Position.x_ = float.Parse(GetCamera_PosX(), CultureInfo.InvariantCulture);
+				Position.y_ = float.Parse(GetCamera_PosY(), CultureInfo.InvariantCulture);
+				Position.z_ = float.Parse(GetCamera_PosZ(), CultureInfo.InvariantCulture);
+				Target.x_ = float.Parse(GetTargetX(), CultureInfo.InvariantCulture);
+				Target.y_ = float.Parse(GetTargetY(), CultureInfo.InvariantCulture);
+				Target.z_ = float.Parse(GetTargetZ(), CultureInfo.InvariantCulture);
+			}
+			catch (FormatException ex)
+			{
+				MessageBox.Show(ex.Message, Text);
+			}
 		}
 
 		private void Button_CCamera_Click(object sender, EventArgs e)
 		{
-			Position.x_ = float.Parse(GetCamera_PosX());
-			Position.y_ = float.Parse(GetCamera_PosY());
-			Position.z_ = float.Parse(GetCamera_PosZ());
-			Target.x_ = float.Parse(GetTargetX());
-			Target.y_ = float.Parse(GetTargetY());
-			Target.z_ = float.Parse(GetTargetZ());
+			try
+			{
+				Position.x_ = float.Parse(GetCamera_PosX(), CultureInfo.InvariantCulture);
+				Position.y_ = float.Parse(GetCamera_PosY(), CultureInfo.InvariantCulture);
+				Position.z_ = float.Parse(GetCamera_PosZ(), CultureInfo.InvariantCulture);
+				Target.x_ = float.Parse(GetTargetX(), CultureInfo.InvariantCulture);
+				Target.y_ = float.Parse(GetTargetY(), CultureInfo.InvariantCulture);
+				Target.z_ = float.Parse(GetTargetZ(), CultureInfo.InvariantCulture);
+			}
+			catch (FormatException ex)
+			{
+				MessageBox.Show(ex.Message, Text);
+			}
 		}
    }
 }

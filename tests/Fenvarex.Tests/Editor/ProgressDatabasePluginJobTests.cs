@@ -69,6 +69,25 @@ namespace Fenvarex.Tests.Editor
         }
 
         [Fact]
+        public void TaskThatFails_IsReportedWhenItsDialogCloses()
+        {
+            EditorDomain.Run(() =>
+            {
+                var reported = new List<string>();
+                Modal(() => new ProgressProcess(null, "Failing task", true, true, arg =>
+                {
+                    throw new IOException("disk full");
+                }).Dispose(), f =>
+                {
+                    if (f is ProgressDialog) return;
+                    reported.Add(f.Text);
+                    f.Close();
+                });
+                Assert.Equal(new[] { "Failing task" }, reported);
+            });
+        }
+
+        [Fact]
         public void DatabaseAssignment_MovesTheDatabaseToTheChosenFolder()
         {
             EditorDomain.Run(() =>

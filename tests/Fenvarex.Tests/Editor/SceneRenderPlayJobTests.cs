@@ -298,6 +298,48 @@ namespace Fenvarex.Tests.Editor
         }
 
         [Fact]
+        public void VideoSettingCameraButton_ReadsDottedFieldsInAnyCulture_AndReportsAnEmptyOne()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (var dialog = new VideoSetting())
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    int reported = 0;
+                    timer.Tick += delegate
+                    {
+                        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { reported++; f.Close(); }
+                    };
+                    timer.Start();
+                    dialog.Show();
+                    foreach (string box in new[] { "Camera_ValueX", "Camera_ValueY", "Camera_ValueZ", "At_ValueX", "At_ValueY", "At_ValueZ" })
+                        Field<TextBox>(dialog, box).Text = "1.5";
+                    Field<Button>(dialog, "Button_RComera").PerformClick();
+                    Assert.Equal(new[] { 1.5f, 1.5f }, new[] { dialog.Position.x_, dialog.Target.z_ });
+                    Assert.Equal(0, reported);
+
+                    Field<TextBox>(dialog, "At_ValueY").Text = "-";
+                    Field<Button>(dialog, "Button_LCamera").PerformClick();
+                    Assert.Equal(1, reported);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void ImageLayers_AreListedWhenNoPreviewModelPluginIsRegistered()
+        {
+            var project = new Fenvarex.BM.IDEParam.Image2dProject();
+            project.Add(new Fenvarex.BM.IDEParam.Image2dNode());
+            Assert.Null(Record.Exception(() => new SceneViewImage2dObject(project, new Image2dResourceManager())));
+        }
+
+        [Fact]
         public void PlayManager_KeepsTheRangeOpen_AndClampsOrWrapsTheFrame()
         {
             EditorDomain.Run(() =>

@@ -145,6 +145,22 @@ namespace Fenvarex.Tests.Editor
         }
 
         [Fact]
+        public void DrawingTheTree_LeavesTheDrawContextAtItsBasePosition()
+        {
+            var solution = new Solution();
+            var project = new EffectProject { Name = "Project" };
+            solution.Add(project);
+            project.Add(new EffectEmitter { Name = "A" });
+            project.Add(new EffectEmitter { Name = "B" });
+            var ndc = new SchematicViewNodeDrawContext();
+
+            SchematicViewNodeRenderer.Draw(solution, ndc);
+
+            ndc.PopPosition();
+            Assert.Throws<InvalidOperationException>(() => ndc.PopPosition());
+        }
+
+        [Fact]
         public void ImportingASolutionWithNoNodes_AddsNothing()
         {
             EditorDomain.Run(() =>
@@ -247,6 +263,18 @@ namespace Fenvarex.Tests.Editor
                 Select(v, project);
                 Field<ToolStripButton>(v, "DispositionButton").PerformClick();
                 Assert.NotEqual(900f, kids[1].LocalPosition.x_);
+
+                // A deeper level is lined up too, and one Ctrl+Z puts it back.
+                ClickItem(Menu(v, At(v, project)), "Add Null");
+                var nul = Nodes().OfType<EffectNull>().Single();
+                ClickItem(Menu(v, At(v, nul)), "Add Wind");
+                var wind = Nodes().OfType<EffectField>().Single();
+                Fenvarex.BM.IdeCore.cmd.run.Node.NodeParamEdit(wind, "LocalPosition", new Fenvarex.Math.Vector3(900, 900, 0));
+                Hover(v, project);
+                Assert.True(Key(v, Keys.I));
+                Assert.NotEqual(900f, wind.LocalPosition.x_);
+                Assert.True(Key(v, Keys.Control | Keys.Z));
+                Assert.Equal(900f, wind.LocalPosition.x_);
             });
         }
 
