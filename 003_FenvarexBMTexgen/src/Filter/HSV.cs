@@ -62,7 +62,7 @@ namespace Fenvarex.BM.Texgen.Filter
     {
       AddH_.SetClamp(0.0, 360.0);
       MulS_.SetClamp(0.0, 500.0);
-      MulV_.SetClamp(1.0, 500.0);
+      MulV_.SetClamp(0.0, 500.0);
     }
     #endregion
 
