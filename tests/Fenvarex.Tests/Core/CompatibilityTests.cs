@@ -1,6 +1,4 @@
 using System.IO;
-using System.Linq;
-using System.Windows.Forms;
 using Fenvarex.BM.Enums;
 using Fenvarex.BM.IDEParam;
 using Xunit;
@@ -39,16 +37,10 @@ namespace Fenvarex.Tests.Core
         {
             string file = Path.Combine(Path.GetTempPath(), name);
             File.WriteAllText(file, xml);
-            int shown = 0;
-            using (var timer = new Timer { Interval = 50 })
+            using (var boxes = new MessageBoxCloser())
             {
-                timer.Tick += delegate
-                {
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { shown++; f.Close(); }
-                };
-                timer.Start();
                 var solution = (Solution)NodeBase.LoadFromFile<Solution>(file, null);
-                reported = shown;
+                reported = boxes.Closed;
                 return solution;
             }
         }

@@ -305,24 +305,18 @@ namespace Fenvarex.Tests.Editor
             try
             {
                 using (var dialog = new VideoSetting())
-                using (var timer = new Timer { Interval = 50 })
+                using (var boxes = new MessageBoxCloser())
                 {
-                    int reported = 0;
-                    timer.Tick += delegate
-                    {
-                        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { reported++; f.Close(); }
-                    };
-                    timer.Start();
                     dialog.Show();
                     foreach (string box in new[] { "Camera_ValueX", "Camera_ValueY", "Camera_ValueZ", "At_ValueX", "At_ValueY", "At_ValueZ" })
                         Field<TextBox>(dialog, box).Text = "1.5";
                     Field<Button>(dialog, "Button_RComera").PerformClick();
                     Assert.Equal(new[] { 1.5f, 1.5f }, new[] { dialog.Position.x_, dialog.Target.z_ });
-                    Assert.Equal(0, reported);
+                    Assert.Equal(0, boxes.Closed);
 
                     Field<TextBox>(dialog, "At_ValueY").Text = "-";
                     Field<Button>(dialog, "Button_LCamera").PerformClick();
-                    Assert.Equal(1, reported);
+                    Assert.Equal(1, boxes.Closed);
                 }
             }
             finally

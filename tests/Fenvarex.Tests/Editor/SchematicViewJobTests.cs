@@ -311,16 +311,12 @@ namespace Fenvarex.Tests.Editor
                 ClickItem(Menu(v, At(v, project)), "Add Null");
                 var nul = Nodes().OfType<EffectNull>().Single();
                 Press(v, MouseButtons.Left, new Point(5, 5));
-                int shown = 0;
-                using (var timer = new Timer { Interval = 100 })
+                int shown;
+                using (var boxes = new MessageBoxCloser())
                 {
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { shown++; f.Close(); }
-                    };
-                    timer.Start();
                     Hover(v, nul);
                     Assert.True(Key(v, Keys.O));
+                    shown = boxes.Closed;
                 }
                 Assert.Equal(1, shown);
                 Assert.Same(project, nul.Parent);
