@@ -75,7 +75,6 @@ namespace Fenvarex.Control
 				}
 			}
 		}
-		private DecimalColor Color_ = new DecimalColor(1, 1, 1);
 
 		private decimal Position_ = 1;
 		[Bindable(true)]
